@@ -1,0 +1,1001 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Common;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+public sealed partial class EntryPanel : System.Windows.Forms.UserControl
+{
+    /// <summary>
+    /// Validates the grid and writes the voucher header and its lines in one transaction. Returns
+    /// an empty string on success or when the user declines a renumber, otherwise a message to
+    /// show. Rows hidden in the grid are deleted lines, not skipped ones.
+    /// </summary>
+    private string SaveInvoice()
+    {
+        // 2049 marks "no date found yet"; any real candidate must fall strictly between 2000 and
+        // 2049, so it will always be earlier.
+        var effectiveDate = new DateTime(2049, 1, 1);
+        DateTime parsedDate = new DateTime(2000, 1, 1);
+        int row = 0;
+        string message = default(string);
+        List<int> removedItems = default(List<int>);
+        double requested = default(double), received = default(double);
+        int closed = 0;
+        DbConnection connection = default(DbConnection);
+        DbCommand command = default(DbCommand);
+        int lineId = 0, invoiceNumber = default(int), itemId = default(int);
+        double issued = default(double), delivered = default(double);
+        int flag = 0;
+        bool visible = default(bool);
+        DateTime lineDate = default(DateTime);
+        int lineNo = 0;
+        // With automatic numbering every row gets the header's effective date. Otherwise the
+        // header takes the earliest date among rows that still have an open quantity.
+        if (this.autoNumberMenu.Checked)
+        {
+            // The date box counts only while the notes box is hidden and its year lies strictly
+            // between 2000 and 2049; otherwise 1 Jan 2000 is written to every row.
+            if (!this.notesBox.Visible && this.effectiveDateBox.Value.Year > 2000 && this.effectiveDateBox.Value.Year < 2049)
+            {
+                effectiveDate = this.effectiveDateBox.Value;
+            }
+            else
+            {
+                effectiveDate = new DateTime(2000, 1, 1);
+            }
+
+            for (row = 0; row < this.entryGrid.RowCount; row++)
+            {
+                this.entryGrid[11, row].Value = effectiveDate;
+            }
+        }
+        else
+        {
+            for (row = 0; row < this.entryGrid.RowCount; row++)
+            {
+                // Only rows where column 8 exceeds column 9, i.e. with quantity still outstanding,
+                // compete for the earliest date. Example: rows dated 10 Mar and 2 Feb with open
+                // quantity, plus a fully received row dated 1 Jan, give 2 Feb.
+                if (Database.dgb(string.Concat(this.entryGrid[8, row].Value)) > Database.dgb(string.Concat(this.entryGrid[9, row].Value)) && DateTime.TryParse(string.Concat(this.entryGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049 && parsedDate < effectiveDate)
+                {
+                    effectiveDate = parsedDate;
+                }
+            }
+        }
+
+        // No open row had a usable date, so the sentinel falls back to the 2000 default rather
+        // than being stored as 2049.
+        if (effectiveDate.Year == 2049)
+        {
+            effectiveDate = new DateTime(2000, 1, 1);
+        }
+
+        // A customer must be chosen before anything is written.
+        if (this.customerId == 0)
+        {
+            return StringTable.dbz(-350177670);
+        }
+
+        // A document number below 1 (blank, zero or non-numeric) aborts the save. The box is
+        // refilled with the next number padded to four digits, e.g. 7 becomes "0007", and the
+        // message asks the user to save again.
+        if (Database.dgb(this.documentNumberBox.Text) < 1)
+        {
+            message = string.Empty;
+            if (this.documentNumberBox.Text != string.Empty)
+            {
+                message = StringTable.dbz(-350177755) + this.documentNumberBox.Text + StringTable.dbz(-350176823);
+            }
+
+            message = message + StringTable.dbz(-350176811);
+            this.documentNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
+            return message;
+        }
+
+        removedItems = new List<int>();
+        requested = 0.0;
+        received = 0.0;
+        // The voucher counts as closed only if no row has quantity left open; one open row clears
+        // this flag.
+        closed = 1;
+        for (row = 0; row < this.entryGrid.RowCount; row++)
+        {
+            requested = Database.dgb(string.Concat(this.entryGrid[8, row].Value));
+            received = Database.dgb(string.Concat(this.entryGrid[9, row].Value));
+            // Rounding to five places keeps floating-point noise such as 1E-12 from being treated
+            // as over- or under-delivery. Receiving more than requested rejects the whole save and
+            // names the 1-based row.
+            if (Math.Round(requested - received, 5) < 0.0)
+            {
+                return StringTable.dbz(-350176911) + (row + 1) + StringTable.dbz(-350176973);
+            }
+
+            if (Math.Round(requested - received, 5) > 0.0)
+            {
+                closed = 0;
+            }
+        }
+
+        connection = Database.dfy();
+        command = Database.dhy(connection);
+        lineId = 0;
+        invoiceNumber = 0;
+        itemId = 0;
+        issued = 0;
+        delivered = 0;
+        flag = 1;
+        // The checkbox state is stored as 1 or 0 in the header.
+        if (!this.flagCheck.Checked)
+        {
+            flag = 0;
+        }
+
+        visible = true;
+        connection.Open();
+        // For a new voucher, the query checks whether the number is already taken. If so, the box
+        // gets the next free number, and the user chooses between saving under it or cancelling.
+        // Any error from the check is ignored and the save goes ahead with the typed number.
+        if (this.mode == 1)
+        {
+            invoiceNumber = (int)Database.dgb(this.documentNumberBox.Text);
+            command.CommandText = StringTable.dbz(-350177137) + invoiceNumber;
+            try
+            {
+                if (Database.chu(command.ExecuteScalar()) > -1)
+                {
+                    // The connection is closed while the dialog is open and reopened afterwards,
+                    // so no connection is held during user input.
+                    connection.Close();
+                    this.documentNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
+                    if (MessageBox.Show(StringTable.dbz(-350177206) + invoiceNumber.ToString().PadLeft(4, '0') + StringTable.dbz(-350177271), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    {
+                        return string.Empty;
+                    }
+
+                    connection.Open();
+                    invoiceNumber = (int)Database.dgb(this.documentNumberBox.Text);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        // Header insert or update, line writes and reservations all commit together or roll back
+        // together.
+        command.Transaction = connection.BeginTransaction();
+        try
+        {
+            if (this.mode == 1)
+            {
+                // New voucher: the header is inserted with the chosen number, which then becomes
+                // this panel's record id.
+                command.CommandText = StringTable.dbz(-350176361) + invoiceNumber + StringTable.dbz(-350187839) + this.customerId + StringTable.dbz(-350187606) + Database.dgu(this.customerBox.Text) + StringTable.dbz(-350176571) + Database.chu(this.documentDatePicker) + StringTable.dbz(-350176556) + Database.chu(effectiveDate) + StringTable.dbz(-350187839) + Database.dha(this.codeBox.Text) + StringTable.dbz(-350187839) + Database.dha(this.descriptionBox.Text) + StringTable.dbz(-350187839) + flag + StringTable.dbz(-350187839) + this.activeTab + StringTable.dbz(-350176542);
+                command.ExecuteNonQuery();
+                this.recordId = invoiceNumber;
+            }
+            else
+            {
+                // Existing voucher: the header is updated, including the closed flag, which the
+                // insert never sets. The second statement then runs against the same record before
+                // lines are rewritten.
+                command.CommandText = StringTable.dbz(-350176518) + Database.dgu(this.customerBox.Text) + StringTable.dbz(-350176620) + Database.chu(this.documentDatePicker) + StringTable.dbz(-350176577) + closed + StringTable.dbz(-350176703) + Database.chu(effectiveDate) + StringTable.dbz(-350176683) + Database.dha(this.codeBox.Text) + StringTable.dbz(-350176642) + Database.dha(this.descriptionBox.Text) + StringTable.dbz(-350176765) + flag + StringTable.dbz(-350176745) + this.activeTab + StringTable.dbz(-350176710) + this.recordId;
+                command.ExecuteNonQuery();
+                command.CommandText = StringTable.dbz(-350175805) + this.recordId;
+                command.ExecuteNonQuery();
+            }
+
+            // Rows without a usable date between 2000 and 2049 are stored as 1 Jan 2000, never as
+            // today.
+            lineDate = DateTime.Now;
+            lineNo = 0;
+            for (row = 0; row < this.entryGrid.RowCount; row++)
+            {
+                lineNo = (int)Database.dgb(string.Concat(this.entryGrid[0, row].Value));
+                lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
+                itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
+                requested = Database.dgb(string.Concat(this.entryGrid[8, row].Value));
+                delivered = Database.dgb(string.Concat(this.entryGrid[7, row].Value));
+                received = Database.dgb(string.Concat(this.entryGrid[9, row].Value));
+                if (DateTime.TryParse(string.Concat(this.entryGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049)
+                {
+                    lineDate = parsedDate;
+                }
+                else
+                {
+                    lineDate = new DateTime(2000, 1, 1);
+                }
+
+                visible = this.entryGrid.Rows[row].Visible;
+                // A line id of 0 is a row not yet saved. A hidden unsaved row is dropped by simply
+                // writing nothing for it.
+                if (lineId == 0)
+                {
+                    if (visible)
+                    {
+                        command.CommandText = StringTable.dbz(-350175754) + this.recordId + StringTable.dbz(-350187839) + itemId + StringTable.dbz(-350187839) + Database.chu(requested) + StringTable.dbz(-350176556) + Database.chu(delivered) + StringTable.dbz(-350176556) + lineNo + StringTable.dbz(-350187839) + Database.chu(lineDate) + StringTable.dbz(-350176542);
+                        command.ExecuteNonQuery();
+                        // The new line's id is read back on the same connection and transaction. A
+                        // value below 1 throws, which rolls back the whole voucher.
+                        command.CommandText = StringTable.dbz(-350186907);
+                        lineId = Database.chu(command.ExecuteScalar());
+                        if (lineId < 1)
+                        {
+                            throw new System.InvalidOperationException(StringTable.dbz(-350186995) + this.recordId + StringTable.dbz(-350175985));
+                        }
+                    }
+                }
+                else
+                {
+                    if (visible)
+                    {
+                        // `issued` stays 0 throughout this method, so this update always writes
+                        // zero into that field.
+                        command.CommandText = StringTable.dbz(-350176037) + Database.chu(requested) + StringTable.dbz(-350176113) + Database.chu(issued) + StringTable.dbz(-350176112) + Database.chu(delivered) + StringTable.dbz(-350176092) + Database.chu(received) + StringTable.dbz(-350176178) + lineNo + StringTable.dbz(-350176163) + Database.chu(lineDate) + StringTable.dbz(-350176159) + lineId;
+                        command.ExecuteNonQuery();
+                    }
+                    else
+                    {
+                        // A hidden saved row is deleted. Its item is queued so its stock can be
+                        // reprocessed after commit. Setting lineId to 0 stops a reservation being
+                        // written for a deleted line.
+                        command.CommandText = StringTable.dbz(-350176245) + lineId;
+                        command.ExecuteNonQuery();
+                        lineId = 0;
+                        removedItems.Add(itemId);
+                    }
+                }
+
+                // Each surviving line with an open quantity gets a record of requested minus
+                // received, e.g. 10 requested and 4 received gives 6.
+                if (lineId > 0 && requested > received)
+                {
+                    command.CommandText = StringTable.dbz(-350176195) + itemId + StringTable.dbz(-350187839) + Database.chu(requested - received) + StringTable.dbz(-350187839) + this.recordId + StringTable.dbz(-350187839) + lineId + StringTable.dbz(-350176542);
+                    command.ExecuteNonQuery();
+                }
+            }
+
+            command.Transaction.Commit();
+        }
+        catch (Exception ex)
+        {
+            // On any failure the message includes the exception text, and the per-item calls below
+            // are skipped.
+            command.Transaction.Rollback();
+            connection.Close();
+            return StringTable.dbz(-350175341) + ex.Message;
+        }
+
+        // These calls run only after a successful commit and outside the transaction.
+        if (removedItems.Count > 0)
+        {
+            foreach (int removedItem in removedItems)
+            {
+                Database.chu(connection, removedItem);
+            }
+        }
+
+        connection.Close();
+        return string.Empty;
+    }
+
+    /// <summary>
+    /// Runs the per-item connection call and the shared `bzw` call for every grid row's item,
+    /// hidden rows included.
+    /// </summary>
+    private void ReleaseReservations()
+    {
+        DbConnection connection = Database.dfy();
+        int row = 0;
+        int itemId = 0;
+        connection.Open();
+        for (row = 0; row < this.entryGrid.RowCount; row++)
+        {
+            itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
+            Database.chu(connection, itemId);
+            Database.cge.bzw(itemId);
+        }
+
+        connection.Close();
+    }
+
+    /// <summary>
+    /// Calls the command overload of `chu` once per grid row's item, over a single open connection.
+    /// </summary>
+    private void ReleaseLines()
+    {
+        DbConnection connection = Database.dfy();
+        DbCommand command = Database.dhy(connection);
+        int row = 0;
+        connection.Open();
+        for (row = 0; row < this.entryGrid.RowCount; row++)
+        {
+            Database.chu(command, (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value)));
+        }
+
+        connection.Close();
+    }
+
+    /// <summary>
+    /// Modes 4 and 5 save through Save and then release lines. Every other mode goes through
+    /// SaveInvoice. Each path first needs a permission level of at least 2, otherwise `chu` is
+    /// called at the button position and nothing is saved.
+    /// </summary>
+    private void OnSubmitClick(object sender, EventArgs e)
+    {
+        var position = this.anchorPanel.Location;
+        position.X += this.removeLineButton.Left;
+        position.Y = this.removeLineButton.Top;
+        if (this.mode == 5 || this.mode == 4)
+        {
+            if (Database.cga.czg < 2)
+            {
+                Database.chu(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
+                return;
+            }
+
+            Database.chv(this, 1, position);
+            if (!this.Save())
+            {
+                return;
+            }
+
+            this.ReleaseLines();
+        }
+        else
+        {
+            if (Database.cga.czf < 2)
+            {
+                Database.chu(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
+                return;
+            }
+
+            Database.chv(this, 1, position);
+            string message = this.SaveInvoice();
+            if (message != string.Empty)
+            {
+                MessageBox.Show(message);
+                return;
+            }
+
+            // After a successful save, mode 1 (new) and other modes notify `cge` differently. The
+            // panel then switches to mode 2 and reloads the record from the database.
+            if (this.recordId > 0)
+            {
+                if (this.mode == 1)
+                {
+                    Database.cge.bzy(this.recordId);
+                }
+                else
+                {
+                    Database.cge.bzz(this.recordId);
+                }
+
+                this.mode = 2;
+                Database.chy(StringTable.dbz(-350181226) + this.recordId.ToString().PadLeft(4, '0'));
+                this.LoadRecord();
+            }
+            else
+            {
+                // A zero record id returns before reservations are released and edit mode is left.
+                return;
+            }
+        }
+
+        this.ReleaseReservations();
+        this.SetEditMode(false);
+    }
+
+    /// <summary>
+    /// The isRefreshing flag stops change handlers from recursing while the boxes are written.
+    /// </summary>
+    private void RecalculateTotals()
+    {
+        this.isRefreshing = true;
+        double subtotal = 0.0;
+        double discount = 0.0;
+        // The description box is read as a percentage rate and the code box as an extra amount.
+        double rate = Database.dgb(this.descriptionBox.Text);
+        double extra = Database.dgb(this.codeBox.Text);
+        int row = 0;
+        for (row = 0; row < this.entryGrid.RowCount; row++)
+        {
+            subtotal = subtotal + Database.dgb(string.Concat(this.entryGrid[12, row].Value));
+        }
+
+        this.subtotalBox.Text = string.Format(StringTable.dbz(-350175402), subtotal);
+        if (this.headerPanel.Visible)
+        {
+            // With the flag checked, the percentage applies to subtotal plus extra, e.g. (100 +
+            // 20) / 100 × 5 = 6; unchecked it applies to the subtotal alone, giving 5. Grand total
+            // = subtotal + extra + discount.
+            if (this.flagCheck.Checked)
+            {
+                discount = (subtotal + extra) / 100.0 * rate;
+            }
+            else
+            {
+                discount = subtotal / 100.0 * rate;
+            }
+
+            this.discountBox.Text = string.Format(StringTable.dbz(-350175402), discount);
+            this.grandTotalBox.Text = string.Format(StringTable.dbz(-350175402), subtotal + extra + discount);
+        }
+
+        this.isRefreshing = false;
+    }
+
+    private void OnInputChanged(object sender, EventArgs e)
+    {
+        if (!this.isRefreshing)
+        {
+            this.RecalculateTotals();
+        }
+    }
+
+    /// <summary>
+    /// A row that any record still refers to is refused. A query error counts as "not referenced".
+    /// A row with received quantity needs confirmation. Saved rows are only hidden so that
+    /// SaveInvoice deletes them; unsaved rows are removed at once.
+    /// </summary>
+    private void OnDeleteRowClick(object sender, EventArgs e)
+    {
+        if (this.entryGrid.RowCount == 0)
+        {
+            return;
+        }
+
+        int row = this.entryGrid.CurrentRow.Index;
+        int lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
+        DbConnection connection = Database.dfy();
+        DbCommand command = Database.dhy(connection);
+        connection.Open();
+        command.CommandText = StringTable.dbz(-350175389) + lineId;
+        try
+        {
+            if (command.ExecuteScalar() != null)
+            {
+                connection.Close();
+                MessageBox.Show(StringTable.dbz(-350175429));
+                return;
+            }
+        }
+        catch
+        {
+        }
+
+        connection.Close();
+        if (Database.dgb(string.Concat(this.entryGrid[9, row].Value)) != 0.0 && MessageBox.Show(StringTable.dbz(-350175741), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+        {
+            return;
+        }
+
+        if (lineId == 0)
+        {
+            this.entryGrid.Rows.RemoveAt(row);
+        }
+        else
+        {
+            this.entryGrid.Rows[row].Visible = false;
+        }
+
+        this.RenumberRows();
+        this.SetEditMode(true);
+    }
+
+    /// <summary>
+    /// Visible rows are numbered from 1 with no gaps; hidden rows keep their old number.
+    /// </summary>
+    private void RenumberRows()
+    {
+        int row = 0;
+        int count = 0;
+        for (row = 0; row < this.entryGrid.RowCount; row++)
+        {
+            if (this.entryGrid.Rows[row].Visible)
+            {
+                count = count + 1;
+                this.entryGrid[0, row].Value = count;
+            }
+        }
+    }
+
+    private void OnEditingClosing(object sender, System.ComponentModel.CancelEventArgs e)
+    {
+    }
+
+    private void OnNotesHidden(object sender, EventArgs e)
+    {
+        this.notesBox.Visible = false;
+        if (!this.IsEditing())
+        {
+            this.SetEditMode(true);
+        }
+    }
+
+    private void OnPickerHidden(object sender, EventArgs e)
+    {
+        this.gridPanel.Visible = false;
+    }
+
+    /// <summary>
+    /// A saved row loads its lines. An unsaved row offers to save the whole voucher first through
+    /// the submit handler.
+    /// </summary>
+    private void OnRemoveClick(object sender, EventArgs e)
+    {
+        if (this.entryGrid.RowCount == 0)
+        {
+            return;
+        }
+
+        int row = this.entryGrid.CurrentRow.Index;
+        int lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
+        if (lineId > 0)
+        {
+            this.LoadLines(lineId);
+            return;
+        }
+
+        if (MessageBox.Show(StringTable.dbz(-350174730), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+        {
+            return;
+        }
+
+        this.OnSubmitClick(null, null);
+    }
+
+    private void OnApplyPriceClick(object sender, EventArgs e)
+    {
+        int row = this.entryGrid.CurrentRow.Index;
+        int itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
+        string documentName = string.Concat(this.entryGrid[5, row].Value);
+        row = this.itemGrid.CurrentRow.Index;
+        int targetItem = itemId;
+        int entryId = (int)Database.dgb(string.Concat(this.itemGrid[0, row].Value));
+        int quantity = (int)Database.dgb(string.Concat(this.itemGrid[4, row].Value));
+        Database.cge.bzx(entryId, targetItem, quantity, documentName);
+        this.OnPickerHidden(null, null);
+    }
+
+    /// <summary>
+    /// Statuses 0 to 3 set the code in column 10 and the caption in column 9 of the current item
+    /// row; other values change nothing.
+    /// </summary>
+    public void SetStatus(int status)
+    {
+        string caption = string.Empty;
+        switch (status)
+        {
+            case 0:
+                {
+                    caption = string.Empty;
+                    break;
+                }
+
+            case 1:
+                {
+                    caption = StringTable.dbz(-350180341);
+                    break;
+                }
+
+            case 2:
+                {
+                    caption = StringTable.dbz(-350180092);
+                    break;
+                }
+
+            case 3:
+                {
+                    caption = StringTable.dbz(-350190958);
+                    break;
+                }
+
+            default:
+                return;
+        }
+
+        this.itemGrid[10, this.itemGrid.CurrentRow.Index].Value = status.ToString();
+        this.itemGrid[9, this.itemGrid.CurrentRow.Index].Value = caption;
+    }
+
+    private void OnLineCellClick(object sender, DataGridViewCellEventArgs e)
+    {
+        int row = e.RowIndex;
+        int column = e.ColumnIndex;
+        if (row < 0 || column < 0)
+        {
+            return;
+        }
+
+        int status;
+        bool saveVisible;
+        // A click on the action cell needs a quantity of at least 1 and non-blank text. Pending
+        // line edits are saved first. If the save button is still visible, the save failed and the
+        // menu is not shown.
+        if (string.Concat(this.itemGrid[column, row].Value) == StringTable.dbz(-350182514))
+        {
+            if ((int)Database.dgb(string.Concat(this.itemGrid[4, row].Value)) < 1)
+            {
+                MessageBox.Show(StringTable.dbz(-350174897), StringTable.dbz(-350174860));
+                return;
+            }
+
+            if (this.itemGrid[3, row].Value.ToString().Trim() == string.Empty)
+            {
+                MessageBox.Show(StringTable.dbz(-350174945), StringTable.dbz(-350174994));
+                return;
+            }
+
+            if (this.lineSaveButton.Visible)
+            {
+                this.SaveLines(null, null);
+            }
+
+            if (this.lineSaveButton.Visible)
+            {
+                return;
+            }
+
+            this.itemGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.itemGrid.Rows[row].Selected = true;
+            this.lineContextMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
+            this.discountMenuItem.Enabled = true;
+            row = this.itemGrid.CurrentRow.Index;
+            status = (int)Database.dgb(string.Concat(this.itemGrid[10, row].Value));
+            // Menu captions depend on status. Below permission level 2 the copy item is disabled
+            // whatever the status.
+            switch (status)
+            {
+                case 0:
+                    {
+                        this.discountMenuItem.Text = StringTable.dbz(-350175089);
+                        this.copyMenuItem.Text = StringTable.dbz(-350175045);
+                        break;
+                    }
+
+                case 1:
+                    {
+                        this.discountMenuItem.Text = StringTable.dbz(-350175089);
+                        this.copyMenuItem.Text = StringTable.dbz(-350175165);
+                        break;
+                    }
+
+                case 2:
+                    {
+                        this.discountMenuItem.Text = StringTable.dbz(-350175127);
+                        this.copyMenuItem.Text = StringTable.dbz(-350175222);
+                        break;
+                    }
+
+                case 3:
+                    {
+                        this.discountMenuItem.Text = StringTable.dbz(-350175127);
+                        this.copyMenuItem.Text = StringTable.dbz(-350175222);
+                        break;
+                    }
+            }
+
+            if (Database.cga.cze < 2)
+            {
+                this.discountMenuItem.Text = StringTable.dbz(-350175127);
+                this.copyMenuItem.Enabled = false;
+                return;
+            }
+
+            this.copyMenuItem.Enabled = true;
+            return;
+        }
+
+        // Dates can be edited only in column 5, with permission above 1, and on rows not in status
+        // 3. A date that fails to parse opens the picker at today.
+        if (column == 5 && Database.cga.cze > 1 && string.Concat(this.itemGrid[10, row].Value) != "3")
+        {
+            saveVisible = this.lineSaveButton.Visible;
+            this.datePicker.Location = this.PointToClient(Control.MousePosition);
+            this.datePicker.BringToFront();
+            this.datePicker.Show();
+            try
+            {
+                this.datePicker.Value = Convert.ToDateTime(string.Concat(this.itemGrid[5, row].Value));
+            }
+            catch
+            {
+                this.datePicker.Value = Convert.ToDateTime(DateTime.Now.ToShortDateString());
+            }
+
+            this.datePicker.Focus();
+            // Showing the picker may fire handlers that hide the save button, so its earlier
+            // visibility is restored.
+            this.lineSaveButton.Visible = saveVisible;
+        }
+    }
+
+    private void OnLineActionClick(object sender, EventArgs e)
+    {
+        int row = this.entryGrid.CurrentRow.Index;
+        int lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
+        int itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
+        string documentName = string.Concat(this.entryGrid[5, row].Value);
+        row = this.itemGrid.CurrentRow.Index;
+        int entryId = (int)Database.dgb(string.Concat(this.itemGrid[0, row].Value));
+        string entryText = string.Concat(this.itemGrid[3, row].Value);
+        int status = (int)Database.dgb(string.Concat(this.itemGrid[10, row].Value));
+        double quantity = Database.dgb(string.Concat(this.itemGrid[8, row].Value));
+        int index = 0;
+        // Status 2 with a positive quantity runs the same `chu` call as status 3, while zero or
+        // less runs `dhv`. Status 0 is refused if any open `cge.byh` entry (1 to byb) has this
+        // document's name.
+        switch (status)
+        {
+            case 1:
+                {
+                    if (MessageBox.Show(StringTable.dbz(-350175203), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    {
+                        return;
+                    }
+
+                    Database.dhu(entryId);
+                    break;
+                }
+
+            case 2:
+                {
+                    if (quantity > 0.0)
+                    {
+                        if (MessageBox.Show(StringTable.dbz(-350174263) + quantity + StringTable.dbz(-350174215), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                        {
+                            return;
+                        }
+
+                        Database.chu(entryId, entryText, itemId, quantity);
+                    }
+                    else
+                    {
+                        if (MessageBox.Show(StringTable.dbz(-350174422), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                        {
+                            return;
+                        }
+
+                        Database.dhv(entryId);
+                    }
+
+                    break;
+                }
+
+            case 3:
+                {
+                    if (MessageBox.Show(StringTable.dbz(-350174617), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    {
+                        return;
+                    }
+
+                    Database.chu(entryId, entryText, itemId, quantity);
+                    break;
+                }
+
+            case 0:
+                {
+                    for (index = 1; index < Database.cge.byb + 1; index++)
+                    {
+                        if (Database.cge.byh[index].Text == documentName)
+                        {
+                            MessageBox.Show(StringTable.dbz(-350173785) + documentName + StringTable.dbz(-350173863));
+                            return;
+                        }
+                    }
+
+                    if (MessageBox.Show(StringTable.dbz(-350173928), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    {
+                        return;
+                    }
+
+                    Database.dhf(entryId, itemId);
+                    break;
+                }
+        }
+
+        // After any confirmed action the lines are reloaded and `cge` and the item's stock are
+        // refreshed. Statuses outside 0 to 3 reach here with no action.
+        this.LoadLines(lineId);
+        Database.cge.cac(entryId);
+        Database.chz(itemId);
+    }
+
+    private void OnDatePicked(object sender, EventArgs e)
+    {
+        var picked = System.DateTime.Now;
+        // Picks outside years 2001 to 2048 are discarded and the cell keeps its old date.
+        if (DateTime.TryParse(string.Concat(this.datePicker.Value), out picked) && picked.Year > 2000 && picked.Year < 2049)
+        {
+            this.itemGrid[5, this.itemGrid.CurrentRow.Index].Value = picked;
+        }
+
+        this.datePicker.Visible = false;
+    }
+
+    private void SaveLines(object sender, EventArgs e)
+    {
+        bool saved = false;
+        int row = 0;
+        string entryText = string.Empty;
+        DateTime lineDate = new DateTime(2000, 1, 1);
+        double quantity = 0.0;
+        int entryId = 0;
+        // Row is 0 here, so the item id always comes from the first grid row, whichever line is
+        // being edited.
+        int itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
+        Database.dgb(string.Concat(this.entryGrid[1, row].Value));
+        Database.dgb(string.Concat(this.entryGrid[1, row].Value));
+        DbConnection connection = Database.dfy();
+        DbCommand command = Database.dhy(connection);
+        connection.Open();
+        try
+        {
+            for (row = 0; row < this.itemGrid.RowCount; row++)
+            {
+                entryId = (int)Database.dgb(string.Concat(this.itemGrid[0, row].Value));
+                entryText = string.Concat(this.itemGrid[3, row].Value);
+                // An unparsable date is stored as 1 Jan 2000. Any write failure stops the loop.
+                // Earlier rows stay written because there is no transaction, and the save button
+                // stays visible.
+                try
+                {
+                    lineDate = Convert.ToDateTime(string.Concat(this.itemGrid[5, row].Value));
+                }
+                catch
+                {
+                    lineDate = new DateTime(2000, 1, 1);
+                }
+
+                quantity = Database.dgb(string.Concat(this.itemGrid[4, row].Value));
+                command.CommandText = StringTable.dbz(-350174015) + Database.dgu(entryText) + StringTable.dbz(-350173954) + Database.chu(lineDate) + StringTable.dbz(-350174077) + Database.chu(quantity) + StringTable.dbz(-350174057) + entryId;
+                command.ExecuteNonQuery();
+            }
+
+            saved = true;
+        }
+        catch
+        {
+            saved = false;
+        }
+
+        connection.Close();
+        if (saved)
+        {
+            Database.chz(itemId);
+            this.lineSaveButton.Visible = false;
+            return;
+        }
+
+        MessageBox.Show(StringTable.dbz(-350174017), string.Empty, MessageBoxButtons.OK);
+    }
+
+    private void OnLineValidating(object sender, DataGridViewCellValidatingEventArgs e)
+    {
+        if (this.itemGrid.CurrentCellAddress.X != 4)
+        {
+            return;
+        }
+
+        int quantity;
+        // Column 4 accepts only whole numbers of at least 1; anything else keeps the cell in edit
+        // mode.
+        if (!int.TryParse(e.FormattedValue.ToString(), out quantity) || quantity < 1)
+        {
+            e.Cancel = true;
+            MessageBox.Show(StringTable.dbz(-350174168));
+        }
+    }
+
+    private void OnDateBoxHidden(object sender, EventArgs e)
+    {
+        this.datePicker.Visible = false;
+    }
+
+    private void OnEditLineClick(object sender, EventArgs e)
+    {
+        this.lineSaveButton.Visible = true;
+    }
+
+    /// <summary>
+    /// Moves the lines of sourceId onto the voucher whose id is the part of the full number before
+    /// the dash. Returns false with no dash, or a dash first, and on any error.
+    /// </summary>
+    private bool PostTransferLines(int sourceId, string reference)
+    {
+        int dash = this.fullNumberBox.Text.IndexOf('-');
+        if (dash < 1)
+        {
+            return false;
+        }
+
+        int targetId = (int)Database.dgb(this.fullNumberBox.Text.Substring(0, dash));
+        Database.dgb(this.fullNumberBox.Text.Substring(dash + 1));
+        int lineId = 0;
+        double quantity = 0.0;
+        int itemId = 0;
+        double balance = 0.0;
+        DbConnection readConnection = Database.dfy();
+        DbCommand readCommand = Database.dhy(readConnection);
+        readConnection.Open();
+        readCommand.CommandText = StringTable.dbz(-350173227) + sourceId;
+        // The reader runs on a separate connection so the writes can use their own transaction
+        // while it is still open.
+        DbDataReader reader = readCommand.ExecuteReader();
+        DbConnection connection = Database.dfy();
+        DbCommand command = Database.dhy(connection);
+        connection.Open();
+        command.Transaction = connection.BeginTransaction();
+        bool result;
+        try
+        {
+            command.CommandText = StringTable.dbz(-350173258) + targetId;
+            command.ExecuteNonQuery();
+            while (reader.Read())
+            {
+                itemId = (int)Database.dgb(string.Concat(reader[StringTable.dbz(-350173322)]));
+                lineId = (int)Database.dgb(string.Concat(reader[StringTable.dbz(-350173436)]));
+                quantity = Database.dgb(string.Concat(reader[StringTable.dbz(-350178312)]));
+                // For each non-zero quantity the line is changed first. The target's record is
+                // then updated, or inserted if no row was affected. The balance is read before the
+                // stock and history updates, so the history row holds the pre-transfer balance.
+                if (quantity != 0.0)
+                {
+                    command.CommandText = StringTable.dbz(-350173393) + Database.chu(quantity) + StringTable.dbz(-350176159) + lineId;
+                    command.ExecuteNonQuery();
+                    command.CommandText = StringTable.dbz(-350173457) + Database.chu(quantity) + StringTable.dbz(-350173546) + lineId;
+                    if (command.ExecuteNonQuery() < 1)
+                    {
+                        command.CommandText = StringTable.dbz(-350173629) + itemId + StringTable.dbz(-350187839) + Database.chu(quantity) + StringTable.dbz(-350187839) + targetId + StringTable.dbz(-350187839) + lineId + StringTable.dbz(-350176542);
+                        command.ExecuteNonQuery();
+                    }
+
+                    command.CommandText = StringTable.dbz(-350173658) + itemId + StringTable.dbz(-350172699) + this.activeTab;
+                    balance = Database.dgb(string.Concat(command.ExecuteScalar()));
+                    command.CommandText = StringTable.dbz(-350172799) + Database.chu(quantity) + StringTable.dbz(-350172863) + itemId + StringTable.dbz(-350172699) + this.activeTab;
+                    command.ExecuteNonQuery();
+                    command.CommandText = StringTable.dbz(-350172820) + Database.chu(quantity) + StringTable.dbz(-350172904) + itemId;
+                    command.ExecuteNonQuery();
+                    command.CommandText = StringTable.dbz(-350172893) + Database.dgu(reference) + StringTable.dbz(-350172962) + itemId + StringTable.dbz(-350172932) + Database.dgu(reference) + StringTable.dbz(-350173016) + quantity;
+                    command.ExecuteNonQuery();
+                    command.CommandText = StringTable.dbz(-350173005) + itemId + StringTable.dbz(-350187839) + Database.chu(System.DateTime.Now) + StringTable.dbz(-350172208) + Database.dgu(reference) + StringTable.dbz(-350186154) + quantity + StringTable.dbz(-350172187) + balance + StringTable.dbz(-350187839) + this.activeTab + StringTable.dbz(-350176542);
+                    command.ExecuteNonQuery();
+                }
+
+                // `bzw` runs for every source line, zero quantities included, and runs even if the
+                // transaction later rolls back.
+                Database.cge.bzw(itemId);
+            }
+
+            // The reader must be closed before the source is deleted and the transaction commits.
+            reader.Close();
+            command.CommandText = StringTable.dbz(-350172283) + sourceId;
+            command.ExecuteNonQuery();
+            command.Transaction.Commit();
+            connection.Close();
+            readConnection.Close();
+            result = true;
+        }
+        catch
+        {
+            // Errors while rolling back or closing are swallowed so the method still returns
+            // false.
+            try
+            {
+                command.Transaction.Rollback();
+                connection.Close();
+                readConnection.Close();
+            }
+            catch
+            {
+            }
+
+            result = false;
+        }
+
+        return result;
+    }
+}

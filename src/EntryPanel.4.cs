@@ -1,0 +1,384 @@
+using System;
+using System.Data.Common;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+public sealed partial class EntryPanel : UserControl
+{
+    /// <summary>
+    /// Checks every grid row before anything is written, then saves the header and lines in one
+    /// transaction. Returns false, with nothing saved, if a row is over-delivered, the user
+    /// declines a save with no quantities, line posting fails, or any statement throws.
+    /// </summary>
+    private bool Save()
+    {
+        bool detailMode = detailPanel2.Visible;
+        bool orderClosed = false;
+        double stockBalance = 0;
+        int row = 0;
+        double ordered = 0;
+        double delivered = 0;
+        double quantity = 0;
+        double remaining = 0;
+        bool anyQuantity = false;
+
+        // activeTab is used as the stock location in the header and in the stock queries, so it is
+        // forced into the range 1..6 first.
+        if (activeTab < 1 || activeTab > 6)
+        {
+            activeTab = 1;
+        }
+
+        row = 0;
+        for (; row < entryGrid.RowCount; row++)
+        {
+            ordered = Database.dgb(Database.chu(entryGrid[8, row].Value + string.Empty, StringTable.dbz(-350178422)));
+            delivered = Database.dgb(Database.chu(entryGrid[9, row].Value + string.Empty, StringTable.dbz(-350178422)));
+            quantity = Database.dgb(Database.chu(entryGrid[10, row].Value + string.Empty, StringTable.dbz(-350178422)));
+            // Rounding to 5 places keeps floating-point noise from looking like an over-delivery.
+            // For example, 1.0 - (0.3 + 0.7) can come out as a tiny negative number instead of 0.
+            remaining = Math.Round(ordered - (delivered + quantity), 5);
+            if (remaining < 0)
+            {
+                MessageBox.Show(StringTable.dbz(-350172337) + (row + 1) + StringTable.dbz(-350172293));
+                return false;
+            }
+            if (quantity > 0)
+            {
+                anyQuantity = true;
+            }
+        }
+
+        if (existingId < 1)
+        {
+            if (!anyQuantity && MessageBox.Show(StringTable.dbz(-350172375), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return false;
+            }
+        }
+        else
+        {
+            if (!anyQuantity && MessageBox.Show(StringTable.dbz(-350172533), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return false;
+            }
+            // For an existing document outside detail mode, lines are posted before the
+            // transaction opens. A failure here stops the save before any header or stock change.
+            if (!detailMode && !PostTransferLines(existingId, fullNumberBox.Text))
+            {
+                MessageBox.Show(StringTable.dbz(-350172651));
+                return false;
+            }
+        }
+
+        int dashIndex = fullNumberBox.Text.IndexOf('-');
+        // The sequence is the text after the first dash. If there is no dash, IndexOf returns -1,
+        // so the whole text is parsed.
+        int sequence = (int)Database.dgb(fullNumberBox.Text.Substring(dashIndex + 1));
+        int documentId = -1;
+        DbConnection connection = Database.dfy();
+        DbCommand command = Database.dhy(connection);
+        int lineId = 0;
+        int itemId = 0;
+        string numberClause = string.Empty;
+        string numberValue = string.Empty;
+        double price = 0;
+        int flag = 0;
+
+        if (flagCheck.Checked)
+        {
+            flag = 1;
+        }
+
+        bool allDone = true;
+        int documentNumber = 0;
+
+        // A blank or unparsable number stays 0, so a new one is allocated and shown padded to four
+        // digits. For example, 7 is shown as "0007".
+        if (detailPanel2.Visible)
+        {
+            try
+            {
+                documentNumber = Convert.ToInt32(documentNumberBox2.Text);
+            }
+            catch
+            {
+            }
+            if (documentNumber < 1)
+            {
+                documentNumber = GetNextInvoiceNumber();
+                documentNumberBox2.Text = documentNumber.ToString().PadLeft(4, '0');
+            }
+        }
+
+        connection.Open();
+        // Every write below shares this transaction, so any exception rolls back the header, the
+        // lines and the stock changes together.
+        command.Transaction = connection.BeginTransaction();
+
+        try
+        {
+            if (existingId < 1)
+            {
+                command.CommandText = StringTable.dbz(-350171776) + Database.chu(startDatePicker) + StringTable.dbz(-350187839) + recordId + StringTable.dbz(-350187839) + Database.dhn(StringTable.dbz(-350171858)) + StringTable.dbz(-350187839) + Database.dha(discountBox.Text) + StringTable.dbz(-350187839) + Database.dha(codeBox.Text) + StringTable.dbz(-350176556) + Database.dha(descriptionBox.Text) + StringTable.dbz(-350187839) + sequence + StringTable.dbz(-350171841) + activeTab + StringTable.dbz(-350176542);
+                command.ExecuteNonQuery();
+                command.CommandText = StringTable.dbz(-350186907);
+                // The new header id is read back on the same connection and transaction. A value
+                // below 1 throws so that the insert is rolled back.
+                documentId = Database.chu(command.ExecuteScalar());
+                if (documentId < 1)
+                {
+                    throw new InvalidOperationException(StringTable.dbz(-350186995) + documentId + StringTable.dbz(-350171959));
+                }
+                Database.cge.caa(documentId);
+            }
+            else
+            {
+                documentId = existingId;
+
+                if (documentNumber > 0)
+                {
+                    numberClause = StringTable.dbz(-350172032);
+                    numberValue = documentNumber + StringTable.dbz(-350172009);
+                }
+
+                command.CommandText = StringTable.dbz(-350171988) + Database.chu(startDatePicker) + StringTable.dbz(-350172091) + Database.chu(endDatePicker) + StringTable.dbz(-350172055) + Database.dha(discountBox.Text) + StringTable.dbz(-350172035) + Database.dha(codeBox.Text) + StringTable.dbz(-350172159) + flag + StringTable.dbz(-350172009) + numberClause + numberValue + StringTable.dbz(-350172114) + Database.dha(descriptionBox.Text) + StringTable.dbz(-350172097) + activeTab + StringTable.dbz(-350171195) + documentId;
+                command.ExecuteNonQuery();
+                Database.cge.cab(documentId);
+
+                if (detailMode)
+                {
+                    command.CommandText = StringTable.dbz(-350172283) + documentId;
+                    command.ExecuteNonQuery();
+                }
+            }
+
+            // 2049-01-01 is a sentinel meaning no due date was found. Only lines with something
+            // still outstanding and a year from 2001 to 2048 can lower it.
+            DateTime earliestDate = new DateTime(2049, 1, 1);
+            DateTime lineDate;
+
+            row = 0;
+            for (; row < entryGrid.RowCount; row++)
+            {
+                stockBalance = Database.dgb(entryGrid[1, row].Value + string.Empty);
+                ordered = Database.dgb(entryGrid[8, row].Value + string.Empty);
+                delivered = Database.dgb(entryGrid[9, row].Value + string.Empty);
+                quantity = Database.dgb(entryGrid[10, row].Value + string.Empty);
+                // Unlike the validation pass, this value is not rounded. A negative result is
+                // clamped to 0 so that the line counts as complete.
+                remaining = ordered - (delivered + quantity);
+                if (remaining < 0)
+                {
+                    remaining = 0;
+                }
+                if (remaining > 0)
+                {
+                    allDone = false;
+                }
+                lineId = (int)Database.dgb(entryGrid[1, row].Value + string.Empty);
+                itemId = (int)Database.dgb(entryGrid[2, row].Value + string.Empty);
+                price = Database.dgb(entryGrid[7, row].Value + string.Empty);
+                command.CommandText = StringTable.dbz(-350171156) + documentId + StringTable.dbz(-350187839) + Database.chu(quantity) + StringTable.dbz(-350187839) + itemId + StringTable.dbz(-350187839) + lineId + StringTable.dbz(-350187839) + Database.chu(price) + StringTable.dbz(-350176542);
+                command.ExecuteNonQuery();
+
+                // Detail mode writes only the document lines. Stock, order lines and order dates
+                // are left untouched.
+                if (!detailMode)
+                {
+                    if (quantity > 0)
+                    {
+                        // The current balance is read inside the transaction and written back
+                        // reduced by the quantity. For example, a balance of 10 with 3 delivered
+                        // is written as 7.
+                        command.CommandText = StringTable.dbz(-350171303) + activeTab + StringTable.dbz(-350171373) + itemId;
+                        stockBalance = Database.dgb(command.ExecuteScalar() + string.Empty);
+                        command.CommandText = StringTable.dbz(-350171335) + Database.chu(stockBalance - quantity) + StringTable.dbz(-350171410) + activeTab + StringTable.dbz(-350171373) + itemId;
+                        // If no balance row exists for this item and location, one is inserted
+                        // holding the negative quantity.
+                        if (command.ExecuteNonQuery() < 1)
+                        {
+                            command.CommandText = StringTable.dbz(-350171512) + itemId + StringTable.dbz(-350187839) + activeTab + StringTable.dbz(-350171536) + Database.chu(0 - quantity) + StringTable.dbz(-350171633);
+                            command.ExecuteNonQuery();
+                        }
+
+                        Database.cge.bzw(itemId);
+
+                        command.CommandText = StringTable.dbz(-350171623) + Database.chu(quantity) + StringTable.dbz(-350176159) + lineId;
+                        command.ExecuteNonQuery();
+
+                        // The movement log records the balance as read before this delivery was
+                        // subtracted.
+                        command.CommandText = StringTable.dbz(-350170663) + itemId + StringTable.dbz(-350187839) + Database.chu(startDatePicker) + StringTable.dbz(-350170813) + Database.dgu(fullNumberBox.Text) + StringTable.dbz(-350186154) + Database.chu(quantity) + StringTable.dbz(-350187606) + Database.dgu(customerBox.Text) + StringTable.dbz(-350186154) + Database.chu(stockBalance) + StringTable.dbz(-350187839) + activeTab + StringTable.dbz(-350176542);
+                        command.ExecuteNonQuery();
+                    }
+
+                    // A fully delivered order line takes a different statement from one that still
+                    // has a quantity outstanding.
+                    if (remaining == 0)
+                    {
+                        command.CommandText = StringTable.dbz(-350170797) + lineId;
+                    }
+                    else
+                    {
+                        command.CommandText = StringTable.dbz(-350170838) + Database.chu(remaining) + StringTable.dbz(-350173546) + lineId;
+                    }
+                    command.ExecuteNonQuery();
+
+                    // This statement and the memo write sit inside the row loop, so they run once
+                    // for every grid row.
+                    command.CommandText = StringTable.dbz(-350170938) + documentId;
+                    command.ExecuteNonQuery();
+
+                    if (memoBox.Text.Trim() != string.Empty)
+                    {
+                        command.CommandText = StringTable.dbz(-350170977) + documentId + StringTable.dbz(-350187606) + Database.dgu(memoBox.Text.Trim()) + StringTable.dbz(-350187709);
+                        command.ExecuteNonQuery();
+                    }
+
+                    if (remaining > 0 && DateTime.TryParse(entryGrid[11, row].Value + string.Empty, out lineDate) && lineDate.Year > 2000 && lineDate.Year < 2049 && lineDate < earliestDate)
+                    {
+                        earliestDate = lineDate;
+                    }
+                }
+            }
+
+            // If no line date qualified, 2000-01-01 is stored as the order's next due date.
+            if (earliestDate.Year == 2049)
+            {
+                earliestDate = new DateTime(2000, 1, 1);
+            }
+
+            if (!detailMode)
+            {
+                // The order is closed only when every row has nothing left outstanding. Otherwise
+                // its date moves to the earliest qualifying line date.
+                if (allDone)
+                {
+                    command.CommandText = StringTable.dbz(-350171026) + recordId;
+                    command.ExecuteNonQuery();
+                    command.CommandText = StringTable.dbz(-350171090) + recordId;
+                    command.ExecuteNonQuery();
+                    orderClosed = true;
+                }
+                else
+                {
+                    command.CommandText = StringTable.dbz(-350170142) + Database.chu(earliestDate) + StringTable.dbz(-350170215) + recordId;
+                    command.ExecuteNonQuery();
+                }
+            }
+
+            command.Transaction.Commit();
+            // These are set only after the commit, so a later Save updates this document instead
+            // of inserting another.
+            mode = 5;
+            existingId = documentId;
+        }
+        catch (Exception ex)
+        {
+            command.Transaction.Rollback();
+            connection.Close();
+            MessageBox.Show(StringTable.dbz(-350170186) + ex.Message + StringTable.dbz(-350170356));
+            return false;
+        }
+
+        connection.Close();
+        Database.chw(500);
+        adjustButton.Visible = true;
+        if (orderClosed)
+        {
+            // The notice is queried only after the commit and after this connection is closed.
+            ShowRecordNotice(recordId);
+        }
+
+        return true;
+    }
+
+    /// <summary>
+    /// Concatenates one column across all returned rows and shows the notice only if the result is
+    /// not empty.
+    /// </summary>
+    private void ShowRecordNotice(int orderId)
+    {
+        DbConnection connection = Database.dfy();
+        DbCommand command = Database.dhy(connection);
+        connection.Open();
+        string text = string.Empty;
+
+        command.CommandText = StringTable.dbz(-350170306) + orderId + StringTable.dbz(-350170399);
+        DbDataReader reader = command.ExecuteReader();
+        while (reader.Read())
+        {
+            text = text + string.Empty + reader[StringTable.dbz(-350180181)];
+        }
+
+        connection.Close();
+        connection.Dispose();
+
+        if (text != string.Empty)
+        {
+            MessageBox.Show(StringTable.dbz(-350170472), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+    }
+
+    private void PrintReport(object sender, EventArgs args)
+    {
+        lastClickY = 0;
+        lastClickX = 0;
+        printDialog.Document = printDocument;
+        if (printDialog.ShowDialog() == DialogResult.OK)
+        {
+            printDocument.Print();
+        }
+    }
+
+    private void PreviewReport(object sender, EventArgs args)
+    {
+        lastClickY = 0;
+        lastClickX = 0;
+        printPreview.Document = printDocument;
+        printPreview.ShowDialog();
+    }
+
+    /// <summary>
+    /// Rewrites the header of an already saved document. It runs only when the detail panel is
+    /// visible and mode is 4 or 5.
+    /// </summary>
+    private void UpdateDetails()
+    {
+        if (!detailPanel2.Visible)
+        {
+            return;
+        }
+
+        if (mode != 4 && mode != 5)
+        {
+            return;
+        }
+
+        int number = 0;
+        try
+        {
+            number = Convert.ToInt32(documentNumberBox2.Text);
+        }
+        catch
+        {
+        }
+        // As in Save, a blank or unparsable number is replaced by the next allocated one, padded
+        // to four digits.
+        if (number < 1)
+        {
+            number = GetNextInvoiceNumber();
+            documentNumberBox2.Text = string.Empty + number.ToString().PadLeft(4, '0');
+        }
+
+        DbConnection connection = Database.dfy();
+        DbCommand command = Database.dhy(connection);
+        connection.Open();
+
+        command.CommandText = StringTable.dbz(-350170571) + Database.chu(endDatePicker) + StringTable.dbz(-350172055) + Database.dha(discountBox.Text) + StringTable.dbz(-350172035) + Database.dha(codeBox.Text) + StringTable.dbz(-350169630) + number + StringTable.dbz(-350169609) + Database.dha(descriptionBox.Text) + StringTable.dbz(-350171195) + existingId;
+        command.ExecuteNonQuery();
+
+        connection.Close();
+    }
+}
