@@ -444,7 +444,7 @@ public sealed partial class EntryPanel : UserControl
             if (ct)
             {
                 reasonLabel.Text += StringTable.dbz(-350178717);
-                if (Database.cfy) { ut(null, null); lockButton.Enabled = false; }
+                if (Database.cfy) { OnLockClick(null, null); lockButton.Enabled = false; }
                 else { lockButton.Enabled = true; }
             }
             else

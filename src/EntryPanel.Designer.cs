@@ -588,7 +588,7 @@ public sealed partial class EntryPanel : UserControl
         this.datePicker.TabIndex = 4;
         this.datePicker.Visible = false;
         this.datePicker.CloseUp += new System.EventHandler(this.OnDatePicked);
-        this.datePicker.ValueChanged += new System.EventHandler(this.OnDatePickerValueChanged);
+        this.datePicker.ValueChanged += new System.EventHandler(this.OnEditLineClick);
         this.datePicker.Leave += new System.EventHandler(this.OnDateBoxHidden);
         // 
         // printDialog
@@ -933,7 +933,7 @@ public sealed partial class EntryPanel : UserControl
         this.effectiveDateBox.Size = new System.Drawing.Size(111, 20);
         this.effectiveDateBox.TabIndex = 81;
         this.effectiveDateBox.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
-        this.effectiveDateBox.ValueChanged += new System.EventHandler(this.OnEffectiveDateChanged);
+        this.effectiveDateBox.ValueChanged += new System.EventHandler(this.OnNotesHidden);
         this.effectiveDateBox.DropDown += new System.EventHandler(this.OnNotesHidden);
         this.effectiveDateBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressBackspace);
         // 
@@ -1070,7 +1070,7 @@ public sealed partial class EntryPanel : UserControl
         this.exportMenuItem.Name = "exportMenuItem";
         this.exportMenuItem.Size = new System.Drawing.Size(243, 22);
         this.exportMenuItem.Text = "Add Saved ->";
-        this.exportMenuItem.Click += new System.EventHandler(this.OnExportMenuClick);
+        this.exportMenuItem.Click += new System.EventHandler(this.OnSubmitClick);
         // 
         // sortMenuItem
         // 

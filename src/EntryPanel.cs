@@ -13,7 +13,7 @@ public sealed partial class EntryPanel : UserControl
     // Methods
     public EntryPanel(int d)
     {
-        this.tg();
+        this.InitializeComponent();
         this.okButton = Database.cgt;
         this.mode = d;
     }
@@ -39,124 +39,6 @@ public sealed partial class EntryPanel : UserControl
     private bool isLoading;
     private bool isFirstShow = true;
     private IContainer components;
-    private DataGridView entryGrid;
-    private TextBox quantityBox;
-    private TextBox priceBox;
-    private Label comboLabel;
-    private Label dateLabel;
-    private Label totalLabel;
-    private TextBox customerBox;
-    private TextBox documentNumberBox;
-    private Button browseButton;
-    private Label statusLabel;
-    private DateTimePicker documentDatePicker;
-    private DataGridView searchResultsGrid;
-    private Panel searchPanel;
-    private Button printButton;
-    private Button previewButton;
-    private Label headerLabel;
-    private Label footerLabel;
-    private TextBox nameFilterBox;
-    private TextBox codeFilterBox;
-    private Timer loadTimer;
-    private Label filterLabel;
-    private ComboBox customerCombo;
-    private Panel overlayPanel;
-    private ContextMenuStrip gridContextMenu;
-    private ToolStripMenuItem editMenuItem;
-    private ToolStripSeparator gridMenuSeparator;
-    private Panel gridPanel;
-    private Label totalsLabel;
-    private Button closeButton;
-    private DataGridView itemGrid;
-    private ToolStripMenuItem deleteMenuItem;
-    private ContextMenuStrip lineContextMenu;
-    private ToolStripMenuItem discountMenuItem;
-    private ToolStripSeparator searchMenuSeparator;
-    private ToolStripMenuItem copyMenuItem;
-    private DateTimePicker datePicker;
-    private Button lineSaveButton;
-    private PrintDialog printDialog;
-    private PrintPreviewDialog printPreview;
-    private PrintDocument printDocument;
-    private Button addButton;
-    private Button deleteButton;
-    private Label noteLabel;
-    private Button resetButton;
-    private TextBox fullNumberBox;
-    private Label locationLabel;
-    private DateTimePicker startDatePicker;
-    private Label dateRangeLabel;
-    private Label periodLabel;
-    private TextBox documentNumberBox2;
-    private Button searchButton;
-    private DateTimePicker endDatePicker;
-    private Label endDateLabel;
-    private Panel detailPanel;
-    private Panel detailPanel2;
-    private Button saveLineButton;
-    private Button cancelLineButton;
-    private Panel headerPanel;
-    private TextBox descriptionBox;
-    private TextBox subtotalBox;
-    private TextBox grandTotalBox;
-    private TextBox discountBox;
-    private TextBox codeBox;
-    private TextBox paidBox;
-    private TextBox currencyBox;
-    private TextBox altBox;
-    private Label balanceLabel;
-    private Button addLineButton;
-    private Button removeLineButton;
-    private Button moveUpButton;
-    private Button printRowButton;
-    private Label reasonLabel;
-    private CheckBox flagCheck;
-    private DateTimePicker effectiveDateBox;
-    private Panel toolbarPanel;
-    private Label statusTextLabel;
-    private ComboBox categoryCombo;
-    private Button filterButton;
-    private TextBox notesBox;
-    private Label modeLabel;
-    private Button exportButton;
-    private ContextMenuStrip rowContextMenu;
-    private ToolStripSeparator rowMenuSeparator;
-    private ToolStripMenuItem newMenu;
-    private ToolStripMenuItem editMenu;
-    private ToolStripSeparator exportSeparator;
-    private ToolStripMenuItem exportMenuItem;
-    private ToolTip toolTip;
-    private Panel actionPanel;
-    private Button firstButton;
-    private Button lastButton;
-    private ToolStripSeparator actionSeparator;
-    private ToolStripMenuItem actionMenuItem;
-    private Label warningLabel;
-    private Panel anchorPanel;
-    private Button confirmButton;
-    private TextBox memoBox;
-    private PictureBox logoBox;
-    private Panel backPanel;
-    private Button backButton;
-    private Label captionLabel;
-    private OwnerEditor ownerEditor;
-    private TextBox vatBox;
-    private Button insertButton;
-    private Button refreshButton;
-    private Button clearNameButton;
-    private ToolStripMenuItem sortMenuItem;
-    private DateTimePicker cellDatePicker;
-    private TextBox auxBox;
-    private ToolStripMenuItem autoNumberMenu;
-    private Panel bottomPanel;
-    private Panel filterPanel;
-    private TextBox filterNameBox;
-    private Button adjustButton;
-    private Label hintLabel;
-    private ToolStripMenuItem searchMenuItem;
-    private TextBox overlayTextBox;
-    private Button lockButton;
 
     public int GetMode()
     {
@@ -788,7 +670,7 @@ public sealed partial class EntryPanel : UserControl
                 this.entryGrid[8, num2].Style.BackColor = Color.Khaki;
                 this.entryGrid.CurrentCell = this.entryGrid[5, num2];
                 this.RenumberRows();
-                this.tq(null, null);
+                this.OnFieldChanged(null, null);
             }
         }
     }
@@ -820,7 +702,7 @@ public sealed partial class EntryPanel : UserControl
             }
             else if (columnIndex == 11)
             {
-                this.tq(null, null);
+                this.OnFieldChanged(null, null);
             }
         }
     }
