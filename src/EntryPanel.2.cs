@@ -109,13 +109,14 @@ public sealed partial class EntryPanel : UserControl
             quantityBox.Text = string.Empty;
 
             // The address is built from up to six columns and blank parts are skipped; the same
-            // fixed separator follows each part except the last.
+            // fixed separator stands between the parts, and none is left at the end.
             s = string.Concat(r[StringTable.dbz(-350185078)]); if (s != string.Empty) { quantityBox.Text = s + StringTable.dbz(-350180023); }
             s = string.Concat(r[StringTable.dbz(-350185087)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
             s = string.Concat(r[StringTable.dbz(-350185060)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
             s = string.Concat(r[StringTable.dbz(-350185045)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
             s = string.Concat(r[StringTable.dbz(-350185050)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
             s = string.Concat(r[StringTable.dbz(-350185027)]); if (s != string.Empty) { quantityBox.Text += s; }
+            else if (quantityBox.Text != string.Empty) { quantityBox.Text = quantityBox.Text.Substring(0, quantityBox.Text.Length - StringTable.dbz(-350180023).Length); }
         }
         k.Close();
     }
@@ -294,9 +295,9 @@ public sealed partial class EntryPanel : UserControl
                 else { i = GetNextItemSequence(recordId); }
 
                 // A sequence of zero with no order number yet stops loading: the message is shown,
-                // ts runs, and the method returns while the connection and reader are still open.
+                // the connection is closed, ts runs, and the method returns.
                 if (i == 0 && (OrderNumber == string.Empty))
-                { MessageBox.Show(StringTable.dbz(-350178889)); ts(null, null); return; }
+                { MessageBox.Show(StringTable.dbz(-350178889)); k.Close(); ts(null, null); return; }
 
                 // The order number joins the record id, padded to 4 digits, and the item sequence,
                 // padded to 3. Example: record 42 with sequence 7 gives "0042" + separator +

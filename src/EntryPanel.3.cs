@@ -327,7 +327,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     {
         var position = this.anchorPanel.Location;
         position.X += this.removeLineButton.Left;
-        position.Y = this.removeLineButton.Top;
+        position.Y += this.removeLineButton.Top;
         if (this.mode == 5 || this.mode == 4)
         {
             if (Database.cga.czg < 2)
@@ -819,13 +819,12 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     private void SaveLines(object sender, EventArgs e)
     {
         bool saved = false;
-        int row = 0;
+        int row = this.entryGrid.CurrentRow.Index;
         string entryText = string.Empty;
         DateTime lineDate = new DateTime(2000, 1, 1);
         double quantity = 0.0;
         int entryId = 0;
-        // Row is 0 here, so the item id always comes from the first grid row, whichever line is
-        // being edited.
+        // The item id comes from the line being edited, the grid's current row.
         int itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
         Database.dgb(string.Concat(this.entryGrid[1, row].Value));
         Database.dgb(string.Concat(this.entryGrid[1, row].Value));
@@ -902,9 +901,10 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 
     /// <summary>
     /// Moves the lines of sourceId onto the voucher whose id is the part of the full number before
-    /// the dash. Returns false with no dash, or a dash first, and on any error.
+    /// the dash. Returns false with no dash, or a dash first, and on any error. With a caller's
+    /// command the writes join its transaction, which the caller commits or rolls back.
     /// </summary>
-    private bool PostTransferLines(int sourceId, string reference)
+    private bool PostTransferLines(int sourceId, string reference, DbCommand callerCommand = null)
     {
         int dash = this.fullNumberBox.Text.IndexOf('-');
         if (dash < 1)
@@ -922,13 +922,16 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         DbCommand readCommand = Database.dhy(readConnection);
         readConnection.Open();
         readCommand.CommandText = StringTable.dbz(-350173227) + sourceId;
-        // The reader runs on a separate connection so the writes can use their own transaction
-        // while it is still open.
+        // The reader runs on a separate connection so the writes can use their own transaction,
+        // or the caller's, while it is still open.
         DbDataReader reader = readCommand.ExecuteReader();
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
-        connection.Open();
-        command.Transaction = connection.BeginTransaction();
+        DbCommand command = callerCommand ?? Database.dhy(Database.dfy());
+        DbConnection connection = command.Connection;
+        if (callerCommand == null)
+        {
+            connection.Open();
+            command.Transaction = connection.BeginTransaction();
+        }
         bool result;
         try
         {
@@ -959,9 +962,9 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     command.ExecuteNonQuery();
                     command.CommandText = StringTable.dbz(-350172820) + Database.chu(quantity) + StringTable.dbz(-350172904) + itemId;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.dbz(-350172893) + Database.dgu(reference) + StringTable.dbz(-350172962) + itemId + StringTable.dbz(-350172932) + Database.dgu(reference) + StringTable.dbz(-350173016) + quantity;
+                    command.CommandText = StringTable.dbz(-350172893) + Database.dgu(reference) + StringTable.dbz(-350172962) + itemId + StringTable.dbz(-350172932) + Database.dgu(reference) + StringTable.dbz(-350173016) + Database.chu(quantity);
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.dbz(-350173005) + itemId + StringTable.dbz(-350187839) + Database.chu(System.DateTime.Now) + StringTable.dbz(-350172208) + Database.dgu(reference) + StringTable.dbz(-350186154) + quantity + StringTable.dbz(-350172187) + balance + StringTable.dbz(-350187839) + this.activeTab + StringTable.dbz(-350176542);
+                    command.CommandText = StringTable.dbz(-350173005) + itemId + StringTable.dbz(-350187839) + Database.chu(System.DateTime.Now) + StringTable.dbz(-350172208) + Database.dgu(reference) + StringTable.dbz(-350186154) + Database.chu(quantity) + StringTable.dbz(-350172187) + Database.chu(balance) + StringTable.dbz(-350187839) + this.activeTab + StringTable.dbz(-350176542);
                     command.ExecuteNonQuery();
                 }
 
@@ -974,19 +977,27 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             reader.Close();
             command.CommandText = StringTable.dbz(-350172283) + sourceId;
             command.ExecuteNonQuery();
-            command.Transaction.Commit();
-            connection.Close();
+            if (callerCommand == null)
+            {
+                command.Transaction.Commit();
+                connection.Close();
+            }
+
             readConnection.Close();
             result = true;
         }
         catch
         {
             // Errors while rolling back or closing are swallowed so the method still returns
-            // false.
+            // false. A caller's transaction is left to the caller.
             try
             {
-                command.Transaction.Rollback();
-                connection.Close();
+                if (callerCommand == null)
+                {
+                    command.Transaction.Rollback();
+                    connection.Close();
+                }
+
                 readConnection.Close();
             }
             catch

@@ -62,13 +62,6 @@ public sealed partial class EntryPanel : UserControl
             {
                 return false;
             }
-            // For an existing document outside detail mode, lines are posted before the
-            // transaction opens. A failure here stops the save before any header or stock change.
-            if (!detailMode && !PostTransferLines(existingId, fullNumberBox.Text))
-            {
-                MessageBox.Show(StringTable.dbz(-350172651));
-                return false;
-            }
         }
 
         int dashIndex = fullNumberBox.Text.IndexOf('-');
@@ -136,6 +129,16 @@ public sealed partial class EntryPanel : UserControl
             {
                 documentId = existingId;
 
+                // For an existing document outside detail mode, lines are posted first, on this
+                // transaction, so a later failure rolls them back with everything else.
+                if (!detailMode && !PostTransferLines(existingId, fullNumberBox.Text, command))
+                {
+                    command.Transaction.Rollback();
+                    connection.Close();
+                    MessageBox.Show(StringTable.dbz(-350172651));
+                    return false;
+                }
+
                 if (documentNumber > 0)
                 {
                     numberClause = StringTable.dbz(-350172032);
@@ -165,9 +168,9 @@ public sealed partial class EntryPanel : UserControl
                 ordered = Database.dgb(entryGrid[8, row].Value + string.Empty);
                 delivered = Database.dgb(entryGrid[9, row].Value + string.Empty);
                 quantity = Database.dgb(entryGrid[10, row].Value + string.Empty);
-                // Unlike the validation pass, this value is not rounded. A negative result is
-                // clamped to 0 so that the line counts as complete.
-                remaining = ordered - (delivered + quantity);
+                // Rounded as in the validation pass. A negative result is clamped to 0 so that the
+                // line counts as complete.
+                remaining = Math.Round(ordered - (delivered + quantity), 5);
                 if (remaining < 0)
                 {
                     remaining = 0;
@@ -225,17 +228,6 @@ public sealed partial class EntryPanel : UserControl
                     }
                     command.ExecuteNonQuery();
 
-                    // This statement and the memo write sit inside the row loop, so they run once
-                    // for every grid row.
-                    command.CommandText = StringTable.dbz(-350170938) + documentId;
-                    command.ExecuteNonQuery();
-
-                    if (memoBox.Text.Trim() != string.Empty)
-                    {
-                        command.CommandText = StringTable.dbz(-350170977) + documentId + StringTable.dbz(-350187606) + Database.dgu(memoBox.Text.Trim()) + StringTable.dbz(-350187709);
-                        command.ExecuteNonQuery();
-                    }
-
                     if (remaining > 0 && DateTime.TryParse(entryGrid[11, row].Value + string.Empty, out lineDate) && lineDate.Year > 2000 && lineDate.Year < 2049 && lineDate < earliestDate)
                     {
                         earliestDate = lineDate;
@@ -251,6 +243,16 @@ public sealed partial class EntryPanel : UserControl
 
             if (!detailMode)
             {
+                // This statement and the memo write run once for the document.
+                command.CommandText = StringTable.dbz(-350170938) + documentId;
+                command.ExecuteNonQuery();
+
+                if (memoBox.Text.Trim() != string.Empty)
+                {
+                    command.CommandText = StringTable.dbz(-350170977) + documentId + StringTable.dbz(-350187606) + Database.dgu(memoBox.Text.Trim()) + StringTable.dbz(-350187709);
+                    command.ExecuteNonQuery();
+                }
+
                 // The order is closed only when every row has nothing left outstanding. Otherwise
                 // its date moves to the earliest qualifying line date.
                 if (allDone)
