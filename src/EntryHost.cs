@@ -5,7 +5,7 @@ public sealed class EntryHost : Panel
 {
     public EntryHost()
     {
-        this.Name = StringTable.dbz(-350180431);
+        this.Name = StringTable.Get(-350180431);
         this.Dock = DockStyle.Fill;
     }
 

@@ -43,7 +43,7 @@ public sealed partial class EntryPanel : UserControl
         int e = 0;
         DbConnection k = Database.dfy();
         DbCommand l = Database.dhy(k); k.Open();
-        l.CommandText = StringTable.dbz(-350180737);
+        l.CommandText = StringTable.Get(-350180737);
         try { e = Database.chu(l.ExecuteScalar()); } catch { }
         if (e < 1) { e = 0; }
 
@@ -58,7 +58,7 @@ public sealed partial class EntryPanel : UserControl
         int e = 0;
         DbConnection k = Database.dfy();
         DbCommand l = Database.dhy(k); k.Open();
-        l.CommandText = StringTable.dbz(-350180823);
+        l.CommandText = StringTable.Get(-350180823);
         try { e = Database.chu(l.ExecuteScalar()); } catch { }
         if (e < 1) { e = 0; }
 
@@ -77,7 +77,7 @@ public sealed partial class EntryPanel : UserControl
         int e = 0;
         DbConnection k = Database.dfy();
         DbCommand l = Database.dhy(k); k.Open();
-        l.CommandText = StringTable.dbz(-350179878) + pedido;
+        l.CommandText = StringTable.Get(-350179878) + pedido;
         try { e = Database.chu(l.ExecuteScalar()); } catch { }
         if (e < 1) { e = 0; }
 
@@ -98,25 +98,25 @@ public sealed partial class EntryPanel : UserControl
         string s = string.Empty;
         DbConnection k = Database.dfy();
         DbCommand l = Database.dhy(k);
-        l.CommandText = StringTable.dbz(-350179942) + customerId;
+        l.CommandText = StringTable.Get(-350179942) + customerId;
         k.Open();
         DbDataReader r = l.ExecuteReader();
         if (r.Read())
         {
             if (customerCombo.Items.Count == 0)
-            { customerCombo.Items.Add(string.Concat(r[StringTable.dbz(-350184967)])); customerIds.Clear(); customerIds.Add(pedido); customerCombo.SelectedIndex = 0; }
+            { customerCombo.Items.Add(string.Concat(r[StringTable.Get(-350184967)])); customerIds.Clear(); customerIds.Add(pedido); customerCombo.SelectedIndex = 0; }
 
             quantityBox.Text = string.Empty;
 
             // The address is built from up to six columns and blank parts are skipped; the same
             // fixed separator stands between the parts, and none is left at the end.
-            s = string.Concat(r[StringTable.dbz(-350185078)]); if (s != string.Empty) { quantityBox.Text = s + StringTable.dbz(-350180023); }
-            s = string.Concat(r[StringTable.dbz(-350185087)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
-            s = string.Concat(r[StringTable.dbz(-350185060)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
-            s = string.Concat(r[StringTable.dbz(-350185045)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
-            s = string.Concat(r[StringTable.dbz(-350185050)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.dbz(-350180023); }
-            s = string.Concat(r[StringTable.dbz(-350185027)]); if (s != string.Empty) { quantityBox.Text += s; }
-            else if (quantityBox.Text != string.Empty) { quantityBox.Text = quantityBox.Text.Substring(0, quantityBox.Text.Length - StringTable.dbz(-350180023).Length); }
+            s = string.Concat(r[StringTable.Get(-350185078)]); if (s != string.Empty) { quantityBox.Text = s + StringTable.Get(-350180023); }
+            s = string.Concat(r[StringTable.Get(-350185087)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.Get(-350180023); }
+            s = string.Concat(r[StringTable.Get(-350185060)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.Get(-350180023); }
+            s = string.Concat(r[StringTable.Get(-350185045)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.Get(-350180023); }
+            s = string.Concat(r[StringTable.Get(-350185050)]); if (s != string.Empty) { quantityBox.Text += s + StringTable.Get(-350180023); }
+            s = string.Concat(r[StringTable.Get(-350185027)]); if (s != string.Empty) { quantityBox.Text += s; }
+            else if (quantityBox.Text != string.Empty) { quantityBox.Text = quantityBox.Text.Substring(0, quantityBox.Text.Length - StringTable.Get(-350180023).Length); }
         }
         k.Close();
     }
@@ -138,22 +138,22 @@ public sealed partial class EntryPanel : UserControl
         itemGrid.Rows.Clear();
         itemGrid.ColumnCount = 12;
 
-        itemGrid.Columns[0].HeaderText = StringTable.dbz(-350180026); itemGrid.Columns[0].Visible = false;
-        itemGrid.Columns[1].HeaderText = StringTable.dbz(-350185805); itemGrid.Columns[1].Visible = false;
+        itemGrid.Columns[0].HeaderText = StringTable.Get(-350180026); itemGrid.Columns[0].Visible = false;
+        itemGrid.Columns[1].HeaderText = StringTable.Get(-350185805); itemGrid.Columns[1].Visible = false;
         itemGrid.Columns[2].HeaderText = string.Empty;
-        itemGrid.Columns[3].HeaderText = StringTable.dbz(-350180016);
+        itemGrid.Columns[3].HeaderText = StringTable.Get(-350180016);
 
-        itemGrid.Columns[5].HeaderText = StringTable.dbz(-350179993); itemGrid.Columns[5].ReadOnly = true; itemGrid.Columns[5].DefaultCellStyle.Format = StringTable.dbz(-350182156);
-        itemGrid.Columns[4].HeaderText = StringTable.dbz(-350179980); itemGrid.Columns[4].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[4].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        itemGrid.Columns[6].HeaderText = StringTable.dbz(-350180092); itemGrid.Columns[6].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[6].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight; itemGrid.Columns[6].ReadOnly = true;
-        itemGrid.Columns[7].HeaderText = StringTable.dbz(-350180078); itemGrid.Columns[7].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[7].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight; itemGrid.Columns[7].ReadOnly = true;
-        itemGrid.Columns[8].HeaderText = StringTable.dbz(-350180051); itemGrid.Columns[8].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[8].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight; itemGrid.Columns[8].ReadOnly = true;
-        itemGrid.Columns[9].HeaderText = StringTable.dbz(-350180035); itemGrid.Columns[9].ReadOnly = true; itemGrid.Columns[9].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        itemGrid.Columns[10].HeaderText = StringTable.dbz(-350180035); itemGrid.Columns[10].Visible = false;
+        itemGrid.Columns[5].HeaderText = StringTable.Get(-350179993); itemGrid.Columns[5].ReadOnly = true; itemGrid.Columns[5].DefaultCellStyle.Format = StringTable.Get(-350182156);
+        itemGrid.Columns[4].HeaderText = StringTable.Get(-350179980); itemGrid.Columns[4].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[4].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        itemGrid.Columns[6].HeaderText = StringTable.Get(-350180092); itemGrid.Columns[6].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[6].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight; itemGrid.Columns[6].ReadOnly = true;
+        itemGrid.Columns[7].HeaderText = StringTable.Get(-350180078); itemGrid.Columns[7].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[7].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight; itemGrid.Columns[7].ReadOnly = true;
+        itemGrid.Columns[8].HeaderText = StringTable.Get(-350180051); itemGrid.Columns[8].SortMode = DataGridViewColumnSortMode.NotSortable; itemGrid.Columns[8].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight; itemGrid.Columns[8].ReadOnly = true;
+        itemGrid.Columns[9].HeaderText = StringTable.Get(-350180035); itemGrid.Columns[9].ReadOnly = true; itemGrid.Columns[9].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        itemGrid.Columns[10].HeaderText = StringTable.Get(-350180035); itemGrid.Columns[10].Visible = false;
         itemGrid.Columns[11].Visible = false;
 
         k.Open();
-        l.CommandText = StringTable.dbz(-350180146) + pedido + StringTable.dbz(-350180211);
+        l.CommandText = StringTable.Get(-350180146) + pedido + StringTable.Get(-350180211);
         DbDataReader r = l.ExecuteReader();
 
         double a = 0;
@@ -165,41 +165,41 @@ public sealed partial class EntryPanel : UserControl
             itemGrid.Rows.Add();
             // Column 2 is changed to a button cell on each row, since the column itself is a plain
             // text column.
-            itemGrid[2, n] = new DataGridViewButtonCell(); itemGrid[2, n].Value = StringTable.dbz(-350182514);
-            itemGrid[0, n].Value = string.Concat(r[StringTable.dbz(-350180026)]);
-            itemGrid[3, n].Value = string.Concat(r[StringTable.dbz(-350180181)]);
-            a = Database.dgb(string.Concat(r[StringTable.dbz(-350180165)]));
-            c = Database.dgb(string.Concat(r[StringTable.dbz(-350180278)]));
-            x = Database.dgb(string.Concat(r[StringTable.dbz(-350180261)]));
+            itemGrid[2, n] = new DataGridViewButtonCell(); itemGrid[2, n].Value = StringTable.Get(-350182514);
+            itemGrid[0, n].Value = string.Concat(r[StringTable.Get(-350180026)]);
+            itemGrid[3, n].Value = string.Concat(r[StringTable.Get(-350180181)]);
+            a = Database.dgb(string.Concat(r[StringTable.Get(-350180165)]));
+            c = Database.dgb(string.Concat(r[StringTable.Get(-350180278)]));
+            x = Database.dgb(string.Concat(r[StringTable.Get(-350180261)]));
             itemGrid[6, n].Value = string.Empty;
-            itemGrid[7, n].Value = Database.chu(x, StringTable.dbz(-350180247));
-            itemGrid[8, n].Value = Database.chu(c, StringTable.dbz(-350180247));
+            itemGrid[7, n].Value = Database.chu(x, StringTable.Get(-350180247));
+            itemGrid[8, n].Value = Database.chu(c, StringTable.Get(-350180247));
 
-            if (DateTime.TryParse(string.Concat(r[StringTable.dbz(-350180229)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { itemGrid[5, n].Value = q; } }
+            if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350180229)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { itemGrid[5, n].Value = q; } }
 
-            itemGrid[4, n].Value = Database.chu(a, StringTable.dbz(-350180247));
-            i = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350180035)]));
+            itemGrid[4, n].Value = Database.chu(a, StringTable.Get(-350180247));
+            i = (int)Database.dgb(string.Concat(r[StringTable.Get(-350180035)]));
             // The status code decides which cells can be edited: 1 leaves only column 3 editable,
             // 2 locks both 3 and 4 and shows the remaining amount, 3 locks the whole row, and any
             // other value unlocks both.
             switch (i)
             {
                 case (1):
-                    itemGrid[9, n].Value = StringTable.dbz(-350180341);
+                    itemGrid[9, n].Value = StringTable.Get(-350180341);
                     itemGrid[4, n].ReadOnly = true;
                     itemGrid[3, n].ReadOnly = false;
                     break;
                 case (2):
-                    itemGrid[9, n].Value = StringTable.dbz(-350180092);
+                    itemGrid[9, n].Value = StringTable.Get(-350180092);
                     itemGrid[4, n].ReadOnly = true;
                     itemGrid[3, n].ReadOnly = true;
                     // Remaining = first amount minus the sum of the other two. Example: 100 - (30
                     // + 20) = 50.
                     b = (a - (c + x));
-                    itemGrid[6, n].Value = Database.chu(b, StringTable.dbz(-350180247));
+                    itemGrid[6, n].Value = Database.chu(b, StringTable.Get(-350180247));
                     break;
                 case (3):
-                    itemGrid[9, n].Value = StringTable.dbz(-350190958); itemGrid.Rows[n].ReadOnly = true;
+                    itemGrid[9, n].Value = StringTable.Get(-350190958); itemGrid.Rows[n].ReadOnly = true;
                     break;
                 default:
                     itemGrid[9, n].Value = string.Empty;
@@ -278,8 +278,8 @@ public sealed partial class EntryPanel : UserControl
         if (Database.cfz && mode == 4)
         { overlayTextBox.Text = string.Concat(sq(k)).PadLeft(5, '0'); }
 
-        l.CommandText = StringTable.dbz(-350180325) + existingId + StringTable.dbz(-350179836) + recordId;
-        if (mode == 5) { l.CommandText += StringTable.dbz(-350178817); }
+        l.CommandText = StringTable.Get(-350180325) + existingId + StringTable.Get(-350179836) + recordId;
+        if (mode == 5) { l.CommandText += StringTable.Get(-350178817); }
 
         DbDataReader r = l.ExecuteReader();
 
@@ -291,111 +291,111 @@ public sealed partial class EntryPanel : UserControl
             // adds a grid line below.
             if (ap == 0)  /* 1a leitura */
             {
-                if (existingId > 0) { i = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350178905)])); }
+                if (existingId > 0) { i = (int)Database.dgb(string.Concat(r[StringTable.Get(-350178905)])); }
                 else { i = GetNextItemSequence(recordId); }
 
                 // A sequence of zero with no order number yet stops loading: the message is shown,
                 // the connection is closed, ts runs, and the method returns.
                 if (i == 0 && (OrderNumber == string.Empty))
-                { MessageBox.Show(StringTable.dbz(-350178889)); k.Close(); ts(null, null); return; }
+                { MessageBox.Show(StringTable.Get(-350178889)); k.Close(); ts(null, null); return; }
 
                 // The order number joins the record id, padded to 4 digits, and the item sequence,
                 // padded to 3. Example: record 42 with sequence 7 gives "0042" + separator +
                 // "007".
-                OrderNumber = string.Concat(recordId).PadLeft(4, '0') + StringTable.dbz(-350179067) + (string.Concat(i).PadLeft(3, '0'));
-                if (mode == 5) { overlayTextBox.Text = string.Concat(r[StringTable.dbz(-350179043)]).PadLeft(5, '0'); }
+                OrderNumber = string.Concat(recordId).PadLeft(4, '0') + StringTable.Get(-350179067) + (string.Concat(i).PadLeft(3, '0'));
+                if (mode == 5) { overlayTextBox.Text = string.Concat(r[StringTable.Get(-350179043)]).PadLeft(5, '0'); }
                 fullNumberBox.Text = OrderNumber;
-                customerBox.Text = string.Concat(r[StringTable.dbz(-350179026)]);
+                customerBox.Text = string.Concat(r[StringTable.Get(-350179026)]);
                 documentNumberBox.Text = string.Concat(recordId);
 
-                s = string.Concat(r[StringTable.dbz(-350179015)]);
+                s = string.Concat(r[StringTable.Get(-350179015)]);
                 if (s != string.Empty) { documentDatePicker.Text = s; }
 
-                try { startDatePicker.Value = Convert.ToDateTime(string.Concat(r[StringTable.dbz(-350179122)])); }
+                try { startDatePicker.Value = Convert.ToDateTime(string.Concat(r[StringTable.Get(-350179122)])); }
                 catch { startDatePicker.Value = DateTime.Now; }
 
                 LoadTotals();
 
                 if (existingId == 0)
                 {
-                    descriptionBox.Text = Database.chu(r[StringTable.dbz(-350179111)], StringTable.dbz(-350182222));
+                    descriptionBox.Text = Database.chu(r[StringTable.Get(-350179111)], StringTable.Get(-350182222));
                     // With no existing id, the first item takes its code from the row; later items
                     // get a fixed default value.
-                    if (i == 1) { codeBox.Text = Database.chu(r[StringTable.dbz(-350179095)], StringTable.dbz(-350182327)); }
-                    else { codeBox.Text = Database.chu(StringTable.dbz(-350180932), StringTable.dbz(-350182327)); }
+                    if (i == 1) { codeBox.Text = Database.chu(r[StringTable.Get(-350179095)], StringTable.Get(-350182327)); }
+                    else { codeBox.Text = Database.chu(StringTable.Get(-350180932), StringTable.Get(-350182327)); }
                 }
                 else
                 {
-                    descriptionBox.Text = Database.chu(r[StringTable.dbz(-350179079)], StringTable.dbz(-350182222));
-                    codeBox.Text = Database.chu(r[StringTable.dbz(-350179189)], StringTable.dbz(-350182327));
+                    descriptionBox.Text = Database.chu(r[StringTable.Get(-350179079)], StringTable.Get(-350182222));
+                    codeBox.Text = Database.chu(r[StringTable.Get(-350179189)], StringTable.Get(-350182327));
                 }
 
                 // Any flag value other than the two fixed strings turns the check box on. Nothing
                 // here turns it off, so an earlier checked state stays.
-                if (string.Concat(r[StringTable.dbz(-350179174)]) != StringTable.dbz(-350180932) &&
-                    string.Concat(r[StringTable.dbz(-350179174)]).ToUpper() != StringTable.dbz(-350180960)) { flagCheck.Checked = true; }
+                if (string.Concat(r[StringTable.Get(-350179174)]) != StringTable.Get(-350180932) &&
+                    string.Concat(r[StringTable.Get(-350179174)]).ToUpper() != StringTable.Get(-350180960)) { flagCheck.Checked = true; }
 
                 // Runs after flagCheck is set, because the layout of the fields depends on it.
                 LayoutFields();
 
-                if ((int)Database.dgb(string.Concat(r[StringTable.dbz(-350179179)])) > 0)
+                if ((int)Database.dgb(string.Concat(r[StringTable.Get(-350179179)])) > 0)
                 {
-                    documentNumberBox2.Text = string.Concat((int)Database.dgb(string.Concat(r[StringTable.dbz(-350179179)]))).PadLeft(4, '0');
-                    endDatePicker.Value = Convert.ToDateTime(string.Concat(r[StringTable.dbz(-350179163)]));
-                    descriptionBox.Text = Database.chu(string.Concat(r[StringTable.dbz(-350179079)]), StringTable.dbz(-350182222));
-                    codeBox.Text = Database.chu(string.Concat(r[StringTable.dbz(-350179189)]), StringTable.dbz(-350182327));
+                    documentNumberBox2.Text = string.Concat((int)Database.dgb(string.Concat(r[StringTable.Get(-350179179)]))).PadLeft(4, '0');
+                    endDatePicker.Value = Convert.ToDateTime(string.Concat(r[StringTable.Get(-350179163)]));
+                    descriptionBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179079)]), StringTable.Get(-350182222));
+                    codeBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179189)]), StringTable.Get(-350182327));
                 }
                 else { documentNumberBox2.Text = string.Empty; endDatePicker.Value = DateTime.Now; }
 
-                n = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350182719)]));
-                p = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350179148)]));
-                activeTab = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350179258)]));
+                n = (int)Database.dgb(string.Concat(r[StringTable.Get(-350182719)]));
+                p = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179148)]));
+                activeTab = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179258)]));
 
-                if (DateTime.TryParse(string.Concat(r[StringTable.dbz(-350179221)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { effectiveDateBox.Value = q; } }
+                if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350179221)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { effectiveDateBox.Value = q; } }
             }
 
             entryGrid.Rows.Add();
-            entryGrid[1, ap].Value = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350179206)]));
+            entryGrid[1, ap].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179206)]));
 
             // When the text column is blank, the label is built from the type column, which maps
             // three known codes onto two labels and sends anything else to the first label.
-            s = string.Concat(r[StringTable.dbz(-350180962)]).Trim();
+            s = string.Concat(r[StringTable.Get(-350180962)]).Trim();
             if (s == string.Empty)
             {
-                s = string.Concat(r[StringTable.dbz(-350182248)]).ToUpper().Trim();
-                if (s == StringTable.dbz(-350180971))
-                { s = StringTable.dbz(-350180940); }
-                else if (s == StringTable.dbz(-350180960))
-                { s = StringTable.dbz(-350181053); }
-                else if (s == StringTable.dbz(-350180932))
-                { s = StringTable.dbz(-350181053); }
+                s = string.Concat(r[StringTable.Get(-350182248)]).ToUpper().Trim();
+                if (s == StringTable.Get(-350180971))
+                { s = StringTable.Get(-350180940); }
+                else if (s == StringTable.Get(-350180960))
+                { s = StringTable.Get(-350181053); }
+                else if (s == StringTable.Get(-350180932))
+                { s = StringTable.Get(-350181053); }
                 else
-                { s = StringTable.dbz(-350180940); }
+                { s = StringTable.Get(-350180940); }
             }
 
             entryGrid[3, ap].Value = s;
 
-            entryGrid[4, ap] = new DataGridViewButtonCell(); entryGrid[4, ap].Value = StringTable.dbz(-350182514);
+            entryGrid[4, ap] = new DataGridViewButtonCell(); entryGrid[4, ap].Value = StringTable.Get(-350182514);
 
-            entryGrid[2, ap].Value = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350179210)]));
+            entryGrid[2, ap].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179210)]));
 
             // A reference id of zero gets fixed placeholder text in columns 5 and 6 in place of
             // the joined data.
-            if ((int)Database.dgb(string.Concat(r[StringTable.dbz(-350185805)])) == 0)
-            { entryGrid[5, ap].Value = StringTable.dbz(-350191458); entryGrid[6, ap].Value = StringTable.dbz(-350179328); }
+            if ((int)Database.dgb(string.Concat(r[StringTable.Get(-350185805)])) == 0)
+            { entryGrid[5, ap].Value = StringTable.Get(-350191458); entryGrid[6, ap].Value = StringTable.Get(-350179328); }
             else
             {
-                entryGrid[5, ap].Value = string.Concat(r[StringTable.dbz(-350190330)]);
-                s = string.Concat(r[StringTable.dbz(-350181026)]).Trim();
+                entryGrid[5, ap].Value = string.Concat(r[StringTable.Get(-350190330)]);
+                s = string.Concat(r[StringTable.Get(-350181026)]).Trim();
                 // A nonblank extra value is added to column 5 between two fixed strings.
-                if (s != string.Empty) { entryGrid[5, ap].Value = entryGrid[5, ap].Value + StringTable.dbz(-350179269) + s + StringTable.dbz(-350189288); }
-                entryGrid[6, ap].Value = string.Concat(r[StringTable.dbz(-350190314)]);
+                if (s != string.Empty) { entryGrid[5, ap].Value = entryGrid[5, ap].Value + StringTable.Get(-350179269) + s + StringTable.Get(-350189288); }
+                entryGrid[6, ap].Value = string.Concat(r[StringTable.Get(-350190314)]);
             }
 
-            entryGrid[7, ap].Value = Database.chu(string.Concat(r[StringTable.dbz(-350178357)]), Database.cgz);
-            a = Database.dgb(string.Concat(r[StringTable.dbz(-350178342)]));
-            b = Database.dgb(string.Concat(r[StringTable.dbz(-350178325)]));
-            d = Database.dgb(string.Concat(r[StringTable.dbz(-350178312)]));
+            entryGrid[7, ap].Value = Database.chu(string.Concat(r[StringTable.Get(-350178357)]), Database.cgz);
+            a = Database.dgb(string.Concat(r[StringTable.Get(-350178342)]));
+            b = Database.dgb(string.Concat(r[StringTable.Get(-350178325)]));
+            d = Database.dgb(string.Concat(r[StringTable.Get(-350178312)]));
 
             // The balance shown is the second amount minus the third, so a line with b = 50 and d
             // = 20 shows 30; any positive result sets hasBalance, which only this method and
@@ -403,30 +403,30 @@ public sealed partial class EntryPanel : UserControl
             b -= d;
             if (b > 0) { hasBalance = true; }
 
-            entryGrid[8, ap].Value = Database.chu(a, StringTable.dbz(-350178422));
-            entryGrid[9, ap].Value = Database.chu(b, StringTable.dbz(-350178422));
+            entryGrid[8, ap].Value = Database.chu(a, StringTable.Get(-350178422));
+            entryGrid[9, ap].Value = Database.chu(b, StringTable.Get(-350178422));
             // Only when mode is 4 is the third amount recomputed as the difference between the
             // first amount and the balance left after line 347, rounded to 5 places. Example: a =
             // 100, b = 30 gives d = 70.
             if (mode == 4) { d = Math.Round(a - b, 5); }
-            entryGrid[10, ap].Value = Database.chu(d, StringTable.dbz(-350178422));
+            entryGrid[10, ap].Value = Database.chu(d, StringTable.Get(-350178422));
             // One line with a nonzero third amount is enough to make the mode 4 screen editable at
             // line 399 and to pick the lock button state at line 385.
             if (d != 0) { ct = true; }
 
             // Dates are shown only when the year is from 2001 to 2048; other parses leave the cell
             // empty.
-            if (DateTime.TryParse(string.Concat(r[StringTable.dbz(-350178428)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { entryGrid[11, ap].Value = q; } }
+            if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350178428)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { entryGrid[11, ap].Value = q; } }
 
             ap++;
         }
 
         if (!r.IsClosed) { r.Close(); }
 
-        l.CommandText = StringTable.dbz(-350178409) + existingId;
+        l.CommandText = StringTable.Get(-350178409) + existingId;
         r = l.ExecuteReader();
         if (r.Read())
-        { memoBox.Text = string.Concat(r[StringTable.dbz(-350185220)]); }
+        { memoBox.Text = string.Concat(r[StringTable.Get(-350185220)]); }
 
         k.Close();
 
@@ -435,25 +435,25 @@ public sealed partial class EntryPanel : UserControl
         if (hasBalance)
         {
             entryGrid.Columns[9].Visible = true;
-            if (mode == 4) { reasonLabel.Text = StringTable.dbz(-350178460); }
-            else { reasonLabel.Text = StringTable.dbz(-350178600); }
+            if (mode == 4) { reasonLabel.Text = StringTable.Get(-350178460); }
+            else { reasonLabel.Text = StringTable.Get(-350178600); }
         }
 
         if (mode == 4)
         {
-            reasonLabel.Text += StringTable.dbz(-350178644);
+            reasonLabel.Text += StringTable.Get(-350178644);
             if (ct)
             {
-                reasonLabel.Text += StringTable.dbz(-350178717);
+                reasonLabel.Text += StringTable.Get(-350178717);
                 if (Database.cfy) { OnLockClick(null, null); lockButton.Enabled = false; }
                 else { lockButton.Enabled = true; }
             }
             else
-            { MessageBox.Show(StringTable.dbz(-350177843)); }
+            { MessageBox.Show(StringTable.Get(-350177843)); }
         }
         else
         {
-            reasonLabel.Text += StringTable.dbz(-350177802);
+            reasonLabel.Text += StringTable.Get(-350177802);
             // Clearing ct outside mode 4 keeps SetEditMode(false) on the call at line 399,
             // whatever the lines contained.
             ct = false;
@@ -498,7 +498,7 @@ public sealed partial class EntryPanel : UserControl
 
         // A record id below 1 skips loading and shows the fixed message in s.
         if (recordId < 1)
-        { s = StringTable.dbz(-350177978); }
+        { s = StringTable.Get(-350177978); }
         else
         {
             entryGrid.Rows.Clear();
@@ -506,39 +506,39 @@ public sealed partial class EntryPanel : UserControl
             DbCommand l = Database.dhy(k);
             k.Open();
 
-            l.CommandText = StringTable.dbz(-350178043) + recordId;
+            l.CommandText = StringTable.Get(-350178043) + recordId;
             DbDataReader r = l.ExecuteReader();
 
             DateTime q; bool v = false;
 
             if (r.Read())
             {
-                customerId = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350182719)]));
-                customerBox.Text = string.Concat(r[StringTable.dbz(-350179026)]);
+                customerId = (int)Database.dgb(string.Concat(r[StringTable.Get(-350182719)]));
+                customerBox.Text = string.Concat(r[StringTable.Get(-350179026)]);
                 autoNumberMenu.Checked = true;
 
                 entryGrid.Columns[11].Visible = false;
-                if (DateTime.TryParse(string.Concat(r[StringTable.dbz(-350179221)]), out q) && q.Year > 2000 && q.Year < 2049) { effectiveDateBox.Value = q; notesBox.Visible = false; }
+                if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350179221)]), out q) && q.Year > 2000 && q.Year < 2049) { effectiveDateBox.Value = q; notesBox.Visible = false; }
                 else { effectiveDateBox.Value = DateTime.Today; notesBox.Visible = true; }
 
-                if (DateTime.TryParse(string.Concat(r[StringTable.dbz(-350179015)]), out q) && q.Year > 2000 && q.Year < 2049) { documentDatePicker.Value = q; } else { documentDatePicker.Value = DateTime.Today; }
+                if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350179015)]), out q) && q.Year > 2000 && q.Year < 2049) { documentDatePicker.Value = q; } else { documentDatePicker.Value = DateTime.Today; }
 
-                codeBox.Text = Database.chu(string.Concat(r[StringTable.dbz(-350179095)]), StringTable.dbz(-350182327));
-                descriptionBox.Text = Database.chu(string.Concat(r[StringTable.dbz(-350179111)]), StringTable.dbz(-350182222));
+                codeBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179095)]), StringTable.Get(-350182327));
+                descriptionBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179111)]), StringTable.Get(-350182222));
 
-                if (string.Concat(r[StringTable.dbz(-350179174)]) != StringTable.dbz(-350180932) &&
-                   string.Concat(r[StringTable.dbz(-350179174)]).ToUpper() != StringTable.dbz(-350180960)) { flagCheck.Checked = true; }
+                if (string.Concat(r[StringTable.Get(-350179174)]) != StringTable.Get(-350180932) &&
+                   string.Concat(r[StringTable.Get(-350179174)]).ToUpper() != StringTable.Get(-350180960)) { flagCheck.Checked = true; }
                 else { flagCheck.Checked = false; }
 
                 LayoutFields();
 
-                p = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350179148)]));
-                lastQuery = string.Concat(r[StringTable.dbz(-350185213)]);
+                p = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179148)]));
+                lastQuery = string.Concat(r[StringTable.Get(-350185213)]);
             }
 
             r.Close();
 
-            l.CommandText = StringTable.dbz(-350178248) + recordId + StringTable.dbz(-350177500);
+            l.CommandText = StringTable.Get(-350178248) + recordId + StringTable.Get(-350177500);
 
             r = l.ExecuteReader();
 
@@ -548,56 +548,56 @@ public sealed partial class EntryPanel : UserControl
             {
                 entryGrid.Rows.Add();
                 entryGrid[0, n].Value = n + 1;
-                entryGrid[1, n].Value = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350179206)]));
+                entryGrid[1, n].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179206)]));
 
-                t = string.Concat(r[StringTable.dbz(-350180962)]).Trim();
+                t = string.Concat(r[StringTable.Get(-350180962)]).Trim();
                 if (t == string.Empty)
                 {
-                    t = string.Concat(r[StringTable.dbz(-350182248)]).ToUpper().Trim();
-                    if (t == StringTable.dbz(-350180971))
-                    { t = StringTable.dbz(-350180940); }
-                    else if (t == StringTable.dbz(-350180960))
-                    { t = StringTable.dbz(-350181053); }
-                    else if (t == StringTable.dbz(-350180932))
-                    { t = StringTable.dbz(-350181053); }
+                    t = string.Concat(r[StringTable.Get(-350182248)]).ToUpper().Trim();
+                    if (t == StringTable.Get(-350180971))
+                    { t = StringTable.Get(-350180940); }
+                    else if (t == StringTable.Get(-350180960))
+                    { t = StringTable.Get(-350181053); }
+                    else if (t == StringTable.Get(-350180932))
+                    { t = StringTable.Get(-350181053); }
                     else
-                    { t = StringTable.dbz(-350180940); }
+                    { t = StringTable.Get(-350180940); }
                 }
 
                 entryGrid[3, n].Value = t;
 
-                entryGrid[4, n] = new DataGridViewButtonCell(); entryGrid[4, n].Value = StringTable.dbz(-350182514);
+                entryGrid[4, n] = new DataGridViewButtonCell(); entryGrid[4, n].Value = StringTable.Get(-350182514);
 
-                entryGrid[2, n].Value = (int)Database.dgb(string.Concat(r[StringTable.dbz(-350179210)]));
+                entryGrid[2, n].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179210)]));
 
-                if ((int)Database.dgb(string.Concat(r[StringTable.dbz(-350185805)])) == 0)
-                { entryGrid[5, n].Value = StringTable.dbz(-350191458); entryGrid[6, n].Value = StringTable.dbz(-350179328); }
+                if ((int)Database.dgb(string.Concat(r[StringTable.Get(-350185805)])) == 0)
+                { entryGrid[5, n].Value = StringTable.Get(-350191458); entryGrid[6, n].Value = StringTable.Get(-350179328); }
                 else
                 {
-                    entryGrid[5, n].Value = string.Concat(r[StringTable.dbz(-350190330)]);
-                    t = string.Concat(r[StringTable.dbz(-350181026)]).Trim();
-                    if (t != string.Empty) { entryGrid[5, n].Value = entryGrid[5, n].Value + StringTable.dbz(-350179269) + t + StringTable.dbz(-350189288); }
-                    entryGrid[6, n].Value = string.Concat(r[StringTable.dbz(-350190314)]);
+                    entryGrid[5, n].Value = string.Concat(r[StringTable.Get(-350190330)]);
+                    t = string.Concat(r[StringTable.Get(-350181026)]).Trim();
+                    if (t != string.Empty) { entryGrid[5, n].Value = entryGrid[5, n].Value + StringTable.Get(-350179269) + t + StringTable.Get(-350189288); }
+                    entryGrid[6, n].Value = string.Concat(r[StringTable.Get(-350190314)]);
                 }
 
-                entryGrid[7, n].Value = Database.chu(string.Concat(r[StringTable.dbz(-350178357)]), Database.cgz);
+                entryGrid[7, n].Value = Database.chu(string.Concat(r[StringTable.Get(-350178357)]), Database.cgz);
 
-                a = Database.dgb(string.Concat(r[StringTable.dbz(-350178342)]));
-                b = Database.dgb(string.Concat(r[StringTable.dbz(-350178325)]));
+                a = Database.dgb(string.Concat(r[StringTable.Get(-350178342)]));
+                b = Database.dgb(string.Concat(r[StringTable.Get(-350178325)]));
                 if (b != 0) { hasBalance = true; }
 
-                entryGrid[8, n].Value = Database.chu(a, StringTable.dbz(-350178422));
-                entryGrid[9, n].Value = Database.chu(b, StringTable.dbz(-350178422));
+                entryGrid[8, n].Value = Database.chu(a, StringTable.Get(-350178422));
+                entryGrid[9, n].Value = Database.chu(b, StringTable.Get(-350178422));
                 // The third column is the first amount minus the balance. Example: 100 - 40 = 60.
-                entryGrid[10, n].Value = Database.chu(a - b, StringTable.dbz(-350178422)) ?? string.Empty;
+                entryGrid[10, n].Value = Database.chu(a - b, StringTable.Get(-350178422)) ?? string.Empty;
 
-                if (string.Concat(r[StringTable.dbz(-350182248)]).ToUpper() == StringTable.dbz(-350180971))
-                { entryGrid[13, n].Value = StringTable.dbz(-350180761); }
+                if (string.Concat(r[StringTable.Get(-350182248)]).ToUpper() == StringTable.Get(-350180971))
+                { entryGrid[13, n].Value = StringTable.Get(-350180761); }
 
 
                 // v becomes true when any row's date differs from the row before it; dates are
                 // compared as short-date strings.
-                if (DateTime.TryParse(string.Concat(r[StringTable.dbz(-350178428)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { entryGrid[11, n].Value = q.ToShortDateString(); if (n > 0) { if (string.Concat(entryGrid[11, n].Value) != string.Concat(entryGrid[11, n - 1].Value)) { v = true; } } } }
+                if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350178428)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { entryGrid[11, n].Value = q.ToShortDateString(); if (n > 0) { if (string.Concat(entryGrid[11, n].Value) != string.Concat(entryGrid[11, n - 1].Value)) { v = true; } } } }
 
                 n++;
             }
@@ -611,18 +611,18 @@ public sealed partial class EntryPanel : UserControl
 
             LoadHeader(customerId);
 
-            documentNumberBox.Text = Database.chu(recordId, StringTable.dbz(-350177588));
+            documentNumberBox.Text = Database.chu(recordId, StringTable.Get(-350177588));
 
             if (!hasBalance)
             { entryGrid.Columns[9].Visible = false; entryGrid.Columns[10].Visible = false; }
-            else { reasonLabel.Text = StringTable.dbz(-350177573); reasonLabel.Visible = true; }
+            else { reasonLabel.Text = StringTable.Get(-350177573); reasonLabel.Visible = true; }
 
             // When dates differ, the date column is shown and the filter panel is hidden, and the
             // bottom panel moves left to take its place.
             if (v) { filterPanel.Visible = false; bottomPanel.Left = filterPanel.Left; autoNumberMenu.Checked = false; entryGrid.Columns[11].Visible = true; }
             else { filterPanel.Visible = true; bottomPanel.Left = filterPanel.Right + 5; autoNumberMenu.Checked = true; entryGrid.Columns[11].Visible = false; }
 
-            modeLabel.Text = StringTable.dbz(-350177709) + customerBox.Text;
+            modeLabel.Text = StringTable.Get(-350177709) + customerBox.Text;
 
             Database.chu(this, entryGrid);
 

@@ -75,7 +75,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         // A customer must be chosen before anything is written.
         if (this.customerId == 0)
         {
-            return StringTable.dbz(-350177670);
+            return StringTable.Get(-350177670);
         }
 
         // A document number below 1 (blank, zero or non-numeric) aborts the save. The box is
@@ -86,10 +86,10 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             message = string.Empty;
             if (this.documentNumberBox.Text != string.Empty)
             {
-                message = StringTable.dbz(-350177755) + this.documentNumberBox.Text + StringTable.dbz(-350176823);
+                message = StringTable.Get(-350177755) + this.documentNumberBox.Text + StringTable.Get(-350176823);
             }
 
-            message = message + StringTable.dbz(-350176811);
+            message = message + StringTable.Get(-350176811);
             this.documentNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
             return message;
         }
@@ -109,7 +109,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             // names the 1-based row.
             if (Math.Round(requested - received, 5) < 0.0)
             {
-                return StringTable.dbz(-350176911) + (row + 1) + StringTable.dbz(-350176973);
+                return StringTable.Get(-350176911) + (row + 1) + StringTable.Get(-350176973);
             }
 
             if (Math.Round(requested - received, 5) > 0.0)
@@ -140,7 +140,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         if (this.mode == 1)
         {
             invoiceNumber = (int)Database.dgb(this.documentNumberBox.Text);
-            command.CommandText = StringTable.dbz(-350177137) + invoiceNumber;
+            command.CommandText = StringTable.Get(-350177137) + invoiceNumber;
             try
             {
                 if (Database.chu(command.ExecuteScalar()) > -1)
@@ -149,7 +149,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     // so no connection is held during user input.
                     connection.Close();
                     this.documentNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
-                    if (MessageBox.Show(StringTable.dbz(-350177206) + invoiceNumber.ToString().PadLeft(4, '0') + StringTable.dbz(-350177271), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.Get(-350177206) + invoiceNumber.ToString().PadLeft(4, '0') + StringTable.Get(-350177271), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                     {
                         return string.Empty;
                     }
@@ -172,7 +172,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             {
                 // New voucher: the header is inserted with the chosen number, which then becomes
                 // this panel's record id.
-                command.CommandText = StringTable.dbz(-350176361) + invoiceNumber + StringTable.dbz(-350187839) + this.customerId + StringTable.dbz(-350187606) + Database.dgu(this.customerBox.Text) + StringTable.dbz(-350176571) + Database.chu(this.documentDatePicker) + StringTable.dbz(-350176556) + Database.chu(effectiveDate) + StringTable.dbz(-350187839) + Database.dha(this.codeBox.Text) + StringTable.dbz(-350187839) + Database.dha(this.descriptionBox.Text) + StringTable.dbz(-350187839) + flag + StringTable.dbz(-350187839) + this.activeTab + StringTable.dbz(-350176542);
+                command.CommandText = StringTable.Get(-350176361) + invoiceNumber + StringTable.Get(-350187839) + this.customerId + StringTable.Get(-350187606) + Database.dgu(this.customerBox.Text) + StringTable.Get(-350176571) + Database.chu(this.documentDatePicker) + StringTable.Get(-350176556) + Database.chu(effectiveDate) + StringTable.Get(-350187839) + Database.dha(this.codeBox.Text) + StringTable.Get(-350187839) + Database.dha(this.descriptionBox.Text) + StringTable.Get(-350187839) + flag + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
                 this.recordId = invoiceNumber;
             }
@@ -181,9 +181,9 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 // Existing voucher: the header is updated, including the closed flag, which the
                 // insert never sets. The second statement then runs against the same record before
                 // lines are rewritten.
-                command.CommandText = StringTable.dbz(-350176518) + Database.dgu(this.customerBox.Text) + StringTable.dbz(-350176620) + Database.chu(this.documentDatePicker) + StringTable.dbz(-350176577) + closed + StringTable.dbz(-350176703) + Database.chu(effectiveDate) + StringTable.dbz(-350176683) + Database.dha(this.codeBox.Text) + StringTable.dbz(-350176642) + Database.dha(this.descriptionBox.Text) + StringTable.dbz(-350176765) + flag + StringTable.dbz(-350176745) + this.activeTab + StringTable.dbz(-350176710) + this.recordId;
+                command.CommandText = StringTable.Get(-350176518) + Database.dgu(this.customerBox.Text) + StringTable.Get(-350176620) + Database.chu(this.documentDatePicker) + StringTable.Get(-350176577) + closed + StringTable.Get(-350176703) + Database.chu(effectiveDate) + StringTable.Get(-350176683) + Database.dha(this.codeBox.Text) + StringTable.Get(-350176642) + Database.dha(this.descriptionBox.Text) + StringTable.Get(-350176765) + flag + StringTable.Get(-350176745) + this.activeTab + StringTable.Get(-350176710) + this.recordId;
                 command.ExecuteNonQuery();
-                command.CommandText = StringTable.dbz(-350175805) + this.recordId;
+                command.CommandText = StringTable.Get(-350175805) + this.recordId;
                 command.ExecuteNonQuery();
             }
 
@@ -215,15 +215,15 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 {
                     if (visible)
                     {
-                        command.CommandText = StringTable.dbz(-350175754) + this.recordId + StringTable.dbz(-350187839) + itemId + StringTable.dbz(-350187839) + Database.chu(requested) + StringTable.dbz(-350176556) + Database.chu(delivered) + StringTable.dbz(-350176556) + lineNo + StringTable.dbz(-350187839) + Database.chu(lineDate) + StringTable.dbz(-350176542);
+                        command.CommandText = StringTable.Get(-350175754) + this.recordId + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + Database.chu(requested) + StringTable.Get(-350176556) + Database.chu(delivered) + StringTable.Get(-350176556) + lineNo + StringTable.Get(-350187839) + Database.chu(lineDate) + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                         // The new line's id is read back on the same connection and transaction. A
                         // value below 1 throws, which rolls back the whole voucher.
-                        command.CommandText = StringTable.dbz(-350186907);
+                        command.CommandText = StringTable.Get(-350186907);
                         lineId = Database.chu(command.ExecuteScalar());
                         if (lineId < 1)
                         {
-                            throw new System.InvalidOperationException(StringTable.dbz(-350186995) + this.recordId + StringTable.dbz(-350175985));
+                            throw new System.InvalidOperationException(StringTable.Get(-350186995) + this.recordId + StringTable.Get(-350175985));
                         }
                     }
                 }
@@ -233,7 +233,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     {
                         // `issued` stays 0 throughout this method, so this update always writes
                         // zero into that field.
-                        command.CommandText = StringTable.dbz(-350176037) + Database.chu(requested) + StringTable.dbz(-350176113) + Database.chu(issued) + StringTable.dbz(-350176112) + Database.chu(delivered) + StringTable.dbz(-350176092) + Database.chu(received) + StringTable.dbz(-350176178) + lineNo + StringTable.dbz(-350176163) + Database.chu(lineDate) + StringTable.dbz(-350176159) + lineId;
+                        command.CommandText = StringTable.Get(-350176037) + Database.chu(requested) + StringTable.Get(-350176113) + Database.chu(issued) + StringTable.Get(-350176112) + Database.chu(delivered) + StringTable.Get(-350176092) + Database.chu(received) + StringTable.Get(-350176178) + lineNo + StringTable.Get(-350176163) + Database.chu(lineDate) + StringTable.Get(-350176159) + lineId;
                         command.ExecuteNonQuery();
                     }
                     else
@@ -241,7 +241,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                         // A hidden saved row is deleted. Its item is queued so its stock can be
                         // reprocessed after commit. Setting lineId to 0 stops a reservation being
                         // written for a deleted line.
-                        command.CommandText = StringTable.dbz(-350176245) + lineId;
+                        command.CommandText = StringTable.Get(-350176245) + lineId;
                         command.ExecuteNonQuery();
                         lineId = 0;
                         removedItems.Add(itemId);
@@ -252,7 +252,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 // received, e.g. 10 requested and 4 received gives 6.
                 if (lineId > 0 && requested > received)
                 {
-                    command.CommandText = StringTable.dbz(-350176195) + itemId + StringTable.dbz(-350187839) + Database.chu(requested - received) + StringTable.dbz(-350187839) + this.recordId + StringTable.dbz(-350187839) + lineId + StringTable.dbz(-350176542);
+                    command.CommandText = StringTable.Get(-350176195) + itemId + StringTable.Get(-350187839) + Database.chu(requested - received) + StringTable.Get(-350187839) + this.recordId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350176542);
                     command.ExecuteNonQuery();
                 }
             }
@@ -265,7 +265,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             // are skipped.
             command.Transaction.Rollback();
             connection.Close();
-            return StringTable.dbz(-350175341) + ex.Message;
+            return StringTable.Get(-350175341) + ex.Message;
         }
 
         // These calls run only after a successful commit and outside the transaction.
@@ -374,7 +374,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 }
 
                 this.mode = 2;
-                Database.chy(StringTable.dbz(-350181226) + this.recordId.ToString().PadLeft(4, '0'));
+                Database.chy(StringTable.Get(-350181226) + this.recordId.ToString().PadLeft(4, '0'));
                 this.LoadRecord();
             }
             else
@@ -405,7 +405,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             subtotal = subtotal + Database.dgb(string.Concat(this.entryGrid[12, row].Value));
         }
 
-        this.subtotalBox.Text = string.Format(StringTable.dbz(-350175402), subtotal);
+        this.subtotalBox.Text = string.Format(StringTable.Get(-350175402), subtotal);
         if (this.headerPanel.Visible)
         {
             // With the flag checked, the percentage applies to subtotal plus extra, e.g. (100 +
@@ -420,8 +420,8 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 discount = subtotal / 100.0 * rate;
             }
 
-            this.discountBox.Text = string.Format(StringTable.dbz(-350175402), discount);
-            this.grandTotalBox.Text = string.Format(StringTable.dbz(-350175402), subtotal + extra + discount);
+            this.discountBox.Text = string.Format(StringTable.Get(-350175402), discount);
+            this.grandTotalBox.Text = string.Format(StringTable.Get(-350175402), subtotal + extra + discount);
         }
 
         this.isRefreshing = false;
@@ -452,13 +452,13 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         DbConnection connection = Database.dfy();
         DbCommand command = Database.dhy(connection);
         connection.Open();
-        command.CommandText = StringTable.dbz(-350175389) + lineId;
+        command.CommandText = StringTable.Get(-350175389) + lineId;
         try
         {
             if (command.ExecuteScalar() != null)
             {
                 connection.Close();
-                MessageBox.Show(StringTable.dbz(-350175429));
+                MessageBox.Show(StringTable.Get(-350175429));
                 return;
             }
         }
@@ -467,7 +467,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
 
         connection.Close();
-        if (Database.dgb(string.Concat(this.entryGrid[9, row].Value)) != 0.0 && MessageBox.Show(StringTable.dbz(-350175741), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+        if (Database.dgb(string.Concat(this.entryGrid[9, row].Value)) != 0.0 && MessageBox.Show(StringTable.Get(-350175741), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
         {
             return;
         }
@@ -539,7 +539,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             return;
         }
 
-        if (MessageBox.Show(StringTable.dbz(-350174730), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+        if (MessageBox.Show(StringTable.Get(-350174730), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
         {
             return;
         }
@@ -577,19 +577,19 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 
             case 1:
                 {
-                    caption = StringTable.dbz(-350180341);
+                    caption = StringTable.Get(-350180341);
                     break;
                 }
 
             case 2:
                 {
-                    caption = StringTable.dbz(-350180092);
+                    caption = StringTable.Get(-350180092);
                     break;
                 }
 
             case 3:
                 {
-                    caption = StringTable.dbz(-350190958);
+                    caption = StringTable.Get(-350190958);
                     break;
                 }
 
@@ -615,17 +615,17 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         // A click on the action cell needs a quantity of at least 1 and non-blank text. Pending
         // line edits are saved first. If the save button is still visible, the save failed and the
         // menu is not shown.
-        if (string.Concat(this.itemGrid[column, row].Value) == StringTable.dbz(-350182514))
+        if (string.Concat(this.itemGrid[column, row].Value) == StringTable.Get(-350182514))
         {
             if ((int)Database.dgb(string.Concat(this.itemGrid[4, row].Value)) < 1)
             {
-                MessageBox.Show(StringTable.dbz(-350174897), StringTable.dbz(-350174860));
+                MessageBox.Show(StringTable.Get(-350174897), StringTable.Get(-350174860));
                 return;
             }
 
             if (this.itemGrid[3, row].Value.ToString().Trim() == string.Empty)
             {
-                MessageBox.Show(StringTable.dbz(-350174945), StringTable.dbz(-350174994));
+                MessageBox.Show(StringTable.Get(-350174945), StringTable.Get(-350174994));
                 return;
             }
 
@@ -651,36 +651,36 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             {
                 case 0:
                     {
-                        this.discountMenuItem.Text = StringTable.dbz(-350175089);
-                        this.copyMenuItem.Text = StringTable.dbz(-350175045);
+                        this.discountMenuItem.Text = StringTable.Get(-350175089);
+                        this.copyMenuItem.Text = StringTable.Get(-350175045);
                         break;
                     }
 
                 case 1:
                     {
-                        this.discountMenuItem.Text = StringTable.dbz(-350175089);
-                        this.copyMenuItem.Text = StringTable.dbz(-350175165);
+                        this.discountMenuItem.Text = StringTable.Get(-350175089);
+                        this.copyMenuItem.Text = StringTable.Get(-350175165);
                         break;
                     }
 
                 case 2:
                     {
-                        this.discountMenuItem.Text = StringTable.dbz(-350175127);
-                        this.copyMenuItem.Text = StringTable.dbz(-350175222);
+                        this.discountMenuItem.Text = StringTable.Get(-350175127);
+                        this.copyMenuItem.Text = StringTable.Get(-350175222);
                         break;
                     }
 
                 case 3:
                     {
-                        this.discountMenuItem.Text = StringTable.dbz(-350175127);
-                        this.copyMenuItem.Text = StringTable.dbz(-350175222);
+                        this.discountMenuItem.Text = StringTable.Get(-350175127);
+                        this.copyMenuItem.Text = StringTable.Get(-350175222);
                         break;
                     }
             }
 
             if (Database.cga.cze < 2)
             {
-                this.discountMenuItem.Text = StringTable.dbz(-350175127);
+                this.discountMenuItem.Text = StringTable.Get(-350175127);
                 this.copyMenuItem.Enabled = false;
                 return;
             }
@@ -732,7 +732,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         {
             case 1:
                 {
-                    if (MessageBox.Show(StringTable.dbz(-350175203), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.Get(-350175203), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                     {
                         return;
                     }
@@ -745,7 +745,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 {
                     if (quantity > 0.0)
                     {
-                        if (MessageBox.Show(StringTable.dbz(-350174263) + quantity + StringTable.dbz(-350174215), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                        if (MessageBox.Show(StringTable.Get(-350174263) + quantity + StringTable.Get(-350174215), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                         {
                             return;
                         }
@@ -754,7 +754,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     }
                     else
                     {
-                        if (MessageBox.Show(StringTable.dbz(-350174422), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                        if (MessageBox.Show(StringTable.Get(-350174422), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                         {
                             return;
                         }
@@ -767,7 +767,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 
             case 3:
                 {
-                    if (MessageBox.Show(StringTable.dbz(-350174617), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.Get(-350174617), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                     {
                         return;
                     }
@@ -782,12 +782,12 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     {
                         if (Database.cge.byh[index].Text == documentName)
                         {
-                            MessageBox.Show(StringTable.dbz(-350173785) + documentName + StringTable.dbz(-350173863));
+                            MessageBox.Show(StringTable.Get(-350173785) + documentName + StringTable.Get(-350173863));
                             return;
                         }
                     }
 
-                    if (MessageBox.Show(StringTable.dbz(-350173928), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.Get(-350173928), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                     {
                         return;
                     }
@@ -850,7 +850,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 }
 
                 quantity = Database.dgb(string.Concat(this.itemGrid[4, row].Value));
-                command.CommandText = StringTable.dbz(-350174015) + Database.dgu(entryText) + StringTable.dbz(-350173954) + Database.chu(lineDate) + StringTable.dbz(-350174077) + Database.chu(quantity) + StringTable.dbz(-350174057) + entryId;
+                command.CommandText = StringTable.Get(-350174015) + Database.dgu(entryText) + StringTable.Get(-350173954) + Database.chu(lineDate) + StringTable.Get(-350174077) + Database.chu(quantity) + StringTable.Get(-350174057) + entryId;
                 command.ExecuteNonQuery();
             }
 
@@ -869,7 +869,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             return;
         }
 
-        MessageBox.Show(StringTable.dbz(-350174017), string.Empty, MessageBoxButtons.OK);
+        MessageBox.Show(StringTable.Get(-350174017), string.Empty, MessageBoxButtons.OK);
     }
 
     private void OnLineValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -885,7 +885,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         if (!int.TryParse(e.FormattedValue.ToString(), out quantity) || quantity < 1)
         {
             e.Cancel = true;
-            MessageBox.Show(StringTable.dbz(-350174168));
+            MessageBox.Show(StringTable.Get(-350174168));
         }
     }
 
@@ -921,7 +921,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         DbConnection readConnection = Database.dfy();
         DbCommand readCommand = Database.dhy(readConnection);
         readConnection.Open();
-        readCommand.CommandText = StringTable.dbz(-350173227) + sourceId;
+        readCommand.CommandText = StringTable.Get(-350173227) + sourceId;
         // The reader runs on a separate connection so the writes can use their own transaction,
         // or the caller's, while it is still open.
         DbDataReader reader = readCommand.ExecuteReader();
@@ -935,36 +935,36 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         bool result;
         try
         {
-            command.CommandText = StringTable.dbz(-350173258) + targetId;
+            command.CommandText = StringTable.Get(-350173258) + targetId;
             command.ExecuteNonQuery();
             while (reader.Read())
             {
-                itemId = (int)Database.dgb(string.Concat(reader[StringTable.dbz(-350173322)]));
-                lineId = (int)Database.dgb(string.Concat(reader[StringTable.dbz(-350173436)]));
-                quantity = Database.dgb(string.Concat(reader[StringTable.dbz(-350178312)]));
+                itemId = (int)Database.dgb(string.Concat(reader[StringTable.Get(-350173322)]));
+                lineId = (int)Database.dgb(string.Concat(reader[StringTable.Get(-350173436)]));
+                quantity = Database.dgb(string.Concat(reader[StringTable.Get(-350178312)]));
                 // For each non-zero quantity the line is changed first. The target's record is
                 // then updated, or inserted if no row was affected. The balance is read before the
                 // stock and history updates, so the history row holds the pre-transfer balance.
                 if (quantity != 0.0)
                 {
-                    command.CommandText = StringTable.dbz(-350173393) + Database.chu(quantity) + StringTable.dbz(-350176159) + lineId;
+                    command.CommandText = StringTable.Get(-350173393) + Database.chu(quantity) + StringTable.Get(-350176159) + lineId;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.dbz(-350173457) + Database.chu(quantity) + StringTable.dbz(-350173546) + lineId;
+                    command.CommandText = StringTable.Get(-350173457) + Database.chu(quantity) + StringTable.Get(-350173546) + lineId;
                     if (command.ExecuteNonQuery() < 1)
                     {
-                        command.CommandText = StringTable.dbz(-350173629) + itemId + StringTable.dbz(-350187839) + Database.chu(quantity) + StringTable.dbz(-350187839) + targetId + StringTable.dbz(-350187839) + lineId + StringTable.dbz(-350176542);
+                        command.CommandText = StringTable.Get(-350173629) + itemId + StringTable.Get(-350187839) + Database.chu(quantity) + StringTable.Get(-350187839) + targetId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                     }
 
-                    command.CommandText = StringTable.dbz(-350173658) + itemId + StringTable.dbz(-350172699) + this.activeTab;
+                    command.CommandText = StringTable.Get(-350173658) + itemId + StringTable.Get(-350172699) + this.activeTab;
                     balance = Database.dgb(string.Concat(command.ExecuteScalar()));
-                    command.CommandText = StringTable.dbz(-350172799) + Database.chu(quantity) + StringTable.dbz(-350172863) + itemId + StringTable.dbz(-350172699) + this.activeTab;
+                    command.CommandText = StringTable.Get(-350172799) + Database.chu(quantity) + StringTable.Get(-350172863) + itemId + StringTable.Get(-350172699) + this.activeTab;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.dbz(-350172820) + Database.chu(quantity) + StringTable.dbz(-350172904) + itemId;
+                    command.CommandText = StringTable.Get(-350172820) + Database.chu(quantity) + StringTable.Get(-350172904) + itemId;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.dbz(-350172893) + Database.dgu(reference) + StringTable.dbz(-350172962) + itemId + StringTable.dbz(-350172932) + Database.dgu(reference) + StringTable.dbz(-350173016) + Database.chu(quantity);
+                    command.CommandText = StringTable.Get(-350172893) + Database.dgu(reference) + StringTable.Get(-350172962) + itemId + StringTable.Get(-350172932) + Database.dgu(reference) + StringTable.Get(-350173016) + Database.chu(quantity);
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.dbz(-350173005) + itemId + StringTable.dbz(-350187839) + Database.chu(System.DateTime.Now) + StringTable.dbz(-350172208) + Database.dgu(reference) + StringTable.dbz(-350186154) + Database.chu(quantity) + StringTable.dbz(-350172187) + Database.chu(balance) + StringTable.dbz(-350187839) + this.activeTab + StringTable.dbz(-350176542);
+                    command.CommandText = StringTable.Get(-350173005) + itemId + StringTable.Get(-350187839) + Database.chu(System.DateTime.Now) + StringTable.Get(-350172208) + Database.dgu(reference) + StringTable.Get(-350186154) + Database.chu(quantity) + StringTable.Get(-350172187) + Database.chu(balance) + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
                     command.ExecuteNonQuery();
                 }
 
@@ -975,7 +975,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 
             // The reader must be closed before the source is deleted and the transaction commits.
             reader.Close();
-            command.CommandText = StringTable.dbz(-350172283) + sourceId;
+            command.CommandText = StringTable.Get(-350172283) + sourceId;
             command.ExecuteNonQuery();
             if (callerCommand == null)
             {

@@ -32,15 +32,15 @@ public sealed partial class EntryPanel : UserControl
         row = 0;
         for (; row < entryGrid.RowCount; row++)
         {
-            ordered = Database.dgb(Database.chu(entryGrid[8, row].Value + string.Empty, StringTable.dbz(-350178422)));
-            delivered = Database.dgb(Database.chu(entryGrid[9, row].Value + string.Empty, StringTable.dbz(-350178422)));
-            quantity = Database.dgb(Database.chu(entryGrid[10, row].Value + string.Empty, StringTable.dbz(-350178422)));
+            ordered = Database.dgb(Database.chu(entryGrid[8, row].Value + string.Empty, StringTable.Get(-350178422)));
+            delivered = Database.dgb(Database.chu(entryGrid[9, row].Value + string.Empty, StringTable.Get(-350178422)));
+            quantity = Database.dgb(Database.chu(entryGrid[10, row].Value + string.Empty, StringTable.Get(-350178422)));
             // Rounding to 5 places keeps floating-point noise from looking like an over-delivery.
             // For example, 1.0 - (0.3 + 0.7) can come out as a tiny negative number instead of 0.
             remaining = Math.Round(ordered - (delivered + quantity), 5);
             if (remaining < 0)
             {
-                MessageBox.Show(StringTable.dbz(-350172337) + (row + 1) + StringTable.dbz(-350172293));
+                MessageBox.Show(StringTable.Get(-350172337) + (row + 1) + StringTable.Get(-350172293));
                 return false;
             }
             if (quantity > 0)
@@ -51,14 +51,14 @@ public sealed partial class EntryPanel : UserControl
 
         if (existingId < 1)
         {
-            if (!anyQuantity && MessageBox.Show(StringTable.dbz(-350172375), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (!anyQuantity && MessageBox.Show(StringTable.Get(-350172375), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
                 return false;
             }
         }
         else
         {
-            if (!anyQuantity && MessageBox.Show(StringTable.dbz(-350172533), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (!anyQuantity && MessageBox.Show(StringTable.Get(-350172533), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
                 return false;
             }
@@ -113,15 +113,15 @@ public sealed partial class EntryPanel : UserControl
         {
             if (existingId < 1)
             {
-                command.CommandText = StringTable.dbz(-350171776) + Database.chu(startDatePicker) + StringTable.dbz(-350187839) + recordId + StringTable.dbz(-350187839) + Database.dhn(StringTable.dbz(-350171858)) + StringTable.dbz(-350187839) + Database.dha(discountBox.Text) + StringTable.dbz(-350187839) + Database.dha(codeBox.Text) + StringTable.dbz(-350176556) + Database.dha(descriptionBox.Text) + StringTable.dbz(-350187839) + sequence + StringTable.dbz(-350171841) + activeTab + StringTable.dbz(-350176542);
+                command.CommandText = StringTable.Get(-350171776) + Database.chu(startDatePicker) + StringTable.Get(-350187839) + recordId + StringTable.Get(-350187839) + Database.dhn(StringTable.Get(-350171858)) + StringTable.Get(-350187839) + Database.dha(discountBox.Text) + StringTable.Get(-350187839) + Database.dha(codeBox.Text) + StringTable.Get(-350176556) + Database.dha(descriptionBox.Text) + StringTable.Get(-350187839) + sequence + StringTable.Get(-350171841) + activeTab + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
-                command.CommandText = StringTable.dbz(-350186907);
+                command.CommandText = StringTable.Get(-350186907);
                 // The new header id is read back on the same connection and transaction. A value
                 // below 1 throws so that the insert is rolled back.
                 documentId = Database.chu(command.ExecuteScalar());
                 if (documentId < 1)
                 {
-                    throw new InvalidOperationException(StringTable.dbz(-350186995) + documentId + StringTable.dbz(-350171959));
+                    throw new InvalidOperationException(StringTable.Get(-350186995) + documentId + StringTable.Get(-350171959));
                 }
                 Database.cge.caa(documentId);
             }
@@ -135,23 +135,23 @@ public sealed partial class EntryPanel : UserControl
                 {
                     command.Transaction.Rollback();
                     connection.Close();
-                    MessageBox.Show(StringTable.dbz(-350172651));
+                    MessageBox.Show(StringTable.Get(-350172651));
                     return false;
                 }
 
                 if (documentNumber > 0)
                 {
-                    numberClause = StringTable.dbz(-350172032);
-                    numberValue = documentNumber + StringTable.dbz(-350172009);
+                    numberClause = StringTable.Get(-350172032);
+                    numberValue = documentNumber + StringTable.Get(-350172009);
                 }
 
-                command.CommandText = StringTable.dbz(-350171988) + Database.chu(startDatePicker) + StringTable.dbz(-350172091) + Database.chu(endDatePicker) + StringTable.dbz(-350172055) + Database.dha(discountBox.Text) + StringTable.dbz(-350172035) + Database.dha(codeBox.Text) + StringTable.dbz(-350172159) + flag + StringTable.dbz(-350172009) + numberClause + numberValue + StringTable.dbz(-350172114) + Database.dha(descriptionBox.Text) + StringTable.dbz(-350172097) + activeTab + StringTable.dbz(-350171195) + documentId;
+                command.CommandText = StringTable.Get(-350171988) + Database.chu(startDatePicker) + StringTable.Get(-350172091) + Database.chu(endDatePicker) + StringTable.Get(-350172055) + Database.dha(discountBox.Text) + StringTable.Get(-350172035) + Database.dha(codeBox.Text) + StringTable.Get(-350172159) + flag + StringTable.Get(-350172009) + numberClause + numberValue + StringTable.Get(-350172114) + Database.dha(descriptionBox.Text) + StringTable.Get(-350172097) + activeTab + StringTable.Get(-350171195) + documentId;
                 command.ExecuteNonQuery();
                 Database.cge.cab(documentId);
 
                 if (detailMode)
                 {
-                    command.CommandText = StringTable.dbz(-350172283) + documentId;
+                    command.CommandText = StringTable.Get(-350172283) + documentId;
                     command.ExecuteNonQuery();
                 }
             }
@@ -182,7 +182,7 @@ public sealed partial class EntryPanel : UserControl
                 lineId = (int)Database.dgb(entryGrid[1, row].Value + string.Empty);
                 itemId = (int)Database.dgb(entryGrid[2, row].Value + string.Empty);
                 price = Database.dgb(entryGrid[7, row].Value + string.Empty);
-                command.CommandText = StringTable.dbz(-350171156) + documentId + StringTable.dbz(-350187839) + Database.chu(quantity) + StringTable.dbz(-350187839) + itemId + StringTable.dbz(-350187839) + lineId + StringTable.dbz(-350187839) + Database.chu(price) + StringTable.dbz(-350176542);
+                command.CommandText = StringTable.Get(-350171156) + documentId + StringTable.Get(-350187839) + Database.chu(quantity) + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350187839) + Database.chu(price) + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
 
                 // Detail mode writes only the document lines. Stock, order lines and order dates
@@ -194,25 +194,25 @@ public sealed partial class EntryPanel : UserControl
                         // The current balance is read inside the transaction and written back
                         // reduced by the quantity. For example, a balance of 10 with 3 delivered
                         // is written as 7.
-                        command.CommandText = StringTable.dbz(-350171303) + activeTab + StringTable.dbz(-350171373) + itemId;
+                        command.CommandText = StringTable.Get(-350171303) + activeTab + StringTable.Get(-350171373) + itemId;
                         stockBalance = Database.dgb(command.ExecuteScalar() + string.Empty);
-                        command.CommandText = StringTable.dbz(-350171335) + Database.chu(stockBalance - quantity) + StringTable.dbz(-350171410) + activeTab + StringTable.dbz(-350171373) + itemId;
+                        command.CommandText = StringTable.Get(-350171335) + Database.chu(stockBalance - quantity) + StringTable.Get(-350171410) + activeTab + StringTable.Get(-350171373) + itemId;
                         // If no balance row exists for this item and location, one is inserted
                         // holding the negative quantity.
                         if (command.ExecuteNonQuery() < 1)
                         {
-                            command.CommandText = StringTable.dbz(-350171512) + itemId + StringTable.dbz(-350187839) + activeTab + StringTable.dbz(-350171536) + Database.chu(0 - quantity) + StringTable.dbz(-350171633);
+                            command.CommandText = StringTable.Get(-350171512) + itemId + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350171536) + Database.chu(0 - quantity) + StringTable.Get(-350171633);
                             command.ExecuteNonQuery();
                         }
 
                         Database.cge.bzw(itemId);
 
-                        command.CommandText = StringTable.dbz(-350171623) + Database.chu(quantity) + StringTable.dbz(-350176159) + lineId;
+                        command.CommandText = StringTable.Get(-350171623) + Database.chu(quantity) + StringTable.Get(-350176159) + lineId;
                         command.ExecuteNonQuery();
 
                         // The movement log records the balance as read before this delivery was
                         // subtracted.
-                        command.CommandText = StringTable.dbz(-350170663) + itemId + StringTable.dbz(-350187839) + Database.chu(startDatePicker) + StringTable.dbz(-350170813) + Database.dgu(fullNumberBox.Text) + StringTable.dbz(-350186154) + Database.chu(quantity) + StringTable.dbz(-350187606) + Database.dgu(customerBox.Text) + StringTable.dbz(-350186154) + Database.chu(stockBalance) + StringTable.dbz(-350187839) + activeTab + StringTable.dbz(-350176542);
+                        command.CommandText = StringTable.Get(-350170663) + itemId + StringTable.Get(-350187839) + Database.chu(startDatePicker) + StringTable.Get(-350170813) + Database.dgu(fullNumberBox.Text) + StringTable.Get(-350186154) + Database.chu(quantity) + StringTable.Get(-350187606) + Database.dgu(customerBox.Text) + StringTable.Get(-350186154) + Database.chu(stockBalance) + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                     }
 
@@ -220,11 +220,11 @@ public sealed partial class EntryPanel : UserControl
                     // has a quantity outstanding.
                     if (remaining == 0)
                     {
-                        command.CommandText = StringTable.dbz(-350170797) + lineId;
+                        command.CommandText = StringTable.Get(-350170797) + lineId;
                     }
                     else
                     {
-                        command.CommandText = StringTable.dbz(-350170838) + Database.chu(remaining) + StringTable.dbz(-350173546) + lineId;
+                        command.CommandText = StringTable.Get(-350170838) + Database.chu(remaining) + StringTable.Get(-350173546) + lineId;
                     }
                     command.ExecuteNonQuery();
 
@@ -244,12 +244,12 @@ public sealed partial class EntryPanel : UserControl
             if (!detailMode)
             {
                 // This statement and the memo write run once for the document.
-                command.CommandText = StringTable.dbz(-350170938) + documentId;
+                command.CommandText = StringTable.Get(-350170938) + documentId;
                 command.ExecuteNonQuery();
 
                 if (memoBox.Text.Trim() != string.Empty)
                 {
-                    command.CommandText = StringTable.dbz(-350170977) + documentId + StringTable.dbz(-350187606) + Database.dgu(memoBox.Text.Trim()) + StringTable.dbz(-350187709);
+                    command.CommandText = StringTable.Get(-350170977) + documentId + StringTable.Get(-350187606) + Database.dgu(memoBox.Text.Trim()) + StringTable.Get(-350187709);
                     command.ExecuteNonQuery();
                 }
 
@@ -257,15 +257,15 @@ public sealed partial class EntryPanel : UserControl
                 // its date moves to the earliest qualifying line date.
                 if (allDone)
                 {
-                    command.CommandText = StringTable.dbz(-350171026) + recordId;
+                    command.CommandText = StringTable.Get(-350171026) + recordId;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.dbz(-350171090) + recordId;
+                    command.CommandText = StringTable.Get(-350171090) + recordId;
                     command.ExecuteNonQuery();
                     orderClosed = true;
                 }
                 else
                 {
-                    command.CommandText = StringTable.dbz(-350170142) + Database.chu(earliestDate) + StringTable.dbz(-350170215) + recordId;
+                    command.CommandText = StringTable.Get(-350170142) + Database.chu(earliestDate) + StringTable.Get(-350170215) + recordId;
                     command.ExecuteNonQuery();
                 }
             }
@@ -280,7 +280,7 @@ public sealed partial class EntryPanel : UserControl
         {
             command.Transaction.Rollback();
             connection.Close();
-            MessageBox.Show(StringTable.dbz(-350170186) + ex.Message + StringTable.dbz(-350170356));
+            MessageBox.Show(StringTable.Get(-350170186) + ex.Message + StringTable.Get(-350170356));
             return false;
         }
 
@@ -307,11 +307,11 @@ public sealed partial class EntryPanel : UserControl
         connection.Open();
         string text = string.Empty;
 
-        command.CommandText = StringTable.dbz(-350170306) + orderId + StringTable.dbz(-350170399);
+        command.CommandText = StringTable.Get(-350170306) + orderId + StringTable.Get(-350170399);
         DbDataReader reader = command.ExecuteReader();
         while (reader.Read())
         {
-            text = text + string.Empty + reader[StringTable.dbz(-350180181)];
+            text = text + string.Empty + reader[StringTable.Get(-350180181)];
         }
 
         connection.Close();
@@ -319,7 +319,7 @@ public sealed partial class EntryPanel : UserControl
 
         if (text != string.Empty)
         {
-            MessageBox.Show(StringTable.dbz(-350170472), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.Get(-350170472), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -378,7 +378,7 @@ public sealed partial class EntryPanel : UserControl
         DbCommand command = Database.dhy(connection);
         connection.Open();
 
-        command.CommandText = StringTable.dbz(-350170571) + Database.chu(endDatePicker) + StringTable.dbz(-350172055) + Database.dha(discountBox.Text) + StringTable.dbz(-350172035) + Database.dha(codeBox.Text) + StringTable.dbz(-350169630) + number + StringTable.dbz(-350169609) + Database.dha(descriptionBox.Text) + StringTable.dbz(-350171195) + existingId;
+        command.CommandText = StringTable.Get(-350170571) + Database.chu(endDatePicker) + StringTable.Get(-350172055) + Database.dha(discountBox.Text) + StringTable.Get(-350172035) + Database.dha(codeBox.Text) + StringTable.Get(-350169630) + number + StringTable.Get(-350169609) + Database.dha(descriptionBox.Text) + StringTable.Get(-350171195) + existingId;
         command.ExecuteNonQuery();
 
         connection.Close();

@@ -13,7 +13,7 @@ public sealed partial class EntryPanel : UserControl
     private void ts(object sender, EventArgs e)
     {
         Database.chy(this.initialStatus);
-        if (this.Parent.Name == StringTable.dbz(-350180431))
+        if (this.Parent.Name == StringTable.Get(-350180431))
         {
             ((EntryHost)this.Parent).bqe();
             this.Parent.Controls.Remove(this);
@@ -104,7 +104,7 @@ public sealed partial class EntryPanel : UserControl
 
     private void OnCodeLeave(object sender, EventArgs e)
     {
-        this.codeBox.Text = Database.chu(this.codeBox.Text, StringTable.dbz(-350182327));
+        this.codeBox.Text = Database.chu(this.codeBox.Text, StringTable.Get(-350182327));
     }
 
     private void OnBrowseNumberClick(object sender, EventArgs e)
@@ -155,9 +155,9 @@ public sealed partial class EntryPanel : UserControl
         this.entryGrid[1, row].Value = 0;
         this.entryGrid[2, row].Value = 0;
         this.entryGrid[4, row] = new DataGridViewButtonCell();
-        this.entryGrid[4, row].Value = StringTable.dbz(-350182514);
-        this.entryGrid[5, row].Value = StringTable.dbz(-350191458);
-        this.entryGrid[6, row].Value = StringTable.dbz(-350179328);
+        this.entryGrid[4, row].Value = StringTable.Get(-350182514);
+        this.entryGrid[5, row].Value = StringTable.Get(-350191458);
+        this.entryGrid[6, row].Value = StringTable.Get(-350179328);
         this.entryGrid.CurrentCell = this.entryGrid[5, row];
         this.RenumberRows();
         this.OnFieldChanged(null, null);

@@ -93,54 +93,54 @@ public sealed partial class EntryPanel : UserControl
     {
         this.entryGrid.Rows.Clear();
         this.entryGrid.ColumnCount = 14;
-        this.entryGrid.Columns[0].HeaderText = StringTable.dbz(-350182136);
+        this.entryGrid.Columns[0].HeaderText = StringTable.Get(-350182136);
         this.entryGrid.Columns[0].Width = 35;
-        this.entryGrid.Columns[3].HeaderText = StringTable.dbz(-350182137);
+        this.entryGrid.Columns[3].HeaderText = StringTable.Get(-350182137);
         this.entryGrid.Columns[3].Width = 50;
-        this.entryGrid.Columns[1].HeaderText = StringTable.dbz(-350182126);
+        this.entryGrid.Columns[1].HeaderText = StringTable.Get(-350182126);
         this.entryGrid.Columns[1].Width = 50;
         this.entryGrid.Columns[1].Visible = false;
-        this.entryGrid.Columns[2].HeaderText = StringTable.dbz(-350185805);
+        this.entryGrid.Columns[2].HeaderText = StringTable.Get(-350185805);
         this.entryGrid.Columns[2].Width = 50;
         this.entryGrid.Columns[2].Visible = false;
         this.entryGrid.Columns[4].HeaderText = string.Empty;
         this.entryGrid.Columns[4].Width = 25;
-        this.entryGrid.Columns[5].HeaderText = StringTable.dbz(-350182097);
+        this.entryGrid.Columns[5].HeaderText = StringTable.Get(-350182097);
         this.entryGrid.Columns[5].Width = 110;
-        this.entryGrid.Columns[6].HeaderText = StringTable.dbz(-350191453);
+        this.entryGrid.Columns[6].HeaderText = StringTable.Get(-350191453);
         this.entryGrid.Columns[6].Width = 200;
-        this.entryGrid.Columns[8].HeaderText = StringTable.dbz(-350182083);
+        this.entryGrid.Columns[8].HeaderText = StringTable.Get(-350182083);
         this.entryGrid.Columns[8].Width = 80;
         this.entryGrid.Columns[8].SortMode = DataGridViewColumnSortMode.NotSortable;
         this.entryGrid.Columns[8].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.entryGrid.Columns[8].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[7].HeaderText = StringTable.dbz(-350182195);
+        this.entryGrid.Columns[7].HeaderText = StringTable.Get(-350182195);
         this.entryGrid.Columns[7].SortMode = DataGridViewColumnSortMode.NotSortable;
         this.entryGrid.Columns[7].Width = 80;
         this.entryGrid.Columns[7].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.entryGrid.Columns[7].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[9].HeaderText = StringTable.dbz(-350182183);
+        this.entryGrid.Columns[9].HeaderText = StringTable.Get(-350182183);
         this.entryGrid.Columns[9].Width = 80;
         this.entryGrid.Columns[9].SortMode = DataGridViewColumnSortMode.NotSortable;
         this.entryGrid.Columns[9].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.entryGrid.Columns[9].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[10].HeaderText = StringTable.dbz(-350182188);
+        this.entryGrid.Columns[10].HeaderText = StringTable.Get(-350182188);
         this.entryGrid.Columns[10].Width = 80;
         this.entryGrid.Columns[10].SortMode = DataGridViewColumnSortMode.NotSortable;
         this.entryGrid.Columns[10].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.entryGrid.Columns[10].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[11].HeaderText = StringTable.dbz(-350182176);
+        this.entryGrid.Columns[11].HeaderText = StringTable.Get(-350182176);
         this.entryGrid.Columns[11].Width = 100;
         this.entryGrid.Columns[11].SortMode = DataGridViewColumnSortMode.NotSortable;
         this.entryGrid.Columns[11].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.entryGrid.Columns[11].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[11].DefaultCellStyle.Format = StringTable.dbz(-350182156);
-        this.entryGrid.Columns[12].HeaderText = StringTable.dbz(-350182260);
+        this.entryGrid.Columns[11].DefaultCellStyle.Format = StringTable.Get(-350182156);
+        this.entryGrid.Columns[12].HeaderText = StringTable.Get(-350182260);
         this.entryGrid.Columns[12].Width = 100;
         this.entryGrid.Columns[12].SortMode = DataGridViewColumnSortMode.NotSortable;
         this.entryGrid.Columns[12].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.entryGrid.Columns[12].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[13].HeaderText = StringTable.dbz(-350182248);
+        this.entryGrid.Columns[13].HeaderText = StringTable.Get(-350182248);
         this.entryGrid.Columns[13].Visible = false;
         int num2 = 0;
         while (num2 < this.entryGrid.ColumnCount)
@@ -180,9 +180,9 @@ public sealed partial class EntryPanel : UserControl
                 this.entryGrid.Columns[4].Visible = false;
                 this.entryGrid.Columns[7].ReadOnly = true;
                 this.entryGrid.Columns[7].Visible = false;
-                this.entryGrid.Columns[10].HeaderText = StringTable.dbz(-350182249);
+                this.entryGrid.Columns[10].HeaderText = StringTable.Get(-350182249);
                 this.entryGrid.Columns[10].ReadOnly = false;
-                this.entryGrid.Columns[9].HeaderText = StringTable.dbz(-350182227);
+                this.entryGrid.Columns[9].HeaderText = StringTable.Get(-350182227);
                 this.entryGrid.Columns[9].Visible = false;
                 this.entryGrid.Columns[10].DefaultCellStyle.BackColor = Color.Beige;
                 this.entryGrid.Columns[11].ReadOnly = true;
@@ -204,7 +204,7 @@ public sealed partial class EntryPanel : UserControl
                 this.entryGrid.Columns[7].ReadOnly = true;
                 this.entryGrid.Columns[7].Visible = false;
                 this.entryGrid.Columns[9].Visible = false;
-                this.entryGrid.Columns[10].HeaderText = StringTable.dbz(-350182249);
+                this.entryGrid.Columns[10].HeaderText = StringTable.Get(-350182249);
                 this.entryGrid.Columns[10].ReadOnly = false;
                 this.entryGrid.Columns[10].DefaultCellStyle.BackColor = Color.Beige;
                 this.entryGrid.Columns[11].ReadOnly = true;
@@ -229,13 +229,13 @@ public sealed partial class EntryPanel : UserControl
         bool flag = false;
         if (Database.chu(out num, out str))
         {
-            this.descriptionBox.Text = Database.chu((object)num, StringTable.dbz(-350182222));
+            this.descriptionBox.Text = Database.chu((object)num, StringTable.Get(-350182222));
             this.currencyBox.Text = str;
         }
         if (Database.chu(out num, out str, out flag))
         {
             this.altBox.Text = str;
-            this.codeBox.Text = Database.chu((object)num, StringTable.dbz(-350182327));
+            this.codeBox.Text = Database.chu((object)num, StringTable.Get(-350182327));
             this.flagCheck.Checked = flag;
         }
         this.LayoutFields();
@@ -322,7 +322,7 @@ public sealed partial class EntryPanel : UserControl
         string categoryFilter = string.Empty;
         if (this.categoryCombo.SelectedIndex > 0)
         {
-            categoryFilter = StringTable.dbz(-350182332) + this.categoryCombo.Text.Replace("'", "''") + StringTable.dbz(-350188097);
+            categoryFilter = StringTable.Get(-350182332) + this.categoryCombo.Text.Replace("'", "''") + StringTable.Get(-350188097);
         }
         double stockIn = 0;
         double stockOut = 0;
@@ -333,74 +333,74 @@ public sealed partial class EntryPanel : UserControl
         this.searchResultsGrid.Rows.Clear();
         this.searchResultsGrid.ColumnCount = 11;
         this.searchResultsGrid.ReadOnly = true;
-        this.searchResultsGrid.Columns[0].HeaderText = StringTable.dbz(-350182137);
+        this.searchResultsGrid.Columns[0].HeaderText = StringTable.Get(-350182137);
         this.searchResultsGrid.Columns[0].Width = this.entryGrid.Columns[3].Width;
         this.searchResultsGrid.Columns[1].HeaderText = string.Empty;
         this.searchResultsGrid.Columns[1].Width = 20;
         this.searchResultsGrid.Columns[2].Visible = false;
-        this.searchResultsGrid.Columns[3].HeaderText = StringTable.dbz(-350182097);
+        this.searchResultsGrid.Columns[3].HeaderText = StringTable.Get(-350182097);
         this.searchResultsGrid.Columns[3].Width = this.entryGrid.Columns[5].Width;
-        this.searchResultsGrid.Columns[4].HeaderText = StringTable.dbz(-350182292);
+        this.searchResultsGrid.Columns[4].HeaderText = StringTable.Get(-350182292);
         this.searchResultsGrid.Columns[4].Width = 50;
-        this.searchResultsGrid.Columns[5].HeaderText = StringTable.dbz(-350191453);
+        this.searchResultsGrid.Columns[5].HeaderText = StringTable.Get(-350191453);
         this.searchResultsGrid.Columns[5].Width = this.entryGrid.Columns[6].Width;
-        this.searchResultsGrid.Columns[6].HeaderText = StringTable.dbz(-350182273);
+        this.searchResultsGrid.Columns[6].HeaderText = StringTable.Get(-350182273);
         this.searchResultsGrid.Columns[6].Width = this.entryGrid.Columns[7].Width;
         this.searchResultsGrid.Columns[6].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.searchResultsGrid.Columns[7].HeaderText = StringTable.dbz(-350182195);
+        this.searchResultsGrid.Columns[7].HeaderText = StringTable.Get(-350182195);
         this.searchResultsGrid.Columns[7].Width = this.entryGrid.Columns[7].Width;
         this.searchResultsGrid.Columns[7].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.searchResultsGrid.Columns[8].HeaderText = StringTable.dbz(-350182390);
+        this.searchResultsGrid.Columns[8].HeaderText = StringTable.Get(-350182390);
         this.searchResultsGrid.Columns[8].Width = this.entryGrid.Columns[8].Width;
         this.searchResultsGrid.Columns[8].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.searchResultsGrid.Columns[9].HeaderText = StringTable.dbz(-350182374);
+        this.searchResultsGrid.Columns[9].HeaderText = StringTable.Get(-350182374);
         this.searchResultsGrid.Columns[9].Width = this.entryGrid.Columns[8].Width;
         this.searchResultsGrid.Columns[9].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         connection.Open();
         command.CommandText = string.Concat(new object[]
         {
-            StringTable.dbz(-350182380),
+            StringTable.Get(-350182380),
             this.activeTab,
-            StringTable.dbz(-350181686),
+            StringTable.Get(-350181686),
             Database.dgu(codeFilter),
-            StringTable.dbz(-350180921),
+            StringTable.Get(-350180921),
             nameFilter,
-            StringTable.dbz(-350180869),
+            StringTable.Get(-350180869),
             categoryFilter,
-            StringTable.dbz(-350180880)
+            StringTable.Get(-350180880)
         });
         DbDataReader reader = command.ExecuteReader();
         string kind = string.Empty;
         while (reader.Read())
         {
             this.searchResultsGrid.Rows.Add();
-            kind = Convert.ToString(reader[StringTable.dbz(-350180962)]).Trim();
+            kind = Convert.ToString(reader[StringTable.Get(-350180962)]).Trim();
             if (kind == string.Empty)
             {
-                kind = Convert.ToString(reader[StringTable.dbz(-350182248)]).ToUpper();
-                if (kind == StringTable.dbz(-350180960) || kind == StringTable.dbz(-350180932))
+                kind = Convert.ToString(reader[StringTable.Get(-350182248)]).ToUpper();
+                if (kind == StringTable.Get(-350180960) || kind == StringTable.Get(-350180932))
                 {
-                    kind = StringTable.dbz(-350181053);
+                    kind = StringTable.Get(-350181053);
                 }
                 else
                 {
-                    kind = StringTable.dbz(-350180940);
+                    kind = StringTable.Get(-350180940);
                 }
             }
             this.searchResultsGrid[0, row].Value = kind;
             this.searchResultsGrid.Rows[row].Cells[1] = new DataGridViewButtonCell();
-            this.searchResultsGrid[1, row].Value = StringTable.dbz(-350182514);
-            this.searchResultsGrid[2, row].Value = Convert.ToString(reader[StringTable.dbz(-350185805)]);
-            this.searchResultsGrid[3, row].Value = Convert.ToString(reader[StringTable.dbz(-350190330)]);
-            this.searchResultsGrid[4, row].Value = Convert.ToString(reader[StringTable.dbz(-350181026)]);
-            this.searchResultsGrid[5, row].Value = Convert.ToString(reader[StringTable.dbz(-350190314)]);
-            stockIn = Database.dgb(Convert.ToString(reader[StringTable.dbz(-350181036)]));
-            stockOut = Database.dgb(Convert.ToString(reader[StringTable.dbz(-350180997)]));
+            this.searchResultsGrid[1, row].Value = StringTable.Get(-350182514);
+            this.searchResultsGrid[2, row].Value = Convert.ToString(reader[StringTable.Get(-350185805)]);
+            this.searchResultsGrid[3, row].Value = Convert.ToString(reader[StringTable.Get(-350190330)]);
+            this.searchResultsGrid[4, row].Value = Convert.ToString(reader[StringTable.Get(-350181026)]);
+            this.searchResultsGrid[5, row].Value = Convert.ToString(reader[StringTable.Get(-350190314)]);
+            stockIn = Database.dgb(Convert.ToString(reader[StringTable.Get(-350181036)]));
+            stockOut = Database.dgb(Convert.ToString(reader[StringTable.Get(-350180997)]));
             this.searchResultsGrid[8, row].Value = (stockIn - stockOut).ToString();
-            this.searchResultsGrid[9, row].Value = Database.dgb(Convert.ToString(reader[StringTable.dbz(-350181111)])) + Database.dgb(Convert.ToString(reader[StringTable.dbz(-350181091)]));
-            this.searchResultsGrid[6, row].Value = Database.chu((object)Convert.ToString(reader[StringTable.dbz(-350181082)]), Database.cgz);
-            this.searchResultsGrid[7, row].Value = Database.chu((object)Convert.ToString(reader[StringTable.dbz(-350181066)]), Database.cgz);
-            this.searchResultsGrid[10, row].Value = Convert.ToString(reader[StringTable.dbz(-350181181)]);
+            this.searchResultsGrid[9, row].Value = Database.dgb(Convert.ToString(reader[StringTable.Get(-350181111)])) + Database.dgb(Convert.ToString(reader[StringTable.Get(-350181091)]));
+            this.searchResultsGrid[6, row].Value = Database.chu((object)Convert.ToString(reader[StringTable.Get(-350181082)]), Database.cgz);
+            this.searchResultsGrid[7, row].Value = Database.chu((object)Convert.ToString(reader[StringTable.Get(-350181066)]), Database.cgz);
+            this.searchResultsGrid[10, row].Value = Convert.ToString(reader[StringTable.Get(-350181181)]);
             row++;
         }
         reader.Close();
@@ -424,11 +424,11 @@ public sealed partial class EntryPanel : UserControl
         this.categoryCombo.Items.Clear();
         this.categoryCombo.Items.Add(string.Empty);
         connection.Open();
-        command.CommandText = StringTable.dbz(-350181166);
+        command.CommandText = StringTable.Get(-350181166);
         DbDataReader reader = command.ExecuteReader();
         while (reader.Read())
         {
-            this.categoryCombo.Items.Add(Convert.ToString(reader[StringTable.dbz(-350181181)]));
+            this.categoryCombo.Items.Add(Convert.ToString(reader[StringTable.Get(-350181181)]));
         }
         connection.Close();
         this.categoryCombo.SelectedIndex = 0;
@@ -450,7 +450,7 @@ public sealed partial class EntryPanel : UserControl
         {
             this.documentNumberBox.ReadOnly = true;
             this.confirmButton.Visible = false;
-            Database.chy(StringTable.dbz(-350181226) + Convert.ToString(this.recordId).PadLeft(4, '0'));
+            Database.chy(StringTable.Get(-350181226) + Convert.ToString(this.recordId).PadLeft(4, '0'));
             switch (this.mode)
             {
                 case 2:
@@ -461,7 +461,7 @@ public sealed partial class EntryPanel : UserControl
                     this.addButton.Enabled = true;
                     this.deleteButton.Enabled = true;
                     this.removeLineButton.Enabled = false;
-                    this.modeLabel.Text = StringTable.dbz(-350181209);
+                    this.modeLabel.Text = StringTable.Get(-350181209);
                     this.overlayPanel.Visible = false;
                     break;
 
@@ -474,7 +474,7 @@ public sealed partial class EntryPanel : UserControl
                     this.deleteButton.Enabled = true;
                     this.removeLineButton.Enabled = false;
                     this.confirmButton.Visible = true;
-                    this.modeLabel.Text = StringTable.dbz(-350181304);
+                    this.modeLabel.Text = StringTable.Get(-350181304);
                     this.overlayPanel.Visible = false;
                     this.detailPanel.Top = this.toolbarPanel.Top;
                     this.detailPanel.Height = 40;
@@ -488,17 +488,17 @@ public sealed partial class EntryPanel : UserControl
                         break;
                     }
                     this.anchorPanel.Visible = false;
-                    if (MessageBox.Show(StringTable.dbz(-350181296), string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.Get(-350181296), string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         this.ddt();
                         this.ReleaseReservations();
-                        if (this.Parent.Name == StringTable.dbz(-350180431))
+                        if (this.Parent.Name == StringTable.Get(-350180431))
                         {
                             ((EntryHost)this.Parent).bqg(this.existingId);
                         }
                     }
                     Database.chy(this.initialStatus);
-                    if (this.Parent.Name == StringTable.dbz(-350180431))
+                    if (this.Parent.Name == StringTable.Get(-350180431))
                     {
                         ((EntryHost)this.Parent).bqe();
                         this.Parent.Controls.Remove(this);
@@ -513,7 +513,7 @@ public sealed partial class EntryPanel : UserControl
                     this.addButton.Enabled = false;
                     this.deleteButton.Enabled = false;
                     this.confirmButton.Visible = true;
-                    this.modeLabel.Text = StringTable.dbz(-350180518);
+                    this.modeLabel.Text = StringTable.Get(-350180518);
                     TextBox box = new TextBox();
                     this.overlayPanel.Controls.Add(box);
                     this.comboLabel.BringToFront();
@@ -540,7 +540,7 @@ public sealed partial class EntryPanel : UserControl
         {
             this.LoadCustomerItems();
             this.ddp(this.activeTab);
-            this.customerCombo.Text = StringTable.dbz(-350180506);
+            this.customerCombo.Text = StringTable.Get(-350180506);
             this.overlayPanel.BringToFront();
             this.overlayPanel.Visible = true;
             this.comboLabel.BringToFront();
@@ -554,7 +554,7 @@ public sealed partial class EntryPanel : UserControl
             this.addButton.Enabled = false;
             this.deleteButton.Enabled = false;
             this.removeLineButton.Enabled = false;
-            this.modeLabel.Text = StringTable.dbz(-350180600);
+            this.modeLabel.Text = StringTable.Get(-350180600);
             this.logoBox.Visible = true;
             if (this.customerCombo.Items.Count > 1)
             {
@@ -562,7 +562,7 @@ public sealed partial class EntryPanel : UserControl
             }
             else
             {
-                MessageBox.Show(StringTable.dbz(-350180591), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.Get(-350180591), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.sr(true);
             }
             this.customerCombo.DroppedDown = true;
@@ -606,7 +606,7 @@ public sealed partial class EntryPanel : UserControl
         }
         if (Database.cga.cze < 2)
         {
-            this.discountMenuItem.Text = StringTable.dbz(-350180626);
+            this.discountMenuItem.Text = StringTable.Get(-350180626);
             this.copyMenuItem.Enabled = false;
             this.moveUpButton.Top += 50;
             this.lineSaveButton.Top += 50;
@@ -627,15 +627,15 @@ public sealed partial class EntryPanel : UserControl
         DbCommand command = Database.dhy(connection);
         this.customerCombo.Items.Clear();
         this.customerIds.Clear();
-        this.customerCombo.Items.Add(StringTable.dbz(-350180615));
+        this.customerCombo.Items.Add(StringTable.Get(-350180615));
         this.customerIds.Add(-1);
         connection.Open();
-        command.CommandText = StringTable.dbz(-350180729);
+        command.CommandText = StringTable.Get(-350180729);
         DbDataReader reader = command.ExecuteReader();
         while (reader.Read())
         {
-            this.customerCombo.Items.Add(Convert.ToString(reader[StringTable.dbz(-350184967)]));
-            this.customerIds.Add((int)Database.dgb(Convert.ToString(reader[StringTable.dbz(-350183270)])));
+            this.customerCombo.Items.Add(Convert.ToString(reader[StringTable.Get(-350184967)]));
+            this.customerIds.Add((int)Database.dgb(Convert.ToString(reader[StringTable.Get(-350183270)])));
         }
         connection.Close();
     }
@@ -648,7 +648,7 @@ public sealed partial class EntryPanel : UserControl
         string str = string.Empty;
         if (num >= 0)
         {
-            if (Convert.ToString(this.searchResultsGrid[ddf.ColumnIndex, num].Value) == StringTable.dbz(-350182514))
+            if (Convert.ToString(this.searchResultsGrid[ddf.ColumnIndex, num].Value) == StringTable.Get(-350182514))
             {
                 this.entryGrid.Rows.Add();
                 num2 = this.entryGrid.RowCount - 1;
@@ -656,17 +656,17 @@ public sealed partial class EntryPanel : UserControl
                 this.entryGrid[1, num2].Value = 0;
                 this.entryGrid[2, num2].Value = this.searchResultsGrid[2, num].Value;
                 this.entryGrid[4, num2] = new DataGridViewButtonCell();
-                this.entryGrid[4, num2].Value = StringTable.dbz(-350182514);
+                this.entryGrid[4, num2].Value = StringTable.Get(-350182514);
                 str = Convert.ToString(this.searchResultsGrid[3, num].Value);
                 if (Convert.ToString(this.searchResultsGrid[4, num].Value) != string.Empty)
                 {
-                    str = str + StringTable.dbz(-350180772) + this.searchResultsGrid[4, num].Value + StringTable.dbz(-350189288);
+                    str = str + StringTable.Get(-350180772) + this.searchResultsGrid[4, num].Value + StringTable.Get(-350189288);
                 }
                 this.entryGrid[5, num2].Value = str;
                 this.entryGrid[6, num2].Value = this.searchResultsGrid[5, num].Value;
                 this.entryGrid[7, num2].Value = this.searchResultsGrid[7, num].Value;
                 this.entryGrid[7, num2].Style.BackColor = Color.Khaki;
-                this.entryGrid[8, num2].Value = StringTable.dbz(-350180753);
+                this.entryGrid[8, num2].Value = StringTable.Get(-350180753);
                 this.entryGrid[8, num2].Style.BackColor = Color.Khaki;
                 this.entryGrid.CurrentCell = this.entryGrid[5, num2];
                 this.RenumberRows();
@@ -714,11 +714,11 @@ public sealed partial class EntryPanel : UserControl
         int columnIndex = ddf.ColumnIndex;
         if ((rowIndex >= 0) && (columnIndex >= 0))
         {
-            if (Convert.ToString(this.entryGrid[columnIndex, rowIndex].Value) == StringTable.dbz(-350182514))
+            if (Convert.ToString(this.entryGrid[columnIndex, rowIndex].Value) == StringTable.Get(-350182514))
             {
                 this.entryGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 this.entryGrid.Rows[rowIndex].Selected = true;
-                if (Convert.ToString(this.entryGrid[13, rowIndex].Value) == StringTable.dbz(-350180761))
+                if (Convert.ToString(this.entryGrid[13, rowIndex].Value) == StringTable.Get(-350180761))
                 {
                     this.deleteMenuItem.Visible = true;
                 }

@@ -60,7 +60,7 @@ public class EntryPanelTests
     {
         EntryPanel panel = Panels.Open("2", "42");
         Form window = panel.FindForm();
-        Assert.Equal(StringTable.dbz(-350180431), panel.Parent.Name);
+        Assert.Equal(StringTable.Get(-350180431), panel.Parent.Name);
         Assert.Equal(2, panel.GetMode());
         Assert.Equal(42, panel.GetRecordId());
 
@@ -73,7 +73,7 @@ public class EntryPanelTests
         {
             for (int tick = 0; tick < 100; tick++) { Application.DoEvents(); Thread.Sleep(20); }
         });
-        Assert.Contains(StringTable.dbz(-350178043) + "42", error.Message);
+        Assert.Contains(StringTable.Get(-350178043) + "42", error.Message);
         window.Dispose();
     }
 
@@ -146,14 +146,14 @@ public class EntryPanelTests
     public void SaveInvoice_RefusesNoCustomer_RefillsLowNumber_NamesOverDeliveredRow()
     {
         EntryPanel panel = Panels.WithRows("2", new double[] { 1, 4, 4 }, new double[] { 2, 2, 3 });
-        Assert.Equal(StringTable.dbz(-350177670), Panels.Call(panel, "SaveInvoice"));
+        Assert.Equal(StringTable.Get(-350177670), Panels.Call(panel, "SaveInvoice"));
 
         Panels.Field("customerId").SetValue(panel, 3);
         panel.documentNumberBox.Text = "0";
-        Assert.Equal(StringTable.dbz(-350177755) + "0" + StringTable.dbz(-350176823) + StringTable.dbz(-350176811), Panels.Call(panel, "SaveInvoice"));
+        Assert.Equal(StringTable.Get(-350177755) + "0" + StringTable.Get(-350176823) + StringTable.Get(-350176811), Panels.Call(panel, "SaveInvoice"));
         Assert.Equal("0001", panel.documentNumberBox.Text);
 
-        Assert.Equal(StringTable.dbz(-350176911) + "2" + StringTable.dbz(-350176973), Panels.Call(panel, "SaveInvoice"));
+        Assert.Equal(StringTable.Get(-350176911) + "2" + StringTable.Get(-350176973), Panels.Call(panel, "SaveInvoice"));
     }
 
     [Fact]
