@@ -14,17 +14,17 @@ using MySqlConnector;
 public static class Database
 {
     #region Settings
-    public static int cgk = (int)dgb(Setting("DefaultLocation"));
-    public static string cgz = Setting("PriceFormat");
-    public static bool cfz = Setting("SeparateDeliveryNumbers") == "true";
-    public static bool cfy = Setting("LockQuantitiesAutomatically") == "true";
-    public static Color chi = ColorTranslator.FromHtml(Setting("PanelColor"));
-    public static Color chj = ColorTranslator.FromHtml(Setting("GridHeaderColor"));
-    public static int cgw = (int)dgb(Setting("DefaultOwner"));
-    public static UserRights cga = new UserRights();
+    public static int DefaultLocation = (int)ParseNumber(Setting("DefaultLocation"));
+    public static string PriceFormat = Setting("PriceFormat");
+    public static bool SeparateDeliveryNumbers = Setting("SeparateDeliveryNumbers") == "true";
+    public static bool LockQuantitiesAutomatically = Setting("LockQuantitiesAutomatically") == "true";
+    public static Color PanelColor = ColorTranslator.FromHtml(Setting("PanelColor"));
+    public static Color GridHeaderColor = ColorTranslator.FromHtml(Setting("GridHeaderColor"));
+    public static int DefaultOwner = (int)ParseNumber(Setting("DefaultOwner"));
+    public static UserRights Rights = new UserRights();
 
-    public static MainWindow cge;
-    public static Button cgt;
+    public static MainWindow Window;
+    public static Button DocumentButton;
 
     private static string Setting(string name)
     {
@@ -32,17 +32,17 @@ public static class Database
     }
 
     /// <summary>The default rate and its caption; false when no rate is set.</summary>
-    public static bool chu(out double rate, out string caption)
+    public static bool GetDefaultRate(out double rate, out string caption)
     {
-        rate = dgb(Setting("DefaultRate"));
+        rate = ParseNumber(Setting("DefaultRate"));
         caption = Setting("DefaultRateCaption");
         return Setting("DefaultRate") != string.Empty;
     }
 
     /// <summary>The default extra charge, its caption and whether the rate applies to it.</summary>
-    public static bool chu(out double charge, out string caption, out bool rated)
+    public static bool GetExtraCharge(out double charge, out string caption, out bool rated)
     {
-        charge = dgb(Setting("ExtraCharge"));
+        charge = ParseNumber(Setting("ExtraCharge"));
         caption = Setting("ExtraChargeCaption");
         rated = Setting("ExtraChargeRated") == "true";
         return Setting("ExtraCharge") != string.Empty;
@@ -50,12 +50,12 @@ public static class Database
     #endregion
 
     #region Connection
-    public static DbConnection dfy()
+    public static DbConnection NewConnection()
     {
         return new MySqlConnection(ConfigurationManager.ConnectionStrings["OrderEntry"].ConnectionString);
     }
 
-    public static DbCommand dhy(DbConnection connection)
+    public static DbCommand NewCommand(DbConnection connection)
     {
         return connection.CreateCommand();
     }
@@ -71,7 +71,7 @@ public static class Database
 
     #region Parsing and literals
     /// <summary>Tolerant number parse: blank or unreadable text is 0.</summary>
-    public static double dgb(string text)
+    public static double ParseNumber(string text)
     {
         double value;
         if (double.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out value) ||
@@ -83,7 +83,7 @@ public static class Database
     }
 
     /// <summary>A scalar as an int; null, DBNull or anything that is not a number is -1.</summary>
-    public static int chu(object scalar)
+    public static int ScalarToInt(object scalar)
     {
         int value;
         if (scalar == null || scalar is DBNull || !int.TryParse(Convert.ToString(scalar, CultureInfo.InvariantCulture), out value))
@@ -93,41 +93,41 @@ public static class Database
         return value;
     }
 
-    public static string chu(double value)
+    public static string SqlNumber(double value)
     {
         return value.ToString("R", CultureInfo.InvariantCulture);
     }
 
-    public static string chu(DateTime value)
+    public static string SqlDate(DateTime value)
     {
         return "'" + value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
     }
 
-    public static string chu(DateTimePicker picker)
+    public static string SqlDate(DateTimePicker picker)
     {
-        return chu(picker.Value);
+        return SqlDate(picker.Value);
     }
 
     /// <summary>Doubles single quotes for a text put between quotes; adds none.</summary>
-    public static string dgu(string text)
+    public static string EscapeQuotes(string text)
     {
         return text.Replace("'", "''");
     }
 
     /// <summary>A text box's number as an SQL number.</summary>
-    public static string dha(string text)
+    public static string SqlNumber(string text)
     {
-        return chu(dgb(text));
+        return SqlNumber(ParseNumber(text));
     }
 
     /// <summary>A text value of the delivery insert, quoted.</summary>
-    public static string dhn(string text)
+    public static string SqlText(string text)
     {
-        return "'" + dgu(text) + "'";
+        return "'" + EscapeQuotes(text) + "'";
     }
 
     /// <summary>Scales a design pixel value to the screen's resolution.</summary>
-    public static int chu(int pixels)
+    public static int ScalePixels(int pixels)
     {
         using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
         {
@@ -140,11 +140,11 @@ public static class Database
     /// raises CellValueChanged for an equal text that is another instance, and EntryPanel writes
     /// the formatted price back into the cell from that event.
     /// </summary>
-    public static string chu(object value, string format)
+    public static string FormatValue(object value, string format)
     {
         if (value is string)
         {
-            value = dgb((string)value);
+            value = ParseNumber((string)value);
         }
         IFormattable formattable = value as IFormattable;
         return string.Intern(formattable == null ? Convert.ToString(value) : formattable.ToString(format, CultureInfo.CurrentCulture));
@@ -155,35 +155,35 @@ public static class Database
     private static Label notice;
     private static Timer noticeTimer;
 
-    public static void chx(bool busy)
+    public static void SetBusy(bool busy)
     {
         Cursor.Current = busy ? Cursors.WaitCursor : Cursors.Default;
     }
 
-    public static void chy(string text)
+    public static void SetStatus(string text)
     {
-        cge.statusText.Text = text;
+        Window.statusText.Text = text;
     }
 
-    public static string chz()
+    public static string GetStatus()
     {
-        return cge.statusText.Text;
+        return Window.statusText.Text;
     }
 
     /// <summary>An item's data changed: the main window refreshes it.</summary>
-    public static void chz(int item)
+    public static void RefreshItem(int item)
     {
-        cge.bzw(item);
+        Window.ItemChanged(item);
     }
 
     /// <summary>Shows the "saving" notice at a point of a control for some seconds.</summary>
-    public static void chv(Control parent, int seconds, Point at)
+    public static void ShowSavingNotice(Control parent, int seconds, Point at)
     {
         ShowNotice(parent, "Saving...", at, seconds * 1000);
     }
 
     /// <summary>Ends the "saving" notice after the given milliseconds.</summary>
-    public static void chw(int milliseconds)
+    public static void EndSavingNotice(int milliseconds)
     {
         if (noticeTimer != null)
         {
@@ -194,7 +194,7 @@ public static class Database
     }
 
     /// <summary>Tells the user that the action needs a higher level.</summary>
-    public static void chu(Control parent, byte level, Point at)
+    public static void ShowLevelNeeded(Control parent, byte level, Point at)
     {
         ShowNotice(parent, "Level " + level + " needed", at, 2000);
     }
@@ -229,7 +229,7 @@ public static class Database
     }
 
     /// <summary>Applies the kept column widths to the grid.</summary>
-    public static void chu(UserControl owner, DataGridView grid)
+    public static void ApplyColumnWidths(UserControl owner, DataGridView grid)
     {
         int width;
         foreach (DataGridViewColumn column in grid.Columns)
@@ -241,12 +241,12 @@ public static class Database
         }
     }
 
-    public static void chu(Button button, int caption)
+    public static void SetCaption(Button button, int caption)
     {
         button.Text = caption.ToString();
     }
 
-    public static void chu(Button button, string caption)
+    public static void SetCaption(Button button, string caption)
     {
         button.Text = caption;
     }
@@ -254,12 +254,12 @@ public static class Database
 
     #region Data steps
     /// <summary>Recomputes an item's reserved stock from its open reservations.</summary>
-    public static void chu(DbConnection connection, int item)
+    public static void RecomputeReserved(DbConnection connection, int item)
     {
-        chu(dhy(connection), item);
+        RecomputeReserved(NewCommand(connection), item);
     }
 
-    public static void chu(DbCommand command, int item)
+    public static void RecomputeReserved(DbCommand command, int item)
     {
         command.Parameters.Clear();
         command.CommandText = "UPDATE items SET reserved = (SELECT COALESCE(SUM(quantity), 0) FROM reservations WHERE item_id = @item) WHERE id = @item";
@@ -269,26 +269,26 @@ public static class Database
     }
 
     /// <summary>Status 0 to 1: the sub-entry is issued.</summary>
-    public static void dhf(int entry, int item)
+    public static void IssueEntry(int entry, int item)
     {
         SetEntryStatus(entry, 1, 0, item);
     }
 
     /// <summary>Status 1 back to 0.</summary>
-    public static void dhu(int entry)
+    public static void CancelIssue(int entry)
     {
         SetEntryStatus(entry, 0, 0, 0);
     }
 
     /// <summary>Status 2 with nothing returned goes back to 1.</summary>
-    public static void dhv(int entry)
+    public static void CancelReturn(int entry)
     {
         SetEntryStatus(entry, 1, 0, 0);
     }
 
     /// <summary>The returned quantity of a sub-entry goes back to its item: status 1 again. The
     /// entry's text is not needed by this step.</summary>
-    public static void chu(int entry, string text, int item, double quantity)
+    public static void ReturnEntry(int entry, string text, int item, double quantity)
     {
         SetEntryStatus(entry, 1, quantity, item);
     }
@@ -297,16 +297,16 @@ public static class Database
     /// item's stock (item 0 touches none).</summary>
     private static void SetEntryStatus(int entry, int status, double returned, int item)
     {
-        using (DbConnection connection = dfy())
+        using (DbConnection connection = NewConnection())
         {
-            DbCommand command = dhy(connection);
+            DbCommand command = NewCommand(connection);
             command.CommandText = "UPDATE sub_entries SET status = @status, returned = returned - @returned WHERE id = @entry";
             AddParameter(command, "@status", status);
             AddParameter(command, "@returned", returned);
             AddParameter(command, "@entry", entry);
             connection.Open();
             command.ExecuteNonQuery();
-            chu(command, item);
+            RecomputeReserved(command, item);
         }
     }
     #endregion

@@ -10,15 +10,15 @@ public sealed class EntryHost : Panel
     }
 
     /// <summary>The delivery was deleted.</summary>
-    public void bqg(int delivery)
+    public void DeliveryDeleted(int delivery)
     {
-        Database.chy("Delivery " + delivery + " deleted");
+        Database.SetStatus("Delivery " + delivery + " deleted");
     }
 
     /// <summary>The panel is leaving: its document button goes from the main window.</summary>
-    public void bqe()
+    public void PanelLeaving()
     {
-        Database.cge.documentStrip.Controls.Remove(Database.cge.byh[Database.cge.byb]);
-        Database.cge.byb--;
+        Database.Window.documentStrip.Controls.Remove(Database.Window.DocumentButtons[Database.Window.DocumentCount]);
+        Database.Window.DocumentCount--;
     }
 }

@@ -41,10 +41,10 @@ public sealed partial class EntryPanel : UserControl
     private int GetNextOrderNumber()
     {
         int e = 0;
-        DbConnection k = Database.dfy();
-        DbCommand l = Database.dhy(k); k.Open();
+        DbConnection k = Database.NewConnection();
+        DbCommand l = Database.NewCommand(k); k.Open();
         l.CommandText = StringTable.Get(-350180737);
-        try { e = Database.chu(l.ExecuteScalar()); } catch { }
+        try { e = Database.ScalarToInt(l.ExecuteScalar()); } catch { }
         if (e < 1) { e = 0; }
 
         e++;
@@ -56,10 +56,10 @@ public sealed partial class EntryPanel : UserControl
     private int GetNextInvoiceNumber()
     {
         int e = 0;
-        DbConnection k = Database.dfy();
-        DbCommand l = Database.dhy(k); k.Open();
+        DbConnection k = Database.NewConnection();
+        DbCommand l = Database.NewCommand(k); k.Open();
         l.CommandText = StringTable.Get(-350180823);
-        try { e = Database.chu(l.ExecuteScalar()); } catch { }
+        try { e = Database.ScalarToInt(l.ExecuteScalar()); } catch { }
         if (e < 1) { e = 0; }
 
         e++;
@@ -75,10 +75,10 @@ public sealed partial class EntryPanel : UserControl
     private int GetNextItemSequence(int pedido)
     {
         int e = 0;
-        DbConnection k = Database.dfy();
-        DbCommand l = Database.dhy(k); k.Open();
+        DbConnection k = Database.NewConnection();
+        DbCommand l = Database.NewCommand(k); k.Open();
         l.CommandText = StringTable.Get(-350179878) + pedido;
-        try { e = Database.chu(l.ExecuteScalar()); } catch { }
+        try { e = Database.ScalarToInt(l.ExecuteScalar()); } catch { }
         if (e < 1) { e = 0; }
 
         e++;
@@ -96,8 +96,8 @@ public sealed partial class EntryPanel : UserControl
         customerId = pedido;
 
         string s = string.Empty;
-        DbConnection k = Database.dfy();
-        DbCommand l = Database.dhy(k);
+        DbConnection k = Database.NewConnection();
+        DbCommand l = Database.NewCommand(k);
         l.CommandText = StringTable.Get(-350179942) + customerId;
         k.Open();
         DbDataReader r = l.ExecuteReader();
@@ -127,13 +127,13 @@ public sealed partial class EntryPanel : UserControl
     /// </summary>
     private bool LoadLines(int pedido)
     {
-        Database.chx(true);
+        Database.SetBusy(true);
         bool v = false;
         int i = 0;
         DateTime q;
         int n = 0;
-        DbConnection k = Database.dfy();
-        DbCommand l = Database.dhy(k);
+        DbConnection k = Database.NewConnection();
+        DbCommand l = Database.NewCommand(k);
 
         itemGrid.Rows.Clear();
         itemGrid.ColumnCount = 12;
@@ -168,17 +168,17 @@ public sealed partial class EntryPanel : UserControl
             itemGrid[2, n] = new DataGridViewButtonCell(); itemGrid[2, n].Value = StringTable.Get(-350182514);
             itemGrid[0, n].Value = string.Concat(r[StringTable.Get(-350180026)]);
             itemGrid[3, n].Value = string.Concat(r[StringTable.Get(-350180181)]);
-            a = Database.dgb(string.Concat(r[StringTable.Get(-350180165)]));
-            c = Database.dgb(string.Concat(r[StringTable.Get(-350180278)]));
-            x = Database.dgb(string.Concat(r[StringTable.Get(-350180261)]));
+            a = Database.ParseNumber(string.Concat(r[StringTable.Get(-350180165)]));
+            c = Database.ParseNumber(string.Concat(r[StringTable.Get(-350180278)]));
+            x = Database.ParseNumber(string.Concat(r[StringTable.Get(-350180261)]));
             itemGrid[6, n].Value = string.Empty;
-            itemGrid[7, n].Value = Database.chu(x, StringTable.Get(-350180247));
-            itemGrid[8, n].Value = Database.chu(c, StringTable.Get(-350180247));
+            itemGrid[7, n].Value = Database.FormatValue(x, StringTable.Get(-350180247));
+            itemGrid[8, n].Value = Database.FormatValue(c, StringTable.Get(-350180247));
 
             if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350180229)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { itemGrid[5, n].Value = q; } }
 
-            itemGrid[4, n].Value = Database.chu(a, StringTable.Get(-350180247));
-            i = (int)Database.dgb(string.Concat(r[StringTable.Get(-350180035)]));
+            itemGrid[4, n].Value = Database.FormatValue(a, StringTable.Get(-350180247));
+            i = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350180035)]));
             // The status code decides which cells can be edited: 1 leaves only column 3 editable,
             // 2 locks both 3 and 4 and shows the remaining amount, 3 locks the whole row, and any
             // other value unlocks both.
@@ -196,7 +196,7 @@ public sealed partial class EntryPanel : UserControl
                     // Remaining = first amount minus the sum of the other two. Example: 100 - (30
                     // + 20) = 50.
                     b = (a - (c + x));
-                    itemGrid[6, n].Value = Database.chu(b, StringTable.Get(-350180247));
+                    itemGrid[6, n].Value = Database.FormatValue(b, StringTable.Get(-350180247));
                     break;
                 case (3):
                     itemGrid[9, n].Value = StringTable.Get(-350190958); itemGrid.Rows[n].ReadOnly = true;
@@ -219,7 +219,7 @@ public sealed partial class EntryPanel : UserControl
         gridPanel.Location = contextMenuPoint;
         gridPanel.Visible = true;
         itemGrid.Columns[7].Visible = v;
-        Database.chx(false);
+        Database.SetBusy(false);
         return true;
     }
     #endregion
@@ -271,11 +271,11 @@ public sealed partial class EntryPanel : UserControl
         bool ct = false;
 
         entryGrid.Rows.Clear();
-        DbConnection k = Database.dfy();
-        DbCommand l = Database.dhy(k);
+        DbConnection k = Database.NewConnection();
+        DbCommand l = Database.NewCommand(k);
         k.Open();
 
-        if (Database.cfz && mode == 4)
+        if (Database.SeparateDeliveryNumbers && mode == 4)
         { overlayTextBox.Text = string.Concat(sq(k)).PadLeft(5, '0'); }
 
         l.CommandText = StringTable.Get(-350180325) + existingId + StringTable.Get(-350179836) + recordId;
@@ -291,7 +291,7 @@ public sealed partial class EntryPanel : UserControl
             // adds a grid line below.
             if (ap == 0)  /* 1a leitura */
             {
-                if (existingId > 0) { i = (int)Database.dgb(string.Concat(r[StringTable.Get(-350178905)])); }
+                if (existingId > 0) { i = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350178905)])); }
                 else { i = GetNextItemSequence(recordId); }
 
                 // A sequence of zero with no order number yet stops loading: the message is shown,
@@ -318,16 +318,16 @@ public sealed partial class EntryPanel : UserControl
 
                 if (existingId == 0)
                 {
-                    descriptionBox.Text = Database.chu(r[StringTable.Get(-350179111)], StringTable.Get(-350182222));
+                    descriptionBox.Text = Database.FormatValue(r[StringTable.Get(-350179111)], StringTable.Get(-350182222));
                     // With no existing id, the first item takes its code from the row; later items
                     // get a fixed default value.
-                    if (i == 1) { codeBox.Text = Database.chu(r[StringTable.Get(-350179095)], StringTable.Get(-350182327)); }
-                    else { codeBox.Text = Database.chu(StringTable.Get(-350180932), StringTable.Get(-350182327)); }
+                    if (i == 1) { codeBox.Text = Database.FormatValue(r[StringTable.Get(-350179095)], StringTable.Get(-350182327)); }
+                    else { codeBox.Text = Database.FormatValue(StringTable.Get(-350180932), StringTable.Get(-350182327)); }
                 }
                 else
                 {
-                    descriptionBox.Text = Database.chu(r[StringTable.Get(-350179079)], StringTable.Get(-350182222));
-                    codeBox.Text = Database.chu(r[StringTable.Get(-350179189)], StringTable.Get(-350182327));
+                    descriptionBox.Text = Database.FormatValue(r[StringTable.Get(-350179079)], StringTable.Get(-350182222));
+                    codeBox.Text = Database.FormatValue(r[StringTable.Get(-350179189)], StringTable.Get(-350182327));
                 }
 
                 // Any flag value other than the two fixed strings turns the check box on. Nothing
@@ -338,24 +338,24 @@ public sealed partial class EntryPanel : UserControl
                 // Runs after flagCheck is set, because the layout of the fields depends on it.
                 LayoutFields();
 
-                if ((int)Database.dgb(string.Concat(r[StringTable.Get(-350179179)])) > 0)
+                if ((int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179179)])) > 0)
                 {
-                    documentNumberBox2.Text = string.Concat((int)Database.dgb(string.Concat(r[StringTable.Get(-350179179)]))).PadLeft(4, '0');
+                    documentNumberBox2.Text = string.Concat((int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179179)]))).PadLeft(4, '0');
                     endDatePicker.Value = Convert.ToDateTime(string.Concat(r[StringTable.Get(-350179163)]));
-                    descriptionBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179079)]), StringTable.Get(-350182222));
-                    codeBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179189)]), StringTable.Get(-350182327));
+                    descriptionBox.Text = Database.FormatValue(string.Concat(r[StringTable.Get(-350179079)]), StringTable.Get(-350182222));
+                    codeBox.Text = Database.FormatValue(string.Concat(r[StringTable.Get(-350179189)]), StringTable.Get(-350182327));
                 }
                 else { documentNumberBox2.Text = string.Empty; endDatePicker.Value = DateTime.Now; }
 
-                n = (int)Database.dgb(string.Concat(r[StringTable.Get(-350182719)]));
-                p = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179148)]));
-                activeTab = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179258)]));
+                n = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350182719)]));
+                p = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179148)]));
+                activeTab = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179258)]));
 
                 if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350179221)]), out q)) { if (q.Year > 2000 && q.Year < 2049) { effectiveDateBox.Value = q; } }
             }
 
             entryGrid.Rows.Add();
-            entryGrid[1, ap].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179206)]));
+            entryGrid[1, ap].Value = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179206)]));
 
             // When the text column is blank, the label is built from the type column, which maps
             // three known codes onto two labels and sends anything else to the first label.
@@ -377,11 +377,11 @@ public sealed partial class EntryPanel : UserControl
 
             entryGrid[4, ap] = new DataGridViewButtonCell(); entryGrid[4, ap].Value = StringTable.Get(-350182514);
 
-            entryGrid[2, ap].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179210)]));
+            entryGrid[2, ap].Value = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179210)]));
 
             // A reference id of zero gets fixed placeholder text in columns 5 and 6 in place of
             // the joined data.
-            if ((int)Database.dgb(string.Concat(r[StringTable.Get(-350185805)])) == 0)
+            if ((int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350185805)])) == 0)
             { entryGrid[5, ap].Value = StringTable.Get(-350191458); entryGrid[6, ap].Value = StringTable.Get(-350179328); }
             else
             {
@@ -392,10 +392,10 @@ public sealed partial class EntryPanel : UserControl
                 entryGrid[6, ap].Value = string.Concat(r[StringTable.Get(-350190314)]);
             }
 
-            entryGrid[7, ap].Value = Database.chu(string.Concat(r[StringTable.Get(-350178357)]), Database.cgz);
-            a = Database.dgb(string.Concat(r[StringTable.Get(-350178342)]));
-            b = Database.dgb(string.Concat(r[StringTable.Get(-350178325)]));
-            d = Database.dgb(string.Concat(r[StringTable.Get(-350178312)]));
+            entryGrid[7, ap].Value = Database.FormatValue(string.Concat(r[StringTable.Get(-350178357)]), Database.PriceFormat);
+            a = Database.ParseNumber(string.Concat(r[StringTable.Get(-350178342)]));
+            b = Database.ParseNumber(string.Concat(r[StringTable.Get(-350178325)]));
+            d = Database.ParseNumber(string.Concat(r[StringTable.Get(-350178312)]));
 
             // The balance shown is the second amount minus the third, so a line with b = 50 and d
             // = 20 shows 30; any positive result sets hasBalance, which only this method and
@@ -403,13 +403,13 @@ public sealed partial class EntryPanel : UserControl
             b -= d;
             if (b > 0) { hasBalance = true; }
 
-            entryGrid[8, ap].Value = Database.chu(a, StringTable.Get(-350178422));
-            entryGrid[9, ap].Value = Database.chu(b, StringTable.Get(-350178422));
+            entryGrid[8, ap].Value = Database.FormatValue(a, StringTable.Get(-350178422));
+            entryGrid[9, ap].Value = Database.FormatValue(b, StringTable.Get(-350178422));
             // Only when mode is 4 is the third amount recomputed as the difference between the
             // first amount and the balance left after line 347, rounded to 5 places. Example: a =
             // 100, b = 30 gives d = 70.
             if (mode == 4) { d = Math.Round(a - b, 5); }
-            entryGrid[10, ap].Value = Database.chu(d, StringTable.Get(-350178422));
+            entryGrid[10, ap].Value = Database.FormatValue(d, StringTable.Get(-350178422));
             // One line with a nonzero third amount is enough to make the mode 4 screen editable at
             // line 399 and to pick the lock button state at line 385.
             if (d != 0) { ct = true; }
@@ -445,7 +445,7 @@ public sealed partial class EntryPanel : UserControl
             if (ct)
             {
                 reasonLabel.Text += StringTable.Get(-350178717);
-                if (Database.cfy) { OnLockClick(null, null); lockButton.Enabled = false; }
+                if (Database.LockQuantitiesAutomatically) { OnLockClick(null, null); lockButton.Enabled = false; }
                 else { lockButton.Enabled = true; }
             }
             else
@@ -472,7 +472,7 @@ public sealed partial class EntryPanel : UserControl
         documentDatePicker.Enabled = false;
         effectiveDateBox.Enabled = false;
 
-        Database.chu(this, entryGrid);
+        Database.ApplyColumnWidths(this, entryGrid);
 
         // The tab read from the row is kept only when it is from 1 to 6; otherwise it falls back
         // to 1. This replaces the value set while reading the first row.
@@ -502,8 +502,8 @@ public sealed partial class EntryPanel : UserControl
         else
         {
             entryGrid.Rows.Clear();
-            DbConnection k = Database.dfy();
-            DbCommand l = Database.dhy(k);
+            DbConnection k = Database.NewConnection();
+            DbCommand l = Database.NewCommand(k);
             k.Open();
 
             l.CommandText = StringTable.Get(-350178043) + recordId;
@@ -513,7 +513,7 @@ public sealed partial class EntryPanel : UserControl
 
             if (r.Read())
             {
-                customerId = (int)Database.dgb(string.Concat(r[StringTable.Get(-350182719)]));
+                customerId = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350182719)]));
                 customerBox.Text = string.Concat(r[StringTable.Get(-350179026)]);
                 autoNumberMenu.Checked = true;
 
@@ -523,8 +523,8 @@ public sealed partial class EntryPanel : UserControl
 
                 if (DateTime.TryParse(string.Concat(r[StringTable.Get(-350179015)]), out q) && q.Year > 2000 && q.Year < 2049) { documentDatePicker.Value = q; } else { documentDatePicker.Value = DateTime.Today; }
 
-                codeBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179095)]), StringTable.Get(-350182327));
-                descriptionBox.Text = Database.chu(string.Concat(r[StringTable.Get(-350179111)]), StringTable.Get(-350182222));
+                codeBox.Text = Database.FormatValue(string.Concat(r[StringTable.Get(-350179095)]), StringTable.Get(-350182327));
+                descriptionBox.Text = Database.FormatValue(string.Concat(r[StringTable.Get(-350179111)]), StringTable.Get(-350182222));
 
                 if (string.Concat(r[StringTable.Get(-350179174)]) != StringTable.Get(-350180932) &&
                    string.Concat(r[StringTable.Get(-350179174)]).ToUpper() != StringTable.Get(-350180960)) { flagCheck.Checked = true; }
@@ -532,7 +532,7 @@ public sealed partial class EntryPanel : UserControl
 
                 LayoutFields();
 
-                p = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179148)]));
+                p = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179148)]));
                 lastQuery = string.Concat(r[StringTable.Get(-350185213)]);
             }
 
@@ -548,7 +548,7 @@ public sealed partial class EntryPanel : UserControl
             {
                 entryGrid.Rows.Add();
                 entryGrid[0, n].Value = n + 1;
-                entryGrid[1, n].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179206)]));
+                entryGrid[1, n].Value = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179206)]));
 
                 t = string.Concat(r[StringTable.Get(-350180962)]).Trim();
                 if (t == string.Empty)
@@ -568,9 +568,9 @@ public sealed partial class EntryPanel : UserControl
 
                 entryGrid[4, n] = new DataGridViewButtonCell(); entryGrid[4, n].Value = StringTable.Get(-350182514);
 
-                entryGrid[2, n].Value = (int)Database.dgb(string.Concat(r[StringTable.Get(-350179210)]));
+                entryGrid[2, n].Value = (int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350179210)]));
 
-                if ((int)Database.dgb(string.Concat(r[StringTable.Get(-350185805)])) == 0)
+                if ((int)Database.ParseNumber(string.Concat(r[StringTable.Get(-350185805)])) == 0)
                 { entryGrid[5, n].Value = StringTable.Get(-350191458); entryGrid[6, n].Value = StringTable.Get(-350179328); }
                 else
                 {
@@ -580,16 +580,16 @@ public sealed partial class EntryPanel : UserControl
                     entryGrid[6, n].Value = string.Concat(r[StringTable.Get(-350190314)]);
                 }
 
-                entryGrid[7, n].Value = Database.chu(string.Concat(r[StringTable.Get(-350178357)]), Database.cgz);
+                entryGrid[7, n].Value = Database.FormatValue(string.Concat(r[StringTable.Get(-350178357)]), Database.PriceFormat);
 
-                a = Database.dgb(string.Concat(r[StringTable.Get(-350178342)]));
-                b = Database.dgb(string.Concat(r[StringTable.Get(-350178325)]));
+                a = Database.ParseNumber(string.Concat(r[StringTable.Get(-350178342)]));
+                b = Database.ParseNumber(string.Concat(r[StringTable.Get(-350178325)]));
                 if (b != 0) { hasBalance = true; }
 
-                entryGrid[8, n].Value = Database.chu(a, StringTable.Get(-350178422));
-                entryGrid[9, n].Value = Database.chu(b, StringTable.Get(-350178422));
+                entryGrid[8, n].Value = Database.FormatValue(a, StringTable.Get(-350178422));
+                entryGrid[9, n].Value = Database.FormatValue(b, StringTable.Get(-350178422));
                 // The third column is the first amount minus the balance. Example: 100 - 40 = 60.
-                entryGrid[10, n].Value = Database.chu(a - b, StringTable.Get(-350178422)) ?? string.Empty;
+                entryGrid[10, n].Value = Database.FormatValue(a - b, StringTable.Get(-350178422)) ?? string.Empty;
 
                 if (string.Concat(r[StringTable.Get(-350182248)]).ToUpper() == StringTable.Get(-350180971))
                 { entryGrid[13, n].Value = StringTable.Get(-350180761); }
@@ -611,7 +611,7 @@ public sealed partial class EntryPanel : UserControl
 
             LoadHeader(customerId);
 
-            documentNumberBox.Text = Database.chu(recordId, StringTable.Get(-350177588));
+            documentNumberBox.Text = Database.FormatValue(recordId, StringTable.Get(-350177588));
 
             if (!hasBalance)
             { entryGrid.Columns[9].Visible = false; entryGrid.Columns[10].Visible = false; }
@@ -624,7 +624,7 @@ public sealed partial class EntryPanel : UserControl
 
             modeLabel.Text = StringTable.Get(-350177709) + customerBox.Text;
 
-            Database.chu(this, entryGrid);
+            Database.ApplyColumnWidths(this, entryGrid);
 
             if (p > 0 && p < 7) { activeTab = p; }
             else { activeTab = 1; }
@@ -642,7 +642,7 @@ public sealed partial class EntryPanel : UserControl
     /// </summary>
     private void LayoutFields()
     {
-        int u = Database.chu(28);
+        int u = Database.ScalePixels(28);
         if (flagCheck.Checked)
         {
             altBox.Top = 2; codeBox.Top = 2;

@@ -58,7 +58,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 // Only rows where column 8 exceeds column 9, i.e. with quantity still outstanding,
                 // compete for the earliest date. Example: rows dated 10 Mar and 2 Feb with open
                 // quantity, plus a fully received row dated 1 Jan, give 2 Feb.
-                if (Database.dgb(string.Concat(this.entryGrid[8, row].Value)) > Database.dgb(string.Concat(this.entryGrid[9, row].Value)) && DateTime.TryParse(string.Concat(this.entryGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049 && parsedDate < effectiveDate)
+                if (Database.ParseNumber(string.Concat(this.entryGrid[8, row].Value)) > Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value)) && DateTime.TryParse(string.Concat(this.entryGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049 && parsedDate < effectiveDate)
                 {
                     effectiveDate = parsedDate;
                 }
@@ -81,7 +81,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         // A document number below 1 (blank, zero or non-numeric) aborts the save. The box is
         // refilled with the next number padded to four digits, e.g. 7 becomes "0007", and the
         // message asks the user to save again.
-        if (Database.dgb(this.documentNumberBox.Text) < 1)
+        if (Database.ParseNumber(this.documentNumberBox.Text) < 1)
         {
             message = string.Empty;
             if (this.documentNumberBox.Text != string.Empty)
@@ -102,8 +102,8 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         closed = 1;
         for (row = 0; row < this.entryGrid.RowCount; row++)
         {
-            requested = Database.dgb(string.Concat(this.entryGrid[8, row].Value));
-            received = Database.dgb(string.Concat(this.entryGrid[9, row].Value));
+            requested = Database.ParseNumber(string.Concat(this.entryGrid[8, row].Value));
+            received = Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value));
             // Rounding to five places keeps floating-point noise such as 1E-12 from being treated
             // as over- or under-delivery. Receiving more than requested rejects the whole save and
             // names the 1-based row.
@@ -118,8 +118,8 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             }
         }
 
-        connection = Database.dfy();
-        command = Database.dhy(connection);
+        connection = Database.NewConnection();
+        command = Database.NewCommand(connection);
         lineId = 0;
         invoiceNumber = 0;
         itemId = 0;
@@ -139,11 +139,11 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         // Any error from the check is ignored and the save goes ahead with the typed number.
         if (this.mode == 1)
         {
-            invoiceNumber = (int)Database.dgb(this.documentNumberBox.Text);
+            invoiceNumber = (int)Database.ParseNumber(this.documentNumberBox.Text);
             command.CommandText = StringTable.Get(-350177137) + invoiceNumber;
             try
             {
-                if (Database.chu(command.ExecuteScalar()) > -1)
+                if (Database.ScalarToInt(command.ExecuteScalar()) > -1)
                 {
                     // The connection is closed while the dialog is open and reopened afterwards,
                     // so no connection is held during user input.
@@ -155,7 +155,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     }
 
                     connection.Open();
-                    invoiceNumber = (int)Database.dgb(this.documentNumberBox.Text);
+                    invoiceNumber = (int)Database.ParseNumber(this.documentNumberBox.Text);
                 }
             }
             catch
@@ -172,7 +172,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             {
                 // New voucher: the header is inserted with the chosen number, which then becomes
                 // this panel's record id.
-                command.CommandText = StringTable.Get(-350176361) + invoiceNumber + StringTable.Get(-350187839) + this.customerId + StringTable.Get(-350187606) + Database.dgu(this.customerBox.Text) + StringTable.Get(-350176571) + Database.chu(this.documentDatePicker) + StringTable.Get(-350176556) + Database.chu(effectiveDate) + StringTable.Get(-350187839) + Database.dha(this.codeBox.Text) + StringTable.Get(-350187839) + Database.dha(this.descriptionBox.Text) + StringTable.Get(-350187839) + flag + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
+                command.CommandText = StringTable.Get(-350176361) + invoiceNumber + StringTable.Get(-350187839) + this.customerId + StringTable.Get(-350187606) + Database.EscapeQuotes(this.customerBox.Text) + StringTable.Get(-350176571) + Database.SqlDate(this.documentDatePicker) + StringTable.Get(-350176556) + Database.SqlDate(effectiveDate) + StringTable.Get(-350187839) + Database.SqlNumber(this.codeBox.Text) + StringTable.Get(-350187839) + Database.SqlNumber(this.descriptionBox.Text) + StringTable.Get(-350187839) + flag + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
                 this.recordId = invoiceNumber;
             }
@@ -181,7 +181,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 // Existing voucher: the header is updated, including the closed flag, which the
                 // insert never sets. The second statement then runs against the same record before
                 // lines are rewritten.
-                command.CommandText = StringTable.Get(-350176518) + Database.dgu(this.customerBox.Text) + StringTable.Get(-350176620) + Database.chu(this.documentDatePicker) + StringTable.Get(-350176577) + closed + StringTable.Get(-350176703) + Database.chu(effectiveDate) + StringTable.Get(-350176683) + Database.dha(this.codeBox.Text) + StringTable.Get(-350176642) + Database.dha(this.descriptionBox.Text) + StringTable.Get(-350176765) + flag + StringTable.Get(-350176745) + this.activeTab + StringTable.Get(-350176710) + this.recordId;
+                command.CommandText = StringTable.Get(-350176518) + Database.EscapeQuotes(this.customerBox.Text) + StringTable.Get(-350176620) + Database.SqlDate(this.documentDatePicker) + StringTable.Get(-350176577) + closed + StringTable.Get(-350176703) + Database.SqlDate(effectiveDate) + StringTable.Get(-350176683) + Database.SqlNumber(this.codeBox.Text) + StringTable.Get(-350176642) + Database.SqlNumber(this.descriptionBox.Text) + StringTable.Get(-350176765) + flag + StringTable.Get(-350176745) + this.activeTab + StringTable.Get(-350176710) + this.recordId;
                 command.ExecuteNonQuery();
                 command.CommandText = StringTable.Get(-350175805) + this.recordId;
                 command.ExecuteNonQuery();
@@ -193,12 +193,12 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             lineNo = 0;
             for (row = 0; row < this.entryGrid.RowCount; row++)
             {
-                lineNo = (int)Database.dgb(string.Concat(this.entryGrid[0, row].Value));
-                lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
-                itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
-                requested = Database.dgb(string.Concat(this.entryGrid[8, row].Value));
-                delivered = Database.dgb(string.Concat(this.entryGrid[7, row].Value));
-                received = Database.dgb(string.Concat(this.entryGrid[9, row].Value));
+                lineNo = (int)Database.ParseNumber(string.Concat(this.entryGrid[0, row].Value));
+                lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+                itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
+                requested = Database.ParseNumber(string.Concat(this.entryGrid[8, row].Value));
+                delivered = Database.ParseNumber(string.Concat(this.entryGrid[7, row].Value));
+                received = Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value));
                 if (DateTime.TryParse(string.Concat(this.entryGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049)
                 {
                     lineDate = parsedDate;
@@ -215,12 +215,12 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 {
                     if (visible)
                     {
-                        command.CommandText = StringTable.Get(-350175754) + this.recordId + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + Database.chu(requested) + StringTable.Get(-350176556) + Database.chu(delivered) + StringTable.Get(-350176556) + lineNo + StringTable.Get(-350187839) + Database.chu(lineDate) + StringTable.Get(-350176542);
+                        command.CommandText = StringTable.Get(-350175754) + this.recordId + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + Database.SqlNumber(requested) + StringTable.Get(-350176556) + Database.SqlNumber(delivered) + StringTable.Get(-350176556) + lineNo + StringTable.Get(-350187839) + Database.SqlDate(lineDate) + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                         // The new line's id is read back on the same connection and transaction. A
                         // value below 1 throws, which rolls back the whole voucher.
                         command.CommandText = StringTable.Get(-350186907);
-                        lineId = Database.chu(command.ExecuteScalar());
+                        lineId = Database.ScalarToInt(command.ExecuteScalar());
                         if (lineId < 1)
                         {
                             throw new System.InvalidOperationException(StringTable.Get(-350186995) + this.recordId + StringTable.Get(-350175985));
@@ -233,7 +233,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     {
                         // `issued` stays 0 throughout this method, so this update always writes
                         // zero into that field.
-                        command.CommandText = StringTable.Get(-350176037) + Database.chu(requested) + StringTable.Get(-350176113) + Database.chu(issued) + StringTable.Get(-350176112) + Database.chu(delivered) + StringTable.Get(-350176092) + Database.chu(received) + StringTable.Get(-350176178) + lineNo + StringTable.Get(-350176163) + Database.chu(lineDate) + StringTable.Get(-350176159) + lineId;
+                        command.CommandText = StringTable.Get(-350176037) + Database.SqlNumber(requested) + StringTable.Get(-350176113) + Database.SqlNumber(issued) + StringTable.Get(-350176112) + Database.SqlNumber(delivered) + StringTable.Get(-350176092) + Database.SqlNumber(received) + StringTable.Get(-350176178) + lineNo + StringTable.Get(-350176163) + Database.SqlDate(lineDate) + StringTable.Get(-350176159) + lineId;
                         command.ExecuteNonQuery();
                     }
                     else
@@ -252,7 +252,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 // received, e.g. 10 requested and 4 received gives 6.
                 if (lineId > 0 && requested > received)
                 {
-                    command.CommandText = StringTable.Get(-350176195) + itemId + StringTable.Get(-350187839) + Database.chu(requested - received) + StringTable.Get(-350187839) + this.recordId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350176542);
+                    command.CommandText = StringTable.Get(-350176195) + itemId + StringTable.Get(-350187839) + Database.SqlNumber(requested - received) + StringTable.Get(-350187839) + this.recordId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350176542);
                     command.ExecuteNonQuery();
                 }
             }
@@ -273,7 +273,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         {
             foreach (int removedItem in removedItems)
             {
-                Database.chu(connection, removedItem);
+                Database.RecomputeReserved(connection, removedItem);
             }
         }
 
@@ -282,37 +282,38 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     }
 
     /// <summary>
-    /// Runs the per-item connection call and the shared `bzw` call for every grid row's item,
-    /// hidden rows included.
+    /// Recomputes each grid row's item with RecomputeReserved and tells the main window, for
+    /// every row, hidden rows included.
     /// </summary>
     private void ReleaseReservations()
     {
-        DbConnection connection = Database.dfy();
+        DbConnection connection = Database.NewConnection();
         int row = 0;
         int itemId = 0;
         connection.Open();
         for (row = 0; row < this.entryGrid.RowCount; row++)
         {
-            itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
-            Database.chu(connection, itemId);
-            Database.cge.bzw(itemId);
+            itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
+            Database.RecomputeReserved(connection, itemId);
+            Database.Window.ItemChanged(itemId);
         }
 
         connection.Close();
     }
 
     /// <summary>
-    /// Calls the command overload of `chu` once per grid row's item, over a single open connection.
+    /// Calls the command overload of RecomputeReserved once per grid row's item, over a single
+    /// open connection.
     /// </summary>
     private void ReleaseLines()
     {
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         int row = 0;
         connection.Open();
         for (row = 0; row < this.entryGrid.RowCount; row++)
         {
-            Database.chu(command, (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value)));
+            Database.RecomputeReserved(command, (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value)));
         }
 
         connection.Close();
@@ -320,7 +321,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 
     /// <summary>
     /// Modes 4 and 5 save through Save and then release lines. Every other mode goes through
-    /// SaveInvoice. Each path first needs a permission level of at least 2, otherwise `chu` is
+    /// SaveInvoice. Each path first needs a permission level of at least 2, otherwise ShowLevelNeeded is
     /// called at the button position and nothing is saved.
     /// </summary>
     private void OnSubmitClick(object sender, EventArgs e)
@@ -330,13 +331,13 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         position.Y += this.removeLineButton.Top;
         if (this.mode == 5 || this.mode == 4)
         {
-            if (Database.cga.czg < 2)
+            if (Database.Rights.DeliveryLevel < 2)
             {
-                Database.chu(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
+                Database.ShowLevelNeeded(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
                 return;
             }
 
-            Database.chv(this, 1, position);
+            Database.ShowSavingNotice(this, 1, position);
             if (!this.Save())
             {
                 return;
@@ -346,13 +347,13 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
         else
         {
-            if (Database.cga.czf < 2)
+            if (Database.Rights.OrderLevel < 2)
             {
-                Database.chu(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
+                Database.ShowLevelNeeded(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
                 return;
             }
 
-            Database.chv(this, 1, position);
+            Database.ShowSavingNotice(this, 1, position);
             string message = this.SaveInvoice();
             if (message != string.Empty)
             {
@@ -360,21 +361,21 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 return;
             }
 
-            // After a successful save, mode 1 (new) and other modes notify `cge` differently. The
+            // After a successful save, mode 1 (new) and other modes notify the main window differently. The
             // panel then switches to mode 2 and reloads the record from the database.
             if (this.recordId > 0)
             {
                 if (this.mode == 1)
                 {
-                    Database.cge.bzy(this.recordId);
+                    Database.Window.OrderAdded(this.recordId);
                 }
                 else
                 {
-                    Database.cge.bzz(this.recordId);
+                    Database.Window.OrderUpdated(this.recordId);
                 }
 
                 this.mode = 2;
-                Database.chy(StringTable.Get(-350181226) + this.recordId.ToString().PadLeft(4, '0'));
+                Database.SetStatus(StringTable.Get(-350181226) + this.recordId.ToString().PadLeft(4, '0'));
                 this.LoadRecord();
             }
             else
@@ -397,12 +398,12 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         double subtotal = 0.0;
         double discount = 0.0;
         // The description box is read as a percentage rate and the code box as an extra amount.
-        double rate = Database.dgb(this.descriptionBox.Text);
-        double extra = Database.dgb(this.codeBox.Text);
+        double rate = Database.ParseNumber(this.descriptionBox.Text);
+        double extra = Database.ParseNumber(this.codeBox.Text);
         int row = 0;
         for (row = 0; row < this.entryGrid.RowCount; row++)
         {
-            subtotal = subtotal + Database.dgb(string.Concat(this.entryGrid[12, row].Value));
+            subtotal = subtotal + Database.ParseNumber(string.Concat(this.entryGrid[12, row].Value));
         }
 
         this.subtotalBox.Text = string.Format(StringTable.Get(-350175402), subtotal);
@@ -448,9 +449,9 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
 
         int row = this.entryGrid.CurrentRow.Index;
-        int lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         connection.Open();
         command.CommandText = StringTable.Get(-350175389) + lineId;
         try
@@ -467,7 +468,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
 
         connection.Close();
-        if (Database.dgb(string.Concat(this.entryGrid[9, row].Value)) != 0.0 && MessageBox.Show(StringTable.Get(-350175741), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+        if (Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value)) != 0.0 && MessageBox.Show(StringTable.Get(-350175741), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
         {
             return;
         }
@@ -532,7 +533,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
 
         int row = this.entryGrid.CurrentRow.Index;
-        int lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
+        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
         if (lineId > 0)
         {
             this.LoadLines(lineId);
@@ -550,13 +551,13 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     private void OnApplyPriceClick(object sender, EventArgs e)
     {
         int row = this.entryGrid.CurrentRow.Index;
-        int itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
+        int itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
         string documentName = string.Concat(this.entryGrid[5, row].Value);
         row = this.itemGrid.CurrentRow.Index;
         int targetItem = itemId;
-        int entryId = (int)Database.dgb(string.Concat(this.itemGrid[0, row].Value));
-        int quantity = (int)Database.dgb(string.Concat(this.itemGrid[4, row].Value));
-        Database.cge.bzx(entryId, targetItem, quantity, documentName);
+        int entryId = (int)Database.ParseNumber(string.Concat(this.itemGrid[0, row].Value));
+        int quantity = (int)Database.ParseNumber(string.Concat(this.itemGrid[4, row].Value));
+        Database.Window.OpenEntry(entryId, targetItem, quantity, documentName);
         this.OnPickerHidden(null, null);
     }
 
@@ -617,7 +618,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         // menu is not shown.
         if (string.Concat(this.itemGrid[column, row].Value) == StringTable.Get(-350182514))
         {
-            if ((int)Database.dgb(string.Concat(this.itemGrid[4, row].Value)) < 1)
+            if ((int)Database.ParseNumber(string.Concat(this.itemGrid[4, row].Value)) < 1)
             {
                 MessageBox.Show(StringTable.Get(-350174897), StringTable.Get(-350174860));
                 return;
@@ -644,7 +645,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             this.lineContextMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
             this.discountMenuItem.Enabled = true;
             row = this.itemGrid.CurrentRow.Index;
-            status = (int)Database.dgb(string.Concat(this.itemGrid[10, row].Value));
+            status = (int)Database.ParseNumber(string.Concat(this.itemGrid[10, row].Value));
             // Menu captions depend on status. Below permission level 2 the copy item is disabled
             // whatever the status.
             switch (status)
@@ -678,7 +679,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     }
             }
 
-            if (Database.cga.cze < 2)
+            if (Database.Rights.SubEntryLevel < 2)
             {
                 this.discountMenuItem.Text = StringTable.Get(-350175127);
                 this.copyMenuItem.Enabled = false;
@@ -691,7 +692,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 
         // Dates can be edited only in column 5, with permission above 1, and on rows not in status
         // 3. A date that fails to parse opens the picker at today.
-        if (column == 5 && Database.cga.cze > 1 && string.Concat(this.itemGrid[10, row].Value) != "3")
+        if (column == 5 && Database.Rights.SubEntryLevel > 1 && string.Concat(this.itemGrid[10, row].Value) != "3")
         {
             saveVisible = this.lineSaveButton.Visible;
             this.datePicker.Location = this.PointToClient(Control.MousePosition);
@@ -716,18 +717,18 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     private void OnLineActionClick(object sender, EventArgs e)
     {
         int row = this.entryGrid.CurrentRow.Index;
-        int lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, row].Value));
-        int itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
+        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+        int itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
         string documentName = string.Concat(this.entryGrid[5, row].Value);
         row = this.itemGrid.CurrentRow.Index;
-        int entryId = (int)Database.dgb(string.Concat(this.itemGrid[0, row].Value));
+        int entryId = (int)Database.ParseNumber(string.Concat(this.itemGrid[0, row].Value));
         string entryText = string.Concat(this.itemGrid[3, row].Value);
-        int status = (int)Database.dgb(string.Concat(this.itemGrid[10, row].Value));
-        double quantity = Database.dgb(string.Concat(this.itemGrid[8, row].Value));
+        int status = (int)Database.ParseNumber(string.Concat(this.itemGrid[10, row].Value));
+        double quantity = Database.ParseNumber(string.Concat(this.itemGrid[8, row].Value));
         int index = 0;
-        // Status 2 with a positive quantity runs the same `chu` call as status 3, while zero or
-        // less runs `dhv`. Status 0 is refused if any open `cge.byh` entry (1 to byb) has this
-        // document's name.
+        // Status 2 with a positive quantity runs the same ReturnEntry call as status 3, while zero
+        // or less runs CancelReturn. Status 0 is refused if any open document button (1 to
+        // DocumentCount) has this document's name.
         switch (status)
         {
             case 1:
@@ -737,7 +738,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                         return;
                     }
 
-                    Database.dhu(entryId);
+                    Database.CancelIssue(entryId);
                     break;
                 }
 
@@ -750,7 +751,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                             return;
                         }
 
-                        Database.chu(entryId, entryText, itemId, quantity);
+                        Database.ReturnEntry(entryId, entryText, itemId, quantity);
                     }
                     else
                     {
@@ -759,7 +760,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                             return;
                         }
 
-                        Database.dhv(entryId);
+                        Database.CancelReturn(entryId);
                     }
 
                     break;
@@ -772,15 +773,15 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                         return;
                     }
 
-                    Database.chu(entryId, entryText, itemId, quantity);
+                    Database.ReturnEntry(entryId, entryText, itemId, quantity);
                     break;
                 }
 
             case 0:
                 {
-                    for (index = 1; index < Database.cge.byb + 1; index++)
+                    for (index = 1; index < Database.Window.DocumentCount + 1; index++)
                     {
-                        if (Database.cge.byh[index].Text == documentName)
+                        if (Database.Window.DocumentButtons[index].Text == documentName)
                         {
                             MessageBox.Show(StringTable.Get(-350173785) + documentName + StringTable.Get(-350173863));
                             return;
@@ -792,16 +793,16 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                         return;
                     }
 
-                    Database.dhf(entryId, itemId);
+                    Database.IssueEntry(entryId, itemId);
                     break;
                 }
         }
 
-        // After any confirmed action the lines are reloaded and `cge` and the item's stock are
+        // After any confirmed action the lines are reloaded and the main window and the item's stock are
         // refreshed. Statuses outside 0 to 3 reach here with no action.
         this.LoadLines(lineId);
-        Database.cge.cac(entryId);
-        Database.chz(itemId);
+        Database.Window.EntryChanged(entryId);
+        Database.RefreshItem(itemId);
     }
 
     private void OnDatePicked(object sender, EventArgs e)
@@ -825,17 +826,17 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         double quantity = 0.0;
         int entryId = 0;
         // The item id comes from the line being edited, the grid's current row.
-        int itemId = (int)Database.dgb(string.Concat(this.entryGrid[2, row].Value));
-        Database.dgb(string.Concat(this.entryGrid[1, row].Value));
-        Database.dgb(string.Concat(this.entryGrid[1, row].Value));
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        int itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
+        Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+        Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         connection.Open();
         try
         {
             for (row = 0; row < this.itemGrid.RowCount; row++)
             {
-                entryId = (int)Database.dgb(string.Concat(this.itemGrid[0, row].Value));
+                entryId = (int)Database.ParseNumber(string.Concat(this.itemGrid[0, row].Value));
                 entryText = string.Concat(this.itemGrid[3, row].Value);
                 // An unparsable date is stored as 1 Jan 2000. Any write failure stops the loop.
                 // Earlier rows stay written because there is no transaction, and the save button
@@ -849,8 +850,8 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     lineDate = new DateTime(2000, 1, 1);
                 }
 
-                quantity = Database.dgb(string.Concat(this.itemGrid[4, row].Value));
-                command.CommandText = StringTable.Get(-350174015) + Database.dgu(entryText) + StringTable.Get(-350173954) + Database.chu(lineDate) + StringTable.Get(-350174077) + Database.chu(quantity) + StringTable.Get(-350174057) + entryId;
+                quantity = Database.ParseNumber(string.Concat(this.itemGrid[4, row].Value));
+                command.CommandText = StringTable.Get(-350174015) + Database.EscapeQuotes(entryText) + StringTable.Get(-350173954) + Database.SqlDate(lineDate) + StringTable.Get(-350174077) + Database.SqlNumber(quantity) + StringTable.Get(-350174057) + entryId;
                 command.ExecuteNonQuery();
             }
 
@@ -864,7 +865,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         connection.Close();
         if (saved)
         {
-            Database.chz(itemId);
+            Database.RefreshItem(itemId);
             this.lineSaveButton.Visible = false;
             return;
         }
@@ -912,20 +913,20 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             return false;
         }
 
-        int targetId = (int)Database.dgb(this.fullNumberBox.Text.Substring(0, dash));
-        Database.dgb(this.fullNumberBox.Text.Substring(dash + 1));
+        int targetId = (int)Database.ParseNumber(this.fullNumberBox.Text.Substring(0, dash));
+        Database.ParseNumber(this.fullNumberBox.Text.Substring(dash + 1));
         int lineId = 0;
         double quantity = 0.0;
         int itemId = 0;
         double balance = 0.0;
-        DbConnection readConnection = Database.dfy();
-        DbCommand readCommand = Database.dhy(readConnection);
+        DbConnection readConnection = Database.NewConnection();
+        DbCommand readCommand = Database.NewCommand(readConnection);
         readConnection.Open();
         readCommand.CommandText = StringTable.Get(-350173227) + sourceId;
         // The reader runs on a separate connection so the writes can use their own transaction,
         // or the caller's, while it is still open.
         DbDataReader reader = readCommand.ExecuteReader();
-        DbCommand command = callerCommand ?? Database.dhy(Database.dfy());
+        DbCommand command = callerCommand ?? Database.NewCommand(Database.NewConnection());
         DbConnection connection = command.Connection;
         if (callerCommand == null)
         {
@@ -939,38 +940,38 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             command.ExecuteNonQuery();
             while (reader.Read())
             {
-                itemId = (int)Database.dgb(string.Concat(reader[StringTable.Get(-350173322)]));
-                lineId = (int)Database.dgb(string.Concat(reader[StringTable.Get(-350173436)]));
-                quantity = Database.dgb(string.Concat(reader[StringTable.Get(-350178312)]));
+                itemId = (int)Database.ParseNumber(string.Concat(reader[StringTable.Get(-350173322)]));
+                lineId = (int)Database.ParseNumber(string.Concat(reader[StringTable.Get(-350173436)]));
+                quantity = Database.ParseNumber(string.Concat(reader[StringTable.Get(-350178312)]));
                 // For each non-zero quantity the line is changed first. The target's record is
                 // then updated, or inserted if no row was affected. The balance is read before the
                 // stock and history updates, so the history row holds the pre-transfer balance.
                 if (quantity != 0.0)
                 {
-                    command.CommandText = StringTable.Get(-350173393) + Database.chu(quantity) + StringTable.Get(-350176159) + lineId;
+                    command.CommandText = StringTable.Get(-350173393) + Database.SqlNumber(quantity) + StringTable.Get(-350176159) + lineId;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.Get(-350173457) + Database.chu(quantity) + StringTable.Get(-350173546) + lineId;
+                    command.CommandText = StringTable.Get(-350173457) + Database.SqlNumber(quantity) + StringTable.Get(-350173546) + lineId;
                     if (command.ExecuteNonQuery() < 1)
                     {
-                        command.CommandText = StringTable.Get(-350173629) + itemId + StringTable.Get(-350187839) + Database.chu(quantity) + StringTable.Get(-350187839) + targetId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350176542);
+                        command.CommandText = StringTable.Get(-350173629) + itemId + StringTable.Get(-350187839) + Database.SqlNumber(quantity) + StringTable.Get(-350187839) + targetId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                     }
 
                     command.CommandText = StringTable.Get(-350173658) + itemId + StringTable.Get(-350172699) + this.activeTab;
-                    balance = Database.dgb(string.Concat(command.ExecuteScalar()));
-                    command.CommandText = StringTable.Get(-350172799) + Database.chu(quantity) + StringTable.Get(-350172863) + itemId + StringTable.Get(-350172699) + this.activeTab;
+                    balance = Database.ParseNumber(string.Concat(command.ExecuteScalar()));
+                    command.CommandText = StringTable.Get(-350172799) + Database.SqlNumber(quantity) + StringTable.Get(-350172863) + itemId + StringTable.Get(-350172699) + this.activeTab;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.Get(-350172820) + Database.chu(quantity) + StringTable.Get(-350172904) + itemId;
+                    command.CommandText = StringTable.Get(-350172820) + Database.SqlNumber(quantity) + StringTable.Get(-350172904) + itemId;
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.Get(-350172893) + Database.dgu(reference) + StringTable.Get(-350172962) + itemId + StringTable.Get(-350172932) + Database.dgu(reference) + StringTable.Get(-350173016) + Database.chu(quantity);
+                    command.CommandText = StringTable.Get(-350172893) + Database.EscapeQuotes(reference) + StringTable.Get(-350172962) + itemId + StringTable.Get(-350172932) + Database.EscapeQuotes(reference) + StringTable.Get(-350173016) + Database.SqlNumber(quantity);
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.Get(-350173005) + itemId + StringTable.Get(-350187839) + Database.chu(System.DateTime.Now) + StringTable.Get(-350172208) + Database.dgu(reference) + StringTable.Get(-350186154) + Database.chu(quantity) + StringTable.Get(-350172187) + Database.chu(balance) + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
+                    command.CommandText = StringTable.Get(-350173005) + itemId + StringTable.Get(-350187839) + Database.SqlDate(System.DateTime.Now) + StringTable.Get(-350172208) + Database.EscapeQuotes(reference) + StringTable.Get(-350186154) + Database.SqlNumber(quantity) + StringTable.Get(-350172187) + Database.SqlNumber(balance) + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
                     command.ExecuteNonQuery();
                 }
 
-                // `bzw` runs for every source line, zero quantities included, and runs even if the
+                // ItemChanged runs for every source line, zero quantities included, and runs even if the
                 // transaction later rolls back.
-                Database.cge.bzw(itemId);
+                Database.Window.ItemChanged(itemId);
             }
 
             // The reader must be closed before the source is deleted and the transaction commits.

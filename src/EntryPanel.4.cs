@@ -32,9 +32,9 @@ public sealed partial class EntryPanel : UserControl
         row = 0;
         for (; row < entryGrid.RowCount; row++)
         {
-            ordered = Database.dgb(Database.chu(entryGrid[8, row].Value + string.Empty, StringTable.Get(-350178422)));
-            delivered = Database.dgb(Database.chu(entryGrid[9, row].Value + string.Empty, StringTable.Get(-350178422)));
-            quantity = Database.dgb(Database.chu(entryGrid[10, row].Value + string.Empty, StringTable.Get(-350178422)));
+            ordered = Database.ParseNumber(Database.FormatValue(entryGrid[8, row].Value + string.Empty, StringTable.Get(-350178422)));
+            delivered = Database.ParseNumber(Database.FormatValue(entryGrid[9, row].Value + string.Empty, StringTable.Get(-350178422)));
+            quantity = Database.ParseNumber(Database.FormatValue(entryGrid[10, row].Value + string.Empty, StringTable.Get(-350178422)));
             // Rounding to 5 places keeps floating-point noise from looking like an over-delivery.
             // For example, 1.0 - (0.3 + 0.7) can come out as a tiny negative number instead of 0.
             remaining = Math.Round(ordered - (delivered + quantity), 5);
@@ -67,10 +67,10 @@ public sealed partial class EntryPanel : UserControl
         int dashIndex = fullNumberBox.Text.IndexOf('-');
         // The sequence is the text after the first dash. If there is no dash, IndexOf returns -1,
         // so the whole text is parsed.
-        int sequence = (int)Database.dgb(fullNumberBox.Text.Substring(dashIndex + 1));
+        int sequence = (int)Database.ParseNumber(fullNumberBox.Text.Substring(dashIndex + 1));
         int documentId = -1;
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         int lineId = 0;
         int itemId = 0;
         string numberClause = string.Empty;
@@ -113,17 +113,17 @@ public sealed partial class EntryPanel : UserControl
         {
             if (existingId < 1)
             {
-                command.CommandText = StringTable.Get(-350171776) + Database.chu(startDatePicker) + StringTable.Get(-350187839) + recordId + StringTable.Get(-350187839) + Database.dhn(StringTable.Get(-350171858)) + StringTable.Get(-350187839) + Database.dha(discountBox.Text) + StringTable.Get(-350187839) + Database.dha(codeBox.Text) + StringTable.Get(-350176556) + Database.dha(descriptionBox.Text) + StringTable.Get(-350187839) + sequence + StringTable.Get(-350171841) + activeTab + StringTable.Get(-350176542);
+                command.CommandText = StringTable.Get(-350171776) + Database.SqlDate(startDatePicker) + StringTable.Get(-350187839) + recordId + StringTable.Get(-350187839) + Database.SqlText(StringTable.Get(-350171858)) + StringTable.Get(-350187839) + Database.SqlNumber(discountBox.Text) + StringTable.Get(-350187839) + Database.SqlNumber(codeBox.Text) + StringTable.Get(-350176556) + Database.SqlNumber(descriptionBox.Text) + StringTable.Get(-350187839) + sequence + StringTable.Get(-350171841) + activeTab + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
                 command.CommandText = StringTable.Get(-350186907);
                 // The new header id is read back on the same connection and transaction. A value
                 // below 1 throws so that the insert is rolled back.
-                documentId = Database.chu(command.ExecuteScalar());
+                documentId = Database.ScalarToInt(command.ExecuteScalar());
                 if (documentId < 1)
                 {
                     throw new InvalidOperationException(StringTable.Get(-350186995) + documentId + StringTable.Get(-350171959));
                 }
-                Database.cge.caa(documentId);
+                Database.Window.DeliveryAdded(documentId);
             }
             else
             {
@@ -145,9 +145,9 @@ public sealed partial class EntryPanel : UserControl
                     numberValue = documentNumber + StringTable.Get(-350172009);
                 }
 
-                command.CommandText = StringTable.Get(-350171988) + Database.chu(startDatePicker) + StringTable.Get(-350172091) + Database.chu(endDatePicker) + StringTable.Get(-350172055) + Database.dha(discountBox.Text) + StringTable.Get(-350172035) + Database.dha(codeBox.Text) + StringTable.Get(-350172159) + flag + StringTable.Get(-350172009) + numberClause + numberValue + StringTable.Get(-350172114) + Database.dha(descriptionBox.Text) + StringTable.Get(-350172097) + activeTab + StringTable.Get(-350171195) + documentId;
+                command.CommandText = StringTable.Get(-350171988) + Database.SqlDate(startDatePicker) + StringTable.Get(-350172091) + Database.SqlDate(endDatePicker) + StringTable.Get(-350172055) + Database.SqlNumber(discountBox.Text) + StringTable.Get(-350172035) + Database.SqlNumber(codeBox.Text) + StringTable.Get(-350172159) + flag + StringTable.Get(-350172009) + numberClause + numberValue + StringTable.Get(-350172114) + Database.SqlNumber(descriptionBox.Text) + StringTable.Get(-350172097) + activeTab + StringTable.Get(-350171195) + documentId;
                 command.ExecuteNonQuery();
-                Database.cge.cab(documentId);
+                Database.Window.DeliveryUpdated(documentId);
 
                 if (detailMode)
                 {
@@ -164,10 +164,10 @@ public sealed partial class EntryPanel : UserControl
             row = 0;
             for (; row < entryGrid.RowCount; row++)
             {
-                stockBalance = Database.dgb(entryGrid[1, row].Value + string.Empty);
-                ordered = Database.dgb(entryGrid[8, row].Value + string.Empty);
-                delivered = Database.dgb(entryGrid[9, row].Value + string.Empty);
-                quantity = Database.dgb(entryGrid[10, row].Value + string.Empty);
+                stockBalance = Database.ParseNumber(entryGrid[1, row].Value + string.Empty);
+                ordered = Database.ParseNumber(entryGrid[8, row].Value + string.Empty);
+                delivered = Database.ParseNumber(entryGrid[9, row].Value + string.Empty);
+                quantity = Database.ParseNumber(entryGrid[10, row].Value + string.Empty);
                 // Rounded as in the validation pass. A negative result is clamped to 0 so that the
                 // line counts as complete.
                 remaining = Math.Round(ordered - (delivered + quantity), 5);
@@ -179,10 +179,10 @@ public sealed partial class EntryPanel : UserControl
                 {
                     allDone = false;
                 }
-                lineId = (int)Database.dgb(entryGrid[1, row].Value + string.Empty);
-                itemId = (int)Database.dgb(entryGrid[2, row].Value + string.Empty);
-                price = Database.dgb(entryGrid[7, row].Value + string.Empty);
-                command.CommandText = StringTable.Get(-350171156) + documentId + StringTable.Get(-350187839) + Database.chu(quantity) + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350187839) + Database.chu(price) + StringTable.Get(-350176542);
+                lineId = (int)Database.ParseNumber(entryGrid[1, row].Value + string.Empty);
+                itemId = (int)Database.ParseNumber(entryGrid[2, row].Value + string.Empty);
+                price = Database.ParseNumber(entryGrid[7, row].Value + string.Empty);
+                command.CommandText = StringTable.Get(-350171156) + documentId + StringTable.Get(-350187839) + Database.SqlNumber(quantity) + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350187839) + Database.SqlNumber(price) + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
 
                 // Detail mode writes only the document lines. Stock, order lines and order dates
@@ -195,24 +195,24 @@ public sealed partial class EntryPanel : UserControl
                         // reduced by the quantity. For example, a balance of 10 with 3 delivered
                         // is written as 7.
                         command.CommandText = StringTable.Get(-350171303) + activeTab + StringTable.Get(-350171373) + itemId;
-                        stockBalance = Database.dgb(command.ExecuteScalar() + string.Empty);
-                        command.CommandText = StringTable.Get(-350171335) + Database.chu(stockBalance - quantity) + StringTable.Get(-350171410) + activeTab + StringTable.Get(-350171373) + itemId;
+                        stockBalance = Database.ParseNumber(command.ExecuteScalar() + string.Empty);
+                        command.CommandText = StringTable.Get(-350171335) + Database.SqlNumber(stockBalance - quantity) + StringTable.Get(-350171410) + activeTab + StringTable.Get(-350171373) + itemId;
                         // If no balance row exists for this item and location, one is inserted
                         // holding the negative quantity.
                         if (command.ExecuteNonQuery() < 1)
                         {
-                            command.CommandText = StringTable.Get(-350171512) + itemId + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350171536) + Database.chu(0 - quantity) + StringTable.Get(-350171633);
+                            command.CommandText = StringTable.Get(-350171512) + itemId + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350171536) + Database.SqlNumber(0 - quantity) + StringTable.Get(-350171633);
                             command.ExecuteNonQuery();
                         }
 
-                        Database.cge.bzw(itemId);
+                        Database.Window.ItemChanged(itemId);
 
-                        command.CommandText = StringTable.Get(-350171623) + Database.chu(quantity) + StringTable.Get(-350176159) + lineId;
+                        command.CommandText = StringTable.Get(-350171623) + Database.SqlNumber(quantity) + StringTable.Get(-350176159) + lineId;
                         command.ExecuteNonQuery();
 
                         // The movement log records the balance as read before this delivery was
                         // subtracted.
-                        command.CommandText = StringTable.Get(-350170663) + itemId + StringTable.Get(-350187839) + Database.chu(startDatePicker) + StringTable.Get(-350170813) + Database.dgu(fullNumberBox.Text) + StringTable.Get(-350186154) + Database.chu(quantity) + StringTable.Get(-350187606) + Database.dgu(customerBox.Text) + StringTable.Get(-350186154) + Database.chu(stockBalance) + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350176542);
+                        command.CommandText = StringTable.Get(-350170663) + itemId + StringTable.Get(-350187839) + Database.SqlDate(startDatePicker) + StringTable.Get(-350170813) + Database.EscapeQuotes(fullNumberBox.Text) + StringTable.Get(-350186154) + Database.SqlNumber(quantity) + StringTable.Get(-350187606) + Database.EscapeQuotes(customerBox.Text) + StringTable.Get(-350186154) + Database.SqlNumber(stockBalance) + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                     }
 
@@ -224,7 +224,7 @@ public sealed partial class EntryPanel : UserControl
                     }
                     else
                     {
-                        command.CommandText = StringTable.Get(-350170838) + Database.chu(remaining) + StringTable.Get(-350173546) + lineId;
+                        command.CommandText = StringTable.Get(-350170838) + Database.SqlNumber(remaining) + StringTable.Get(-350173546) + lineId;
                     }
                     command.ExecuteNonQuery();
 
@@ -249,7 +249,7 @@ public sealed partial class EntryPanel : UserControl
 
                 if (memoBox.Text.Trim() != string.Empty)
                 {
-                    command.CommandText = StringTable.Get(-350170977) + documentId + StringTable.Get(-350187606) + Database.dgu(memoBox.Text.Trim()) + StringTable.Get(-350187709);
+                    command.CommandText = StringTable.Get(-350170977) + documentId + StringTable.Get(-350187606) + Database.EscapeQuotes(memoBox.Text.Trim()) + StringTable.Get(-350187709);
                     command.ExecuteNonQuery();
                 }
 
@@ -265,7 +265,7 @@ public sealed partial class EntryPanel : UserControl
                 }
                 else
                 {
-                    command.CommandText = StringTable.Get(-350170142) + Database.chu(earliestDate) + StringTable.Get(-350170215) + recordId;
+                    command.CommandText = StringTable.Get(-350170142) + Database.SqlDate(earliestDate) + StringTable.Get(-350170215) + recordId;
                     command.ExecuteNonQuery();
                 }
             }
@@ -285,7 +285,7 @@ public sealed partial class EntryPanel : UserControl
         }
 
         connection.Close();
-        Database.chw(500);
+        Database.EndSavingNotice(500);
         adjustButton.Visible = true;
         if (orderClosed)
         {
@@ -302,8 +302,8 @@ public sealed partial class EntryPanel : UserControl
     /// </summary>
     private void ShowRecordNotice(int orderId)
     {
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         connection.Open();
         string text = string.Empty;
 
@@ -374,11 +374,11 @@ public sealed partial class EntryPanel : UserControl
             documentNumberBox2.Text = string.Empty + number.ToString().PadLeft(4, '0');
         }
 
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         connection.Open();
 
-        command.CommandText = StringTable.Get(-350170571) + Database.chu(endDatePicker) + StringTable.Get(-350172055) + Database.dha(discountBox.Text) + StringTable.Get(-350172035) + Database.dha(codeBox.Text) + StringTable.Get(-350169630) + number + StringTable.Get(-350169609) + Database.dha(descriptionBox.Text) + StringTable.Get(-350171195) + existingId;
+        command.CommandText = StringTable.Get(-350170571) + Database.SqlDate(endDatePicker) + StringTable.Get(-350172055) + Database.SqlNumber(discountBox.Text) + StringTable.Get(-350172035) + Database.SqlNumber(codeBox.Text) + StringTable.Get(-350169630) + number + StringTable.Get(-350169609) + Database.SqlNumber(descriptionBox.Text) + StringTable.Get(-350171195) + existingId;
         command.ExecuteNonQuery();
 
         connection.Close();

@@ -12,10 +12,10 @@ public sealed partial class EntryPanel : UserControl
     /// <summary>Closes the panel: the status is restored, the host told and the panel removed.</summary>
     private void ts(object sender, EventArgs e)
     {
-        Database.chy(this.initialStatus);
+        Database.SetStatus(this.initialStatus);
         if (this.Parent.Name == StringTable.Get(-350180431))
         {
-            ((EntryHost)this.Parent).bqe();
+            ((EntryHost)this.Parent).PanelLeaving();
             this.Parent.Controls.Remove(this);
         }
     }
@@ -24,9 +24,9 @@ public sealed partial class EntryPanel : UserControl
     private int sq(DbConnection connection)
     {
         int number = 0;
-        DbCommand command = Database.dhy(connection);
+        DbCommand command = Database.NewCommand(connection);
         command.CommandText = "SELECT MAX(number) FROM deliveries";
-        try { number = Database.chu(command.ExecuteScalar()); } catch { }
+        try { number = Database.ScalarToInt(command.ExecuteScalar()); } catch { }
         if (number < 1) { number = 0; }
 
         return number + 1;
@@ -40,8 +40,8 @@ public sealed partial class EntryPanel : UserControl
             return;
         }
 
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         command.CommandText = "DELETE FROM deliveries WHERE id = @id";
         Database.AddParameter(command, "@id", this.existingId);
         connection.Open();
@@ -104,7 +104,7 @@ public sealed partial class EntryPanel : UserControl
 
     private void OnCodeLeave(object sender, EventArgs e)
     {
-        this.codeBox.Text = Database.chu(this.codeBox.Text, StringTable.Get(-350182327));
+        this.codeBox.Text = Database.FormatValue(this.codeBox.Text, StringTable.Get(-350182327));
     }
 
     private void OnBrowseNumberClick(object sender, EventArgs e)
@@ -124,7 +124,7 @@ public sealed partial class EntryPanel : UserControl
 
     private void OnNumberLeave(object sender, EventArgs e)
     {
-        int number = (int)Database.dgb(this.documentNumberBox2.Text);
+        int number = (int)Database.ParseNumber(this.documentNumberBox2.Text);
         if (number > 0)
         {
             this.documentNumberBox2.Text = string.Concat(number).PadLeft(4, '0');
@@ -273,9 +273,9 @@ public sealed partial class EntryPanel : UserControl
     /// <summary>Opens the invoice details of the delivery.</summary>
     private void OnAdjustClick(object sender, EventArgs e)
     {
-        if (Database.cga.czg < 2)
+        if (Database.Rights.DeliveryLevel < 2)
         {
-            Database.chu(this.adjustButton.Parent, 2, this.adjustButton.Location);
+            Database.ShowLevelNeeded(this.adjustButton.Parent, 2, this.adjustButton.Location);
             return;
         }
 
@@ -303,9 +303,9 @@ public sealed partial class EntryPanel : UserControl
     #region Sub-entries
     private void OnAddFromListClick(object sender, EventArgs e)
     {
-        int lineId = (int)Database.dgb(string.Concat(this.entryGrid[1, this.entryGrid.CurrentRow.Index].Value));
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, this.entryGrid.CurrentRow.Index].Value));
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         command.CommandText = "INSERT INTO sub_entries (line_id) VALUES (@line)";
         Database.AddParameter(command, "@line", lineId);
         connection.Open();

@@ -14,7 +14,7 @@ public sealed partial class EntryPanel : UserControl
     public EntryPanel(int d)
     {
         this.InitializeComponent();
-        this.okButton = Database.cgt;
+        this.okButton = Database.DocumentButton;
         this.mode = d;
     }
 
@@ -23,7 +23,7 @@ public sealed partial class EntryPanel : UserControl
     private int activeTab = 1;
     private string lastQuery = string.Empty;
     public string OrderNumber = string.Empty;
-    private string initialStatus = Database.chz();
+    private string initialStatus = Database.GetStatus();
     private int lastClickX;
     private int lastClickY;
     private bool hasBalance;
@@ -227,15 +227,15 @@ public sealed partial class EntryPanel : UserControl
         double num = 0;
         string str = string.Empty;
         bool flag = false;
-        if (Database.chu(out num, out str))
+        if (Database.GetDefaultRate(out num, out str))
         {
-            this.descriptionBox.Text = Database.chu((object)num, StringTable.Get(-350182222));
+            this.descriptionBox.Text = Database.FormatValue(num, StringTable.Get(-350182222));
             this.currencyBox.Text = str;
         }
-        if (Database.chu(out num, out str, out flag))
+        if (Database.GetExtraCharge(out num, out str, out flag))
         {
             this.altBox.Text = str;
-            this.codeBox.Text = Database.chu((object)num, StringTable.Get(-350182327));
+            this.codeBox.Text = Database.FormatValue(num, StringTable.Get(-350182327));
             this.flagCheck.Checked = flag;
         }
         this.LayoutFields();
@@ -252,18 +252,18 @@ public sealed partial class EntryPanel : UserControl
         this.overlayPanel.Width = this.Width;
         this.overlayPanel.Height = this.Height;
         this.overlayPanel.Visible = true;
-        if (Database.cfz)
+        if (Database.SeparateDeliveryNumbers)
         {
             this.overlayTextBox.Location = this.fullNumberBox.Location;
             this.overlayTextBox.Visible = true;
             this.overlayTextBox.BringToFront();
         }
         this.effectiveDateBox.Value = DateTime.Today;
-        this.BackColor = Database.chi;
+        this.BackColor = Database.PanelColor;
         this.backPanel.BackColor = this.BackColor;
-        this.entryGrid.ColumnHeadersDefaultCellStyle.BackColor = Database.chj;
-        this.searchResultsGrid.ColumnHeadersDefaultCellStyle.BackColor = Database.chj;
-        GridFormatter.bxc(this.entryGrid, true);
+        this.entryGrid.ColumnHeadersDefaultCellStyle.BackColor = Database.GridHeaderColor;
+        this.searchResultsGrid.ColumnHeadersDefaultCellStyle.BackColor = Database.GridHeaderColor;
+        GridFormatter.Apply(this.entryGrid, true);
         this.loadTimer.Enabled = true;
     }
 
@@ -289,9 +289,9 @@ public sealed partial class EntryPanel : UserControl
 
     private void OnShowSearchPanel(object sender, EventArgs e)
     {
-        if (Database.cga.czf < 2)
+        if (Database.Rights.OrderLevel < 2)
         {
-            Database.chu(((Button)sender).Parent, (byte)2, ((Button)sender).Location);
+            Database.ShowLevelNeeded(((Button)sender).Parent, 2, ((Button)sender).Location);
             return;
         }
         this.logoBox.Visible = false;
@@ -304,7 +304,7 @@ public sealed partial class EntryPanel : UserControl
         this.RunSearch(null, null);
         if (!this.hasOpenedSearch)
         {
-            Database.chu((UserControl)this, this.searchResultsGrid);
+            Database.ApplyColumnWidths(this, this.searchResultsGrid);
         }
         this.hasOpenedSearch = true;
     }
@@ -328,8 +328,8 @@ public sealed partial class EntryPanel : UserControl
         double stockOut = 0;
         string codeFilter = this.codeFilterBox.Text.Replace('*', '%');
         string nameFilter = this.nameFilterBox.Text.Replace('*', '%').Replace("'", "''");
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         this.searchResultsGrid.Rows.Clear();
         this.searchResultsGrid.ColumnCount = 11;
         this.searchResultsGrid.ReadOnly = true;
@@ -362,7 +362,7 @@ public sealed partial class EntryPanel : UserControl
             StringTable.Get(-350182380),
             this.activeTab,
             StringTable.Get(-350181686),
-            Database.dgu(codeFilter),
+            Database.EscapeQuotes(codeFilter),
             StringTable.Get(-350180921),
             nameFilter,
             StringTable.Get(-350180869),
@@ -394,12 +394,12 @@ public sealed partial class EntryPanel : UserControl
             this.searchResultsGrid[3, row].Value = Convert.ToString(reader[StringTable.Get(-350190330)]);
             this.searchResultsGrid[4, row].Value = Convert.ToString(reader[StringTable.Get(-350181026)]);
             this.searchResultsGrid[5, row].Value = Convert.ToString(reader[StringTable.Get(-350190314)]);
-            stockIn = Database.dgb(Convert.ToString(reader[StringTable.Get(-350181036)]));
-            stockOut = Database.dgb(Convert.ToString(reader[StringTable.Get(-350180997)]));
+            stockIn = Database.ParseNumber(Convert.ToString(reader[StringTable.Get(-350181036)]));
+            stockOut = Database.ParseNumber(Convert.ToString(reader[StringTable.Get(-350180997)]));
             this.searchResultsGrid[8, row].Value = (stockIn - stockOut).ToString();
-            this.searchResultsGrid[9, row].Value = Database.dgb(Convert.ToString(reader[StringTable.Get(-350181111)])) + Database.dgb(Convert.ToString(reader[StringTable.Get(-350181091)]));
-            this.searchResultsGrid[6, row].Value = Database.chu((object)Convert.ToString(reader[StringTable.Get(-350181082)]), Database.cgz);
-            this.searchResultsGrid[7, row].Value = Database.chu((object)Convert.ToString(reader[StringTable.Get(-350181066)]), Database.cgz);
+            this.searchResultsGrid[9, row].Value = Database.ParseNumber(Convert.ToString(reader[StringTable.Get(-350181111)])) + Database.ParseNumber(Convert.ToString(reader[StringTable.Get(-350181091)]));
+            this.searchResultsGrid[6, row].Value = Database.FormatValue(Convert.ToString(reader[StringTable.Get(-350181082)]), Database.PriceFormat);
+            this.searchResultsGrid[7, row].Value = Database.FormatValue(Convert.ToString(reader[StringTable.Get(-350181066)]), Database.PriceFormat);
             this.searchResultsGrid[10, row].Value = Convert.ToString(reader[StringTable.Get(-350181181)]);
             row++;
         }
@@ -419,8 +419,8 @@ public sealed partial class EntryPanel : UserControl
 
     private void LoadCategoryItems()
     {
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         this.categoryCombo.Items.Clear();
         this.categoryCombo.Items.Add(string.Empty);
         connection.Open();
@@ -438,8 +438,8 @@ public sealed partial class EntryPanel : UserControl
     private void OnFormShown(object sender, EventArgs e)
     {
         this.loadTimer.Enabled = false;
-        Database.chx(true);
-        this.activeTab = Database.cgk;
+        Database.SetBusy(true);
+        this.activeTab = Database.DefaultLocation;
         if (this.activeTab < 2 || this.activeTab > 6)
         {
             this.activeTab = 1;
@@ -450,13 +450,13 @@ public sealed partial class EntryPanel : UserControl
         {
             this.documentNumberBox.ReadOnly = true;
             this.confirmButton.Visible = false;
-            Database.chy(StringTable.Get(-350181226) + Convert.ToString(this.recordId).PadLeft(4, '0'));
+            Database.SetStatus(StringTable.Get(-350181226) + Convert.ToString(this.recordId).PadLeft(4, '0'));
             switch (this.mode)
             {
                 case 2:
                     this.LoadRecord();
                     this.ddp(this.activeTab);
-                    Database.chu(this.refreshButton, this.activeTab);
+                    Database.SetCaption(this.refreshButton, this.activeTab);
                     this.tf();
                     this.addButton.Enabled = true;
                     this.deleteButton.Enabled = true;
@@ -468,7 +468,7 @@ public sealed partial class EntryPanel : UserControl
                 case 5:
                     this.LoadOrder();
                     this.ddp(this.activeTab);
-                    Database.chu(this.refreshButton, this.ownerEditor.Text);
+                    Database.SetCaption(this.refreshButton, this.ownerEditor.Text);
                     this.tf();
                     this.addButton.Enabled = true;
                     this.deleteButton.Enabled = true;
@@ -494,13 +494,13 @@ public sealed partial class EntryPanel : UserControl
                         this.ReleaseReservations();
                         if (this.Parent.Name == StringTable.Get(-350180431))
                         {
-                            ((EntryHost)this.Parent).bqg(this.existingId);
+                            ((EntryHost)this.Parent).DeliveryDeleted(this.existingId);
                         }
                     }
-                    Database.chy(this.initialStatus);
+                    Database.SetStatus(this.initialStatus);
                     if (this.Parent.Name == StringTable.Get(-350180431))
                     {
-                        ((EntryHost)this.Parent).bqe();
+                        ((EntryHost)this.Parent).PanelLeaving();
                         this.Parent.Controls.Remove(this);
                     }
                     return;
@@ -508,7 +508,7 @@ public sealed partial class EntryPanel : UserControl
                 case 4:
                     this.LoadOrder();
                     this.ddp(this.activeTab);
-                    Database.chu(this.refreshButton, this.ownerEditor.Text);
+                    Database.SetCaption(this.refreshButton, this.ownerEditor.Text);
                     this.tf();
                     this.addButton.Enabled = false;
                     this.deleteButton.Enabled = false;
@@ -545,7 +545,7 @@ public sealed partial class EntryPanel : UserControl
             this.overlayPanel.Visible = true;
             this.comboLabel.BringToFront();
             this.customerCombo.BringToFront();
-            object defaultOwner = Database.cgw;
+            object defaultOwner = Database.DefaultOwner;
             this.documentDatePicker.Value = DateTime.Today;
             this.notesBox.Visible = true;
             this.detailPanel.Visible = false;
@@ -573,7 +573,7 @@ public sealed partial class EntryPanel : UserControl
         }
         this.RecalculateTotals();
         this.LoadCategoryItems();
-        Database.chx(false);
+        Database.SetBusy(false);
         this.detailPanel2.Top = 0;
         this.detailPanel2.Left = 0;
         this.detailPanel2.BringToFront();
@@ -584,7 +584,7 @@ public sealed partial class EntryPanel : UserControl
 
     private void ApplyPermissions()
     {
-        if (Database.cga.czf < 2)
+        if (Database.Rights.OrderLevel < 2)
         {
             this.customerBox.ReadOnly = true;
             this.documentDatePicker.Enabled = false;
@@ -604,7 +604,7 @@ public sealed partial class EntryPanel : UserControl
                 }
             }
         }
-        if (Database.cga.cze < 2)
+        if (Database.Rights.SubEntryLevel < 2)
         {
             this.discountMenuItem.Text = StringTable.Get(-350180626);
             this.copyMenuItem.Enabled = false;
@@ -612,7 +612,7 @@ public sealed partial class EntryPanel : UserControl
             this.lineSaveButton.Top += 50;
             this.itemGrid.ReadOnly = true;
         }
-        if ((this.GetMode() == 5) && (Database.cga.czg < 2))
+        if ((this.GetMode() == 5) && (Database.Rights.DeliveryLevel < 2))
         {
             this.startDatePicker.Enabled = false;
             this.endDatePicker.Enabled = false;
@@ -623,8 +623,8 @@ public sealed partial class EntryPanel : UserControl
 
     private void LoadCustomerItems()
     {
-        DbConnection connection = Database.dfy();
-        DbCommand command = Database.dhy(connection);
+        DbConnection connection = Database.NewConnection();
+        DbCommand command = Database.NewCommand(connection);
         this.customerCombo.Items.Clear();
         this.customerIds.Clear();
         this.customerCombo.Items.Add(StringTable.Get(-350180615));
@@ -635,7 +635,7 @@ public sealed partial class EntryPanel : UserControl
         while (reader.Read())
         {
             this.customerCombo.Items.Add(Convert.ToString(reader[StringTable.Get(-350184967)]));
-            this.customerIds.Add((int)Database.dgb(Convert.ToString(reader[StringTable.Get(-350183270)])));
+            this.customerIds.Add((int)Database.ParseNumber(Convert.ToString(reader[StringTable.Get(-350183270)])));
         }
         connection.Close();
     }
@@ -684,11 +684,11 @@ public sealed partial class EntryPanel : UserControl
         {
             if ((columnIndex == 8) || (columnIndex == 7) || (columnIndex == 10))
             {
-                double num = Database.dgb(Convert.ToString(this.entryGrid[8, rowIndex].Value));
-                double num2 = Database.dgb(Convert.ToString(this.entryGrid[7, rowIndex].Value));
-                double num3 = Database.dgb(Convert.ToString(this.entryGrid[10, rowIndex].Value));
+                double num = Database.ParseNumber(Convert.ToString(this.entryGrid[8, rowIndex].Value));
+                double num2 = Database.ParseNumber(Convert.ToString(this.entryGrid[7, rowIndex].Value));
+                double num3 = Database.ParseNumber(Convert.ToString(this.entryGrid[10, rowIndex].Value));
                 double d = 0;
-                this.entryGrid[7, rowIndex].Value = Database.chu((object)num2, Database.cgz);
+                this.entryGrid[7, rowIndex].Value = Database.FormatValue(num2, Database.PriceFormat);
                 if ((this.mode == 1) || (this.mode == 2))
                 {
                     d = num * num2;
@@ -697,7 +697,7 @@ public sealed partial class EntryPanel : UserControl
                 {
                     d = num3 * num2;
                 }
-                this.entryGrid[12, rowIndex].Value = Database.chu((object)d, Database.cgz);
+                this.entryGrid[12, rowIndex].Value = Database.FormatValue(d, Database.PriceFormat);
                 this.RecalculateTotals();
             }
             else if (columnIndex == 11)
@@ -728,21 +728,21 @@ public sealed partial class EntryPanel : UserControl
                 }
                 this.gridContextMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
                 this.contextMenuPoint = this.PointToClient(Control.MousePosition);
-                if (Database.cga.czf < 2)
+                if (Database.Rights.OrderLevel < 2)
                 {
                     this.editMenuItem.Enabled = false;
                 }
-                if (Database.cga.cze < 1)
+                if (Database.Rights.SubEntryLevel < 1)
                 {
                     this.deleteMenuItem.Enabled = false;
                 }
             }
-            else if ((columnIndex == 8) || ((columnIndex == 7) && (Database.cga.czf > 1)))
+            else if ((columnIndex == 8) || ((columnIndex == 7) && (Database.Rights.OrderLevel > 1)))
             {
                 this.entryGrid.SelectionMode = DataGridViewSelectionMode.CellSelect;
                 this.entryGrid.BeginEdit(true);
             }
-            else if ((columnIndex == 11) && (Database.cga.czf > 1))
+            else if ((columnIndex == 11) && (Database.Rights.OrderLevel > 1))
             {
                 this.cellDatePicker.Location = this.PointToClient(Control.MousePosition);
                 this.cellDatePicker.BringToFront();

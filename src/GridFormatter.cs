@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public static class GridFormatter
 {
     /// <summary>Applies the style; alternate shades every other row.</summary>
-    public static void bxc(DataGridView grid, bool alternate)
+    public static void Apply(DataGridView grid, bool alternate)
     {
         grid.BorderStyle = BorderStyle.Fixed3D;
         grid.SelectionMode = DataGridViewSelectionMode.CellSelect;

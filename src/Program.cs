@@ -15,8 +15,8 @@ public static class Program
     public static MainWindow CreateMainWindow(string[] args)
     {
         MainWindow window = new MainWindow(string.Join(" ", args));
-        Database.cge = window;
-        Database.cgt = window.byh[1];
+        Database.Window = window;
+        Database.DocumentButton = window.DocumentButtons[1];
         EntryHost host = new EntryHost();
         window.Controls.Add(host);
         host.BringToFront();
@@ -31,6 +31,6 @@ public static class Program
 
     private static int Argument(string[] args, int index)
     {
-        return args.Length > index ? (int)Database.dgb(args[index]) : 0;
+        return args.Length > index ? (int)Database.ParseNumber(args[index]) : 0;
     }
 }

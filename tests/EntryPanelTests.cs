@@ -159,7 +159,7 @@ public class EntryPanelTests
     [Fact]
     public void ApplyPermissions_FollowTheLevels()
     {
-        Assert.Equal(2, Database.cga.czf);
+        Assert.Equal(2, Database.Rights.OrderLevel);
         EntryPanel editor = Panels.Open("2", "42");
         Panels.Call(editor, "ApplyPermissions");
         Assert.False(editor.customerBox.ReadOnly);
@@ -167,8 +167,8 @@ public class EntryPanelTests
 
         try
         {
-            Database.cga.czf = 1;
-            Database.cga.cze = 1;
+            Database.Rights.OrderLevel = 1;
+            Database.Rights.SubEntryLevel = 1;
             EntryPanel viewer = Panels.Open("2", "42");
             Panels.Call(viewer, "ApplyPermissions");
             Assert.True(viewer.customerBox.ReadOnly);
@@ -176,8 +176,8 @@ public class EntryPanelTests
             Assert.True(viewer.itemGrid.ReadOnly);
             Assert.False(viewer.copyMenuItem.Enabled);
 
-            Database.cga.czf = 2;
-            Database.cga.czg = 1;
+            Database.Rights.OrderLevel = 2;
+            Database.Rights.DeliveryLevel = 1;
             EntryPanel delivery = Panels.Open("5", "42", "7");
             Panels.Call(delivery, "ApplyPermissions");
             Assert.False(delivery.customerBox.ReadOnly);
@@ -186,7 +186,7 @@ public class EntryPanelTests
         }
         finally
         {
-            Database.cga = new UserRights();
+            Database.Rights = new UserRights();
         }
     }
 
@@ -212,12 +212,12 @@ public class EntryPanelTests
         panel.flagCheck.Checked = true;
         Panels.Call(panel, "LayoutFields");
         Assert.Equal(2, panel.altBox.Top);
-        Assert.Equal(Database.chu(28), panel.descriptionBox.Top);
+        Assert.Equal(Database.ScalePixels(28), panel.descriptionBox.Top);
 
         panel.flagCheck.Checked = false;
         Panels.Call(panel, "LayoutFields");
         Assert.Equal(2, panel.descriptionBox.Top);
-        Assert.Equal(Database.chu(28), panel.altBox.Top);
+        Assert.Equal(Database.ScalePixels(28), panel.altBox.Top);
         Assert.Equal(7, panel.balanceLabel.Top);
     }
 
@@ -239,24 +239,24 @@ public class EntryPanelTests
     public void ClosingThePanel_RestoresStatus_TellsHost_RemovesPanel()
     {
         EntryPanel panel = Panels.Open("4", "42");
-        MainWindow window = Database.cge;
+        MainWindow window = Database.Window;
         Control host = panel.Parent;
-        Database.chy("busy");
+        Database.SetStatus("busy");
 
         Panels.Call(panel, "ts", null, EventArgs.Empty);
-        Assert.Equal(string.Empty, Database.chz());
+        Assert.Equal(string.Empty, Database.GetStatus());
         Assert.Empty(host.Controls);
-        Assert.Equal(0, window.byb);
+        Assert.Equal(0, window.DocumentCount);
     }
 
     [Fact]
     public void NextDeliveryNumber_IsOneOnNoDeliveries_ElseTheHighestPlusOne()
     {
         EntryPanel panel = Panels.Open("4", "42");
-        using (DbConnection connection = Database.dfy())
+        using (DbConnection connection = Database.NewConnection())
         {
             connection.Open();
-            DbCommand command = Database.dhy(connection);
+            DbCommand command = Database.NewCommand(connection);
             command.CommandText = "DELETE FROM deliveries";
             command.ExecuteNonQuery();
             Assert.Equal(1, Panels.Call(panel, "sq", connection));
