@@ -396,7 +396,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     {
         this.isRefreshing = true;
         double subtotal = 0.0;
-        double discount = 0.0;
+        double rateAmount = 0.0;
         // The description box is read as a percentage rate and the code box as an extra amount.
         double rate = Database.ParseNumber(this.descriptionBox.Text);
         double extra = Database.ParseNumber(this.codeBox.Text);
@@ -414,15 +414,15 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             // = subtotal + extra + discount.
             if (this.flagCheck.Checked)
             {
-                discount = (subtotal + extra) / 100.0 * rate;
+                rateAmount = (subtotal + extra) / 100.0 * rate;
             }
             else
             {
-                discount = subtotal / 100.0 * rate;
+                rateAmount = subtotal / 100.0 * rate;
             }
 
-            this.discountBox.Text = string.Format(StringTable.Get(-350175402), discount);
-            this.grandTotalBox.Text = string.Format(StringTable.Get(-350175402), subtotal + extra + discount);
+            this.discountBox.Text = string.Format(StringTable.Get(-350175402), rateAmount);
+            this.grandTotalBox.Text = string.Format(StringTable.Get(-350175402), subtotal + extra + rateAmount);
         }
 
         this.isRefreshing = false;

@@ -11,11 +11,11 @@ using System.Windows.Forms;
 public sealed partial class EntryPanel : UserControl
 {
     // Methods
-    public EntryPanel(int d)
+    public EntryPanel(int mode)
     {
         this.InitializeComponent();
         this.okButton = Database.DocumentButton;
-        this.mode = d;
+        this.mode = mode;
     }
 
     public bool AllowDelete;
@@ -46,9 +46,9 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    public void SetMode(int d)
+    public void SetMode(int mode)
     {
-        this.mode = d;
+        this.mode = mode;
     }
 
 
@@ -58,15 +58,15 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    public void SetRecordId(int d)
+    public void SetRecordId(int recordId)
     {
-        this.recordId = d;
+        this.recordId = recordId;
     }
 
 
-    public void SetOwnerId(int d)
+    public void SetOwnerId(int deliveryId)
     {
-        this.existingId = d;
+        this.existingId = deliveryId;
     }
 
 
@@ -142,11 +142,11 @@ public sealed partial class EntryPanel : UserControl
         this.entryGrid.Columns[12].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.entryGrid.Columns[13].HeaderText = StringTable.Get(-350182248);
         this.entryGrid.Columns[13].Visible = false;
-        int num2 = 0;
-        while (num2 < this.entryGrid.ColumnCount)
+        int column = 0;
+        while (column < this.entryGrid.ColumnCount)
         {
-            this.entryGrid.Columns[num2].ReadOnly = true;
-            num2++;
+            this.entryGrid.Columns[column].ReadOnly = true;
+            column++;
         }
         switch (this.mode)
         {
@@ -224,19 +224,19 @@ public sealed partial class EntryPanel : UserControl
 
     private void LoadTotals()
     {
-        double num = 0;
-        string str = string.Empty;
-        bool flag = false;
-        if (Database.GetDefaultRate(out num, out str))
+        double value = 0;
+        string caption = string.Empty;
+        bool rated = false;
+        if (Database.GetDefaultRate(out value, out caption))
         {
-            this.descriptionBox.Text = Database.FormatValue(num, StringTable.Get(-350182222));
-            this.currencyBox.Text = str;
+            this.descriptionBox.Text = Database.FormatValue(value, StringTable.Get(-350182222));
+            this.currencyBox.Text = caption;
         }
-        if (Database.GetExtraCharge(out num, out str, out flag))
+        if (Database.GetExtraCharge(out value, out caption, out rated))
         {
-            this.altBox.Text = str;
-            this.codeBox.Text = Database.FormatValue(num, StringTable.Get(-350182327));
-            this.flagCheck.Checked = flag;
+            this.altBox.Text = caption;
+            this.codeBox.Text = Database.FormatValue(value, StringTable.Get(-350182327));
+            this.flagCheck.Checked = rated;
         }
         this.LayoutFields();
     }
@@ -641,34 +641,34 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    private void OnSearchResultClick(object dde, DataGridViewCellEventArgs ddf)
+    private void OnSearchResultClick(object sender, DataGridViewCellEventArgs e)
     {
-        int num2;
-        int num = ddf.RowIndex;
-        string str = string.Empty;
-        if (num >= 0)
+        int row;
+        int resultRow = e.RowIndex;
+        string code = string.Empty;
+        if (resultRow >= 0)
         {
-            if (Convert.ToString(this.searchResultsGrid[ddf.ColumnIndex, num].Value) == StringTable.Get(-350182514))
+            if (Convert.ToString(this.searchResultsGrid[e.ColumnIndex, resultRow].Value) == StringTable.Get(-350182514))
             {
                 this.entryGrid.Rows.Add();
-                num2 = this.entryGrid.RowCount - 1;
-                this.entryGrid[3, num2].Value = this.searchResultsGrid[0, num].Value;
-                this.entryGrid[1, num2].Value = 0;
-                this.entryGrid[2, num2].Value = this.searchResultsGrid[2, num].Value;
-                this.entryGrid[4, num2] = new DataGridViewButtonCell();
-                this.entryGrid[4, num2].Value = StringTable.Get(-350182514);
-                str = Convert.ToString(this.searchResultsGrid[3, num].Value);
-                if (Convert.ToString(this.searchResultsGrid[4, num].Value) != string.Empty)
+                row = this.entryGrid.RowCount - 1;
+                this.entryGrid[3, row].Value = this.searchResultsGrid[0, resultRow].Value;
+                this.entryGrid[1, row].Value = 0;
+                this.entryGrid[2, row].Value = this.searchResultsGrid[2, resultRow].Value;
+                this.entryGrid[4, row] = new DataGridViewButtonCell();
+                this.entryGrid[4, row].Value = StringTable.Get(-350182514);
+                code = Convert.ToString(this.searchResultsGrid[3, resultRow].Value);
+                if (Convert.ToString(this.searchResultsGrid[4, resultRow].Value) != string.Empty)
                 {
-                    str = str + StringTable.Get(-350180772) + this.searchResultsGrid[4, num].Value + StringTable.Get(-350189288);
+                    code = code + StringTable.Get(-350180772) + this.searchResultsGrid[4, resultRow].Value + StringTable.Get(-350189288);
                 }
-                this.entryGrid[5, num2].Value = str;
-                this.entryGrid[6, num2].Value = this.searchResultsGrid[5, num].Value;
-                this.entryGrid[7, num2].Value = this.searchResultsGrid[7, num].Value;
-                this.entryGrid[7, num2].Style.BackColor = Color.Khaki;
-                this.entryGrid[8, num2].Value = StringTable.Get(-350180753);
-                this.entryGrid[8, num2].Style.BackColor = Color.Khaki;
-                this.entryGrid.CurrentCell = this.entryGrid[5, num2];
+                this.entryGrid[5, row].Value = code;
+                this.entryGrid[6, row].Value = this.searchResultsGrid[5, resultRow].Value;
+                this.entryGrid[7, row].Value = this.searchResultsGrid[7, resultRow].Value;
+                this.entryGrid[7, row].Style.BackColor = Color.Khaki;
+                this.entryGrid[8, row].Value = StringTable.Get(-350180753);
+                this.entryGrid[8, row].Style.BackColor = Color.Khaki;
+                this.entryGrid.CurrentCell = this.entryGrid[5, row];
                 this.RenumberRows();
                 this.OnFieldChanged(null, null);
             }
@@ -676,28 +676,28 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    private void OnCellValueChanged(object dde, DataGridViewCellEventArgs ddf)
+    private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
     {
-        int columnIndex = ddf.ColumnIndex;
-        int rowIndex = ddf.RowIndex;
+        int columnIndex = e.ColumnIndex;
+        int rowIndex = e.RowIndex;
         if (rowIndex >= 0)
         {
             if ((columnIndex == 8) || (columnIndex == 7) || (columnIndex == 10))
             {
-                double num = Database.ParseNumber(Convert.ToString(this.entryGrid[8, rowIndex].Value));
-                double num2 = Database.ParseNumber(Convert.ToString(this.entryGrid[7, rowIndex].Value));
-                double num3 = Database.ParseNumber(Convert.ToString(this.entryGrid[10, rowIndex].Value));
-                double d = 0;
-                this.entryGrid[7, rowIndex].Value = Database.FormatValue(num2, Database.PriceFormat);
+                double quantity = Database.ParseNumber(Convert.ToString(this.entryGrid[8, rowIndex].Value));
+                double price = Database.ParseNumber(Convert.ToString(this.entryGrid[7, rowIndex].Value));
+                double toDeliver = Database.ParseNumber(Convert.ToString(this.entryGrid[10, rowIndex].Value));
+                double amount = 0;
+                this.entryGrid[7, rowIndex].Value = Database.FormatValue(price, Database.PriceFormat);
                 if ((this.mode == 1) || (this.mode == 2))
                 {
-                    d = num * num2;
+                    amount = quantity * price;
                 }
                 else
                 {
-                    d = num3 * num2;
+                    amount = toDeliver * price;
                 }
-                this.entryGrid[12, rowIndex].Value = Database.FormatValue(d, Database.PriceFormat);
+                this.entryGrid[12, rowIndex].Value = Database.FormatValue(amount, Database.PriceFormat);
                 this.RecalculateTotals();
             }
             else if (columnIndex == 11)
@@ -708,10 +708,10 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    private void OnGridCellClick(object dde, DataGridViewCellEventArgs ddf)
+    private void OnGridCellClick(object sender, DataGridViewCellEventArgs e)
     {
-        int rowIndex = ddf.RowIndex;
-        int columnIndex = ddf.ColumnIndex;
+        int rowIndex = e.RowIndex;
+        int columnIndex = e.ColumnIndex;
         if ((rowIndex >= 0) && (columnIndex >= 0))
         {
             if (Convert.ToString(this.entryGrid[columnIndex, rowIndex].Value) == StringTable.Get(-350182514))
