@@ -8,11 +8,11 @@ using System.Windows.Forms;
 public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 {
     /// <summary>
-    /// Validates the grid and writes the voucher header and its lines in one transaction. Returns
+    /// Validates the grid and writes the order header and its lines in one transaction. Returns
     /// an empty string on success or when the user declines a renumber, otherwise a message to
     /// show. Rows hidden in the grid are deleted lines, not skipped ones.
     /// </summary>
-    private string SaveInvoice()
+    private string SaveOrder()
     {
         // 2049 marks "no date found yet"; any real candidate must fall strictly between 2000 and
         // 2049, so it will always be earlier.
@@ -31,13 +31,13 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         bool visible = default(bool);
         DateTime lineDate = default(DateTime);
         int lineNo = 0;
-        // With automatic numbering every row gets the header's effective date. Otherwise the
+        // With one date for all lines every row gets the header's effective date. Otherwise the
         // header takes the earliest date among rows that still have an open quantity.
-        if (this.autoNumberMenu.Checked)
+        if (this.oneDateMenuItem.Checked)
         {
-            // The date box counts only while the notes box is hidden and its year lies strictly
-            // between 2000 and 2049; otherwise 1 Jan 2000 is written to every row.
-            if (!this.notesBox.Visible && this.effectiveDateBox.Value.Year > 2000 && this.effectiveDateBox.Value.Year < 2049)
+            // The date box counts only while the blank-date box is hidden and its year lies
+            // strictly between 2000 and 2049; otherwise 1 Jan 2000 is written to every row.
+            if (!this.blankDateBox.Visible && this.effectiveDateBox.Value.Year > 2000 && this.effectiveDateBox.Value.Year < 2049)
             {
                 effectiveDate = this.effectiveDateBox.Value;
             }
@@ -46,19 +46,19 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 effectiveDate = new DateTime(2000, 1, 1);
             }
 
-            for (row = 0; row < this.entryGrid.RowCount; row++)
+            for (row = 0; row < this.lineGrid.RowCount; row++)
             {
-                this.entryGrid[11, row].Value = effectiveDate;
+                this.lineGrid[11, row].Value = effectiveDate;
             }
         }
         else
         {
-            for (row = 0; row < this.entryGrid.RowCount; row++)
+            for (row = 0; row < this.lineGrid.RowCount; row++)
             {
                 // Only rows where column 8 exceeds column 9, i.e. with quantity still outstanding,
                 // compete for the earliest date. Example: rows dated 10 Mar and 2 Feb with open
                 // quantity, plus a fully received row dated 1 Jan, give 2 Feb.
-                if (Database.ParseNumber(string.Concat(this.entryGrid[8, row].Value)) > Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value)) && DateTime.TryParse(string.Concat(this.entryGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049 && parsedDate < effectiveDate)
+                if (Database.ParseNumber(string.Concat(this.lineGrid[8, row].Value)) > Database.ParseNumber(string.Concat(this.lineGrid[9, row].Value)) && DateTime.TryParse(string.Concat(this.lineGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049 && parsedDate < effectiveDate)
                 {
                     effectiveDate = parsedDate;
                 }
@@ -81,29 +81,29 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         // A document number below 1 (blank, zero or non-numeric) aborts the save. The box is
         // refilled with the next number padded to four digits, e.g. 7 becomes "0007", and the
         // message asks the user to save again.
-        if (Database.ParseNumber(this.documentNumberBox.Text) < 1)
+        if (Database.ParseNumber(this.orderNumberBox.Text) < 1)
         {
             message = string.Empty;
-            if (this.documentNumberBox.Text != string.Empty)
+            if (this.orderNumberBox.Text != string.Empty)
             {
-                message = StringTable.Get(-350177755) + this.documentNumberBox.Text + StringTable.Get(-350176823);
+                message = StringTable.Get(-350177755) + this.orderNumberBox.Text + StringTable.Get(-350176823);
             }
 
             message = message + StringTable.Get(-350176811);
-            this.documentNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
+            this.orderNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
             return message;
         }
 
         removedItems = new List<int>();
         requested = 0.0;
         received = 0.0;
-        // The voucher counts as closed only if no row has quantity left open; one open row clears
+        // The order counts as closed only if no row has quantity left open; one open row clears
         // this flag.
         closed = 1;
-        for (row = 0; row < this.entryGrid.RowCount; row++)
+        for (row = 0; row < this.lineGrid.RowCount; row++)
         {
-            requested = Database.ParseNumber(string.Concat(this.entryGrid[8, row].Value));
-            received = Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value));
+            requested = Database.ParseNumber(string.Concat(this.lineGrid[8, row].Value));
+            received = Database.ParseNumber(string.Concat(this.lineGrid[9, row].Value));
             // Rounding to five places keeps floating-point noise such as 1E-12 from being treated
             // as over- or under-delivery. Receiving more than requested rejects the whole save and
             // names the 1-based row.
@@ -127,19 +127,19 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         delivered = 0;
         flag = 1;
         // The checkbox state is stored as 1 or 0 in the header.
-        if (!this.flagCheck.Checked)
+        if (!this.rateOnChargeCheck.Checked)
         {
             flag = 0;
         }
 
         visible = true;
         connection.Open();
-        // For a new voucher, the query checks whether the number is already taken. If so, the box
+        // For a new order, the query checks whether the number is already taken. If so, the box
         // gets the next free number, and the user chooses between saving under it or cancelling.
         // Any error from the check is ignored and the save goes ahead with the typed number.
         if (this.mode == 1)
         {
-            invoiceNumber = (int)Database.ParseNumber(this.documentNumberBox.Text);
+            invoiceNumber = (int)Database.ParseNumber(this.orderNumberBox.Text);
             command.CommandText = StringTable.Get(-350177137) + invoiceNumber;
             try
             {
@@ -148,14 +148,14 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     // The connection is closed while the dialog is open and reopened afterwards,
                     // so no connection is held during user input.
                     connection.Close();
-                    this.documentNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
+                    this.orderNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
                     if (MessageBox.Show(StringTable.Get(-350177206) + invoiceNumber.ToString().PadLeft(4, '0') + StringTable.Get(-350177271), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                     {
                         return string.Empty;
                     }
 
                     connection.Open();
-                    invoiceNumber = (int)Database.ParseNumber(this.documentNumberBox.Text);
+                    invoiceNumber = (int)Database.ParseNumber(this.orderNumberBox.Text);
                 }
             }
             catch
@@ -170,18 +170,18 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         {
             if (this.mode == 1)
             {
-                // New voucher: the header is inserted with the chosen number, which then becomes
+                // New order: the header is inserted with the chosen number, which then becomes
                 // this panel's record id.
-                command.CommandText = StringTable.Get(-350176361) + invoiceNumber + StringTable.Get(-350187839) + this.customerId + StringTable.Get(-350187606) + Database.EscapeQuotes(this.customerBox.Text) + StringTable.Get(-350176571) + Database.SqlDate(this.documentDatePicker) + StringTable.Get(-350176556) + Database.SqlDate(effectiveDate) + StringTable.Get(-350187839) + Database.SqlNumber(this.codeBox.Text) + StringTable.Get(-350187839) + Database.SqlNumber(this.descriptionBox.Text) + StringTable.Get(-350187839) + flag + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
+                command.CommandText = StringTable.Get(-350176361) + invoiceNumber + StringTable.Get(-350187839) + this.customerId + StringTable.Get(-350187606) + Database.EscapeQuotes(this.customerBox.Text) + StringTable.Get(-350176571) + Database.SqlDate(this.documentDatePicker) + StringTable.Get(-350176556) + Database.SqlDate(effectiveDate) + StringTable.Get(-350187839) + Database.SqlNumber(this.extraChargeBox.Text) + StringTable.Get(-350187839) + Database.SqlNumber(this.rateBox.Text) + StringTable.Get(-350187839) + flag + StringTable.Get(-350187839) + this.stockLocation + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
                 this.recordId = invoiceNumber;
             }
             else
             {
-                // Existing voucher: the header is updated, including the closed flag, which the
+                // Existing order: the header is updated, including the closed flag, which the
                 // insert never sets. The second statement then runs against the same record before
                 // lines are rewritten.
-                command.CommandText = StringTable.Get(-350176518) + Database.EscapeQuotes(this.customerBox.Text) + StringTable.Get(-350176620) + Database.SqlDate(this.documentDatePicker) + StringTable.Get(-350176577) + closed + StringTable.Get(-350176703) + Database.SqlDate(effectiveDate) + StringTable.Get(-350176683) + Database.SqlNumber(this.codeBox.Text) + StringTable.Get(-350176642) + Database.SqlNumber(this.descriptionBox.Text) + StringTable.Get(-350176765) + flag + StringTable.Get(-350176745) + this.activeTab + StringTable.Get(-350176710) + this.recordId;
+                command.CommandText = StringTable.Get(-350176518) + Database.EscapeQuotes(this.customerBox.Text) + StringTable.Get(-350176620) + Database.SqlDate(this.documentDatePicker) + StringTable.Get(-350176577) + closed + StringTable.Get(-350176703) + Database.SqlDate(effectiveDate) + StringTable.Get(-350176683) + Database.SqlNumber(this.extraChargeBox.Text) + StringTable.Get(-350176642) + Database.SqlNumber(this.rateBox.Text) + StringTable.Get(-350176765) + flag + StringTable.Get(-350176745) + this.stockLocation + StringTable.Get(-350176710) + this.recordId;
                 command.ExecuteNonQuery();
                 command.CommandText = StringTable.Get(-350175805) + this.recordId;
                 command.ExecuteNonQuery();
@@ -191,15 +191,15 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             // today.
             lineDate = DateTime.Now;
             lineNo = 0;
-            for (row = 0; row < this.entryGrid.RowCount; row++)
+            for (row = 0; row < this.lineGrid.RowCount; row++)
             {
-                lineNo = (int)Database.ParseNumber(string.Concat(this.entryGrid[0, row].Value));
-                lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
-                itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
-                requested = Database.ParseNumber(string.Concat(this.entryGrid[8, row].Value));
-                delivered = Database.ParseNumber(string.Concat(this.entryGrid[7, row].Value));
-                received = Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value));
-                if (DateTime.TryParse(string.Concat(this.entryGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049)
+                lineNo = (int)Database.ParseNumber(string.Concat(this.lineGrid[0, row].Value));
+                lineId = (int)Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
+                itemId = (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value));
+                requested = Database.ParseNumber(string.Concat(this.lineGrid[8, row].Value));
+                delivered = Database.ParseNumber(string.Concat(this.lineGrid[7, row].Value));
+                received = Database.ParseNumber(string.Concat(this.lineGrid[9, row].Value));
+                if (DateTime.TryParse(string.Concat(this.lineGrid[11, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049)
                 {
                     lineDate = parsedDate;
                 }
@@ -208,7 +208,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                     lineDate = new DateTime(2000, 1, 1);
                 }
 
-                visible = this.entryGrid.Rows[row].Visible;
+                visible = this.lineGrid.Rows[row].Visible;
                 // A line id of 0 is a row not yet saved. A hidden unsaved row is dropped by simply
                 // writing nothing for it.
                 if (lineId == 0)
@@ -218,7 +218,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                         command.CommandText = StringTable.Get(-350175754) + this.recordId + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + Database.SqlNumber(requested) + StringTable.Get(-350176556) + Database.SqlNumber(delivered) + StringTable.Get(-350176556) + lineNo + StringTable.Get(-350187839) + Database.SqlDate(lineDate) + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                         // The new line's id is read back on the same connection and transaction. A
-                        // value below 1 throws, which rolls back the whole voucher.
+                        // value below 1 throws, which rolls back the whole order.
                         command.CommandText = StringTable.Get(-350186907);
                         lineId = Database.ScalarToInt(command.ExecuteScalar());
                         if (lineId < 1)
@@ -285,15 +285,15 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     /// Recomputes each grid row's item with RecomputeReserved and tells the main window, for
     /// every row, hidden rows included.
     /// </summary>
-    private void ReleaseReservations()
+    private void RefreshItems()
     {
         DbConnection connection = Database.NewConnection();
         int row = 0;
         int itemId = 0;
         connection.Open();
-        for (row = 0; row < this.entryGrid.RowCount; row++)
+        for (row = 0; row < this.lineGrid.RowCount; row++)
         {
-            itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
+            itemId = (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value));
             Database.RecomputeReserved(connection, itemId);
             Database.Window.ItemChanged(itemId);
         }
@@ -305,64 +305,65 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     /// Calls the command overload of RecomputeReserved once per grid row's item, over a single
     /// open connection.
     /// </summary>
-    private void ReleaseLines()
+    private void RecomputeItems()
     {
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
         int row = 0;
         connection.Open();
-        for (row = 0; row < this.entryGrid.RowCount; row++)
+        for (row = 0; row < this.lineGrid.RowCount; row++)
         {
-            Database.RecomputeReserved(command, (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value)));
+            Database.RecomputeReserved(command, (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value)));
         }
 
         connection.Close();
     }
 
     /// <summary>
-    /// Modes 4 and 5 save through Save and then release lines. Every other mode goes through
-    /// SaveInvoice. Each path first needs a permission level of at least 2, otherwise ShowLevelNeeded is
-    /// called at the button position and nothing is saved.
+    /// Modes 4 and 5 save through SaveDelivery and then recompute the items. Every other mode goes
+    /// through SaveOrder. Each path first needs a permission level of at least 2, otherwise
+    /// ShowLevelNeeded is called at the button position and nothing is saved.
     /// </summary>
     private void OnSubmitClick(object sender, EventArgs e)
     {
-        var position = this.anchorPanel.Location;
-        position.X += this.removeLineButton.Left;
-        position.Y += this.removeLineButton.Top;
+        var position = this.buttonPanel.Location;
+        position.X += this.saveButton.Left;
+        position.Y += this.saveButton.Top;
         if (this.mode == 5 || this.mode == 4)
         {
             if (Database.Rights.DeliveryLevel < 2)
             {
-                Database.ShowLevelNeeded(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
+                Database.ShowLevelNeeded(this.saveButton.Parent, 2, this.saveButton.Location);
                 return;
             }
 
             Database.ShowSavingNotice(this, 1, position);
-            if (!this.Save())
+            if (!this.SaveDelivery())
             {
                 return;
             }
 
-            this.ReleaseLines();
+            this.RecomputeItems();
         }
         else
         {
             if (Database.Rights.OrderLevel < 2)
             {
-                Database.ShowLevelNeeded(this.removeLineButton.Parent, 2, this.removeLineButton.Location);
+                Database.ShowLevelNeeded(this.saveButton.Parent, 2, this.saveButton.Location);
                 return;
             }
 
             Database.ShowSavingNotice(this, 1, position);
-            string message = this.SaveInvoice();
+            string message = this.SaveOrder();
             if (message != string.Empty)
             {
                 MessageBox.Show(message);
                 return;
             }
 
-            // After a successful save, mode 1 (new) and other modes notify the main window differently. The
-            // panel then switches to mode 2 and reloads the record from the database.
+            // After a successful save, mode 1 (new) and other modes notify the main window
+            // differently. The panel then switches to mode 2 and reloads the record from the
+            // database.
             if (this.recordId > 0)
             {
                 if (this.mode == 1)
@@ -380,12 +381,12 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
             }
             else
             {
-                // A zero record id returns before reservations are released and edit mode is left.
+                // A zero record id returns before the items are refreshed and edit mode is left.
                 return;
             }
         }
 
-        this.ReleaseReservations();
+        this.RefreshItems();
         this.SetEditMode(false);
     }
 
@@ -397,22 +398,22 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         this.isRefreshing = true;
         double subtotal = 0.0;
         double rateAmount = 0.0;
-        // The description box is read as a percentage rate and the code box as an extra amount.
-        double rate = Database.ParseNumber(this.descriptionBox.Text);
-        double extra = Database.ParseNumber(this.codeBox.Text);
+        // The rate box is read as a percentage and the extra charge box as an extra amount.
+        double rate = Database.ParseNumber(this.rateBox.Text);
+        double extra = Database.ParseNumber(this.extraChargeBox.Text);
         int row = 0;
-        for (row = 0; row < this.entryGrid.RowCount; row++)
+        for (row = 0; row < this.lineGrid.RowCount; row++)
         {
-            subtotal = subtotal + Database.ParseNumber(string.Concat(this.entryGrid[12, row].Value));
+            subtotal = subtotal + Database.ParseNumber(string.Concat(this.lineGrid[12, row].Value));
         }
 
         this.subtotalBox.Text = string.Format(StringTable.Get(-350175402), subtotal);
-        if (this.headerPanel.Visible)
+        if (this.totalsPanel.Visible)
         {
             // With the flag checked, the percentage applies to subtotal plus extra, e.g. (100 +
             // 20) / 100 × 5 = 6; unchecked it applies to the subtotal alone, giving 5. Grand total
-            // = subtotal + extra + discount.
-            if (this.flagCheck.Checked)
+            // = subtotal + extra + rate amount.
+            if (this.rateOnChargeCheck.Checked)
             {
                 rateAmount = (subtotal + extra) / 100.0 * rate;
             }
@@ -421,7 +422,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 rateAmount = subtotal / 100.0 * rate;
             }
 
-            this.discountBox.Text = string.Format(StringTable.Get(-350175402), rateAmount);
+            this.rateAmountBox.Text = string.Format(StringTable.Get(-350175402), rateAmount);
             this.grandTotalBox.Text = string.Format(StringTable.Get(-350175402), subtotal + extra + rateAmount);
         }
 
@@ -439,17 +440,17 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     /// <summary>
     /// A row that any record still refers to is refused. A query error counts as "not referenced".
     /// A row with received quantity needs confirmation. Saved rows are only hidden so that
-    /// SaveInvoice deletes them; unsaved rows are removed at once.
+    /// SaveOrder deletes them; unsaved rows are removed at once.
     /// </summary>
-    private void OnDeleteRowClick(object sender, EventArgs e)
+    private void OnDeleteLineClick(object sender, EventArgs e)
     {
-        if (this.entryGrid.RowCount == 0)
+        if (this.lineGrid.RowCount == 0)
         {
             return;
         }
 
-        int row = this.entryGrid.CurrentRow.Index;
-        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+        int row = this.lineGrid.CurrentRow.Index;
+        int lineId = (int)Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
         connection.Open();
@@ -468,18 +469,18 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
 
         connection.Close();
-        if (Database.ParseNumber(string.Concat(this.entryGrid[9, row].Value)) != 0.0 && MessageBox.Show(StringTable.Get(-350175741), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+        if (Database.ParseNumber(string.Concat(this.lineGrid[9, row].Value)) != 0.0 && MessageBox.Show(StringTable.Get(-350175741), string.Empty, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
         {
             return;
         }
 
         if (lineId == 0)
         {
-            this.entryGrid.Rows.RemoveAt(row);
+            this.lineGrid.Rows.RemoveAt(row);
         }
         else
         {
-            this.entryGrid.Rows[row].Visible = false;
+            this.lineGrid.Rows[row].Visible = false;
         }
 
         this.RenumberRows();
@@ -493,50 +494,50 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     {
         int row = 0;
         int count = 0;
-        for (row = 0; row < this.entryGrid.RowCount; row++)
+        for (row = 0; row < this.lineGrid.RowCount; row++)
         {
-            if (this.entryGrid.Rows[row].Visible)
+            if (this.lineGrid.Rows[row].Visible)
             {
                 count = count + 1;
-                this.entryGrid[0, row].Value = count;
+                this.lineGrid[0, row].Value = count;
             }
         }
     }
 
-    private void OnEditingClosing(object sender, System.ComponentModel.CancelEventArgs e)
+    private void OnCellBeginEdit(object sender, System.ComponentModel.CancelEventArgs e)
     {
     }
 
-    private void OnNotesHidden(object sender, EventArgs e)
+    private void OnEffectiveDateSet(object sender, EventArgs e)
     {
-        this.notesBox.Visible = false;
+        this.blankDateBox.Visible = false;
         if (!this.IsEditing())
         {
             this.SetEditMode(true);
         }
     }
 
-    private void OnPickerHidden(object sender, EventArgs e)
+    private void OnCloseEntriesClick(object sender, EventArgs e)
     {
-        this.gridPanel.Visible = false;
+        this.entriesPanel.Visible = false;
     }
 
     /// <summary>
-    /// A saved row loads its lines. An unsaved row offers to save the whole voucher first through
-    /// the submit handler.
+    /// A saved line loads its sub-entries. An unsaved line offers to save the whole order first
+    /// through the submit handler.
     /// </summary>
-    private void OnRemoveClick(object sender, EventArgs e)
+    private void OnShowEntriesClick(object sender, EventArgs e)
     {
-        if (this.entryGrid.RowCount == 0)
+        if (this.lineGrid.RowCount == 0)
         {
             return;
         }
 
-        int row = this.entryGrid.CurrentRow.Index;
-        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+        int row = this.lineGrid.CurrentRow.Index;
+        int lineId = (int)Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
         if (lineId > 0)
         {
-            this.LoadLines(lineId);
+            this.LoadEntries(lineId);
             return;
         }
 
@@ -548,24 +549,24 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         this.OnSubmitClick(null, null);
     }
 
-    private void OnApplyPriceClick(object sender, EventArgs e)
+    private void OnOpenEntryClick(object sender, EventArgs e)
     {
-        int row = this.entryGrid.CurrentRow.Index;
-        int itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
-        string documentName = string.Concat(this.entryGrid[5, row].Value);
-        row = this.itemGrid.CurrentRow.Index;
+        int row = this.lineGrid.CurrentRow.Index;
+        int itemId = (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value));
+        string documentName = string.Concat(this.lineGrid[5, row].Value);
+        row = this.entryGrid.CurrentRow.Index;
         int targetItem = itemId;
-        int entryId = (int)Database.ParseNumber(string.Concat(this.itemGrid[0, row].Value));
-        int quantity = (int)Database.ParseNumber(string.Concat(this.itemGrid[4, row].Value));
+        int entryId = (int)Database.ParseNumber(string.Concat(this.entryGrid[0, row].Value));
+        int quantity = (int)Database.ParseNumber(string.Concat(this.entryGrid[4, row].Value));
         Database.Window.OpenEntry(entryId, targetItem, quantity, documentName);
-        this.OnPickerHidden(null, null);
+        this.OnCloseEntriesClick(null, null);
     }
 
     /// <summary>
-    /// Statuses 0 to 3 set the code in column 10 and the caption in column 9 of the current item
-    /// row; other values change nothing.
+    /// Statuses 0 to 3 set the code in column 10 and the caption in column 9 of the current
+    /// sub-entry row; other values change nothing.
     /// </summary>
-    public void SetStatus(int status)
+    public void SetEntryStatus(int status)
     {
         string caption = string.Empty;
         switch (status)
@@ -598,11 +599,11 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 return;
         }
 
-        this.itemGrid[10, this.itemGrid.CurrentRow.Index].Value = status.ToString();
-        this.itemGrid[9, this.itemGrid.CurrentRow.Index].Value = caption;
+        this.entryGrid[10, this.entryGrid.CurrentRow.Index].Value = status.ToString();
+        this.entryGrid[9, this.entryGrid.CurrentRow.Index].Value = caption;
     }
 
-    private void OnLineCellClick(object sender, DataGridViewCellEventArgs e)
+    private void OnEntryCellClick(object sender, DataGridViewCellEventArgs e)
     {
         int row = e.RowIndex;
         int column = e.ColumnIndex;
@@ -614,117 +615,117 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         int status;
         bool saveVisible;
         // A click on the action cell needs a quantity of at least 1 and non-blank text. Pending
-        // line edits are saved first. If the save button is still visible, the save failed and the
-        // menu is not shown.
-        if (string.Concat(this.itemGrid[column, row].Value) == StringTable.Get(-350182514))
+        // sub-entry edits are saved first. If the save button is still visible, the save failed and
+        // the menu is not shown.
+        if (string.Concat(this.entryGrid[column, row].Value) == StringTable.Get(-350182514))
         {
-            if ((int)Database.ParseNumber(string.Concat(this.itemGrid[4, row].Value)) < 1)
+            if ((int)Database.ParseNumber(string.Concat(this.entryGrid[4, row].Value)) < 1)
             {
                 MessageBox.Show(StringTable.Get(-350174897), StringTable.Get(-350174860));
                 return;
             }
 
-            if (this.itemGrid[3, row].Value.ToString().Trim() == string.Empty)
+            if (this.entryGrid[3, row].Value.ToString().Trim() == string.Empty)
             {
                 MessageBox.Show(StringTable.Get(-350174945), StringTable.Get(-350174994));
                 return;
             }
 
-            if (this.lineSaveButton.Visible)
+            if (this.saveEntriesButton.Visible)
             {
-                this.SaveLines(null, null);
+                this.SaveEntries(null, null);
             }
 
-            if (this.lineSaveButton.Visible)
+            if (this.saveEntriesButton.Visible)
             {
                 return;
             }
 
-            this.itemGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.itemGrid.Rows[row].Selected = true;
-            this.lineContextMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
-            this.discountMenuItem.Enabled = true;
-            row = this.itemGrid.CurrentRow.Index;
-            status = (int)Database.ParseNumber(string.Concat(this.itemGrid[10, row].Value));
-            // Menu captions depend on status. Below permission level 2 the copy item is disabled
+            this.entryGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.entryGrid.Rows[row].Selected = true;
+            this.entryMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
+            this.openEntryMenuItem.Enabled = true;
+            row = this.entryGrid.CurrentRow.Index;
+            status = (int)Database.ParseNumber(string.Concat(this.entryGrid[10, row].Value));
+            // Menu captions depend on status. Below permission level 2 the action item is disabled
             // whatever the status.
             switch (status)
             {
                 case 0:
                     {
-                        this.discountMenuItem.Text = StringTable.Get(-350175089);
-                        this.copyMenuItem.Text = StringTable.Get(-350175045);
+                        this.openEntryMenuItem.Text = StringTable.Get(-350175089);
+                        this.entryActionMenuItem.Text = StringTable.Get(-350175045);
                         break;
                     }
 
                 case 1:
                     {
-                        this.discountMenuItem.Text = StringTable.Get(-350175089);
-                        this.copyMenuItem.Text = StringTable.Get(-350175165);
+                        this.openEntryMenuItem.Text = StringTable.Get(-350175089);
+                        this.entryActionMenuItem.Text = StringTable.Get(-350175165);
                         break;
                     }
 
                 case 2:
                     {
-                        this.discountMenuItem.Text = StringTable.Get(-350175127);
-                        this.copyMenuItem.Text = StringTable.Get(-350175222);
+                        this.openEntryMenuItem.Text = StringTable.Get(-350175127);
+                        this.entryActionMenuItem.Text = StringTable.Get(-350175222);
                         break;
                     }
 
                 case 3:
                     {
-                        this.discountMenuItem.Text = StringTable.Get(-350175127);
-                        this.copyMenuItem.Text = StringTable.Get(-350175222);
+                        this.openEntryMenuItem.Text = StringTable.Get(-350175127);
+                        this.entryActionMenuItem.Text = StringTable.Get(-350175222);
                         break;
                     }
             }
 
             if (Database.Rights.SubEntryLevel < 2)
             {
-                this.discountMenuItem.Text = StringTable.Get(-350175127);
-                this.copyMenuItem.Enabled = false;
+                this.openEntryMenuItem.Text = StringTable.Get(-350175127);
+                this.entryActionMenuItem.Enabled = false;
                 return;
             }
 
-            this.copyMenuItem.Enabled = true;
+            this.entryActionMenuItem.Enabled = true;
             return;
         }
 
         // Dates can be edited only in column 5, with permission above 1, and on rows not in status
         // 3. A date that fails to parse opens the picker at today.
-        if (column == 5 && Database.Rights.SubEntryLevel > 1 && string.Concat(this.itemGrid[10, row].Value) != "3")
+        if (column == 5 && Database.Rights.SubEntryLevel > 1 && string.Concat(this.entryGrid[10, row].Value) != "3")
         {
-            saveVisible = this.lineSaveButton.Visible;
-            this.datePicker.Location = this.PointToClient(Control.MousePosition);
-            this.datePicker.BringToFront();
-            this.datePicker.Show();
+            saveVisible = this.saveEntriesButton.Visible;
+            this.entryDatePicker.Location = this.PointToClient(Control.MousePosition);
+            this.entryDatePicker.BringToFront();
+            this.entryDatePicker.Show();
             try
             {
-                this.datePicker.Value = Convert.ToDateTime(string.Concat(this.itemGrid[5, row].Value));
+                this.entryDatePicker.Value = Convert.ToDateTime(string.Concat(this.entryGrid[5, row].Value));
             }
             catch
             {
-                this.datePicker.Value = Convert.ToDateTime(DateTime.Now.ToShortDateString());
+                this.entryDatePicker.Value = Convert.ToDateTime(DateTime.Now.ToShortDateString());
             }
 
-            this.datePicker.Focus();
+            this.entryDatePicker.Focus();
             // Showing the picker may fire handlers that hide the save button, so its earlier
             // visibility is restored.
-            this.lineSaveButton.Visible = saveVisible;
+            this.saveEntriesButton.Visible = saveVisible;
         }
     }
 
-    private void OnLineActionClick(object sender, EventArgs e)
+    private void OnEntryActionClick(object sender, EventArgs e)
     {
-        int row = this.entryGrid.CurrentRow.Index;
-        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
-        int itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
-        string documentName = string.Concat(this.entryGrid[5, row].Value);
-        row = this.itemGrid.CurrentRow.Index;
-        int entryId = (int)Database.ParseNumber(string.Concat(this.itemGrid[0, row].Value));
-        string entryText = string.Concat(this.itemGrid[3, row].Value);
-        int status = (int)Database.ParseNumber(string.Concat(this.itemGrid[10, row].Value));
-        double quantity = Database.ParseNumber(string.Concat(this.itemGrid[8, row].Value));
+        int row = this.lineGrid.CurrentRow.Index;
+        int lineId = (int)Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
+        int itemId = (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value));
+        string documentName = string.Concat(this.lineGrid[5, row].Value);
+        row = this.entryGrid.CurrentRow.Index;
+        int entryId = (int)Database.ParseNumber(string.Concat(this.entryGrid[0, row].Value));
+        string entryText = string.Concat(this.entryGrid[3, row].Value);
+        int status = (int)Database.ParseNumber(string.Concat(this.entryGrid[10, row].Value));
+        double quantity = Database.ParseNumber(string.Concat(this.entryGrid[8, row].Value));
         int index = 0;
         // Status 2 with a positive quantity runs the same ReturnEntry call as status 3, while zero
         // or less runs CancelReturn. Status 0 is refused if any open document button (1 to
@@ -798,59 +799,59 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 }
         }
 
-        // After any confirmed action the lines are reloaded and the main window and the item's stock are
-        // refreshed. Statuses outside 0 to 3 reach here with no action.
-        this.LoadLines(lineId);
+        // After any confirmed action the sub-entries are reloaded and the main window and the
+        // item's stock are refreshed. Statuses outside 0 to 3 reach here with no action.
+        this.LoadEntries(lineId);
         Database.Window.EntryChanged(entryId);
         Database.RefreshItem(itemId);
     }
 
-    private void OnDatePicked(object sender, EventArgs e)
+    private void OnEntryDatePicked(object sender, EventArgs e)
     {
         var picked = System.DateTime.Now;
         // Picks outside years 2001 to 2048 are discarded and the cell keeps its old date.
-        if (DateTime.TryParse(string.Concat(this.datePicker.Value), out picked) && picked.Year > 2000 && picked.Year < 2049)
+        if (DateTime.TryParse(string.Concat(this.entryDatePicker.Value), out picked) && picked.Year > 2000 && picked.Year < 2049)
         {
-            this.itemGrid[5, this.itemGrid.CurrentRow.Index].Value = picked;
+            this.entryGrid[5, this.entryGrid.CurrentRow.Index].Value = picked;
         }
 
-        this.datePicker.Visible = false;
+        this.entryDatePicker.Visible = false;
     }
 
-    private void SaveLines(object sender, EventArgs e)
+    private void SaveEntries(object sender, EventArgs e)
     {
         bool saved = false;
-        int row = this.entryGrid.CurrentRow.Index;
+        int row = this.lineGrid.CurrentRow.Index;
         string entryText = string.Empty;
         DateTime lineDate = new DateTime(2000, 1, 1);
         double quantity = 0.0;
         int entryId = 0;
         // The item id comes from the line being edited, the grid's current row.
-        int itemId = (int)Database.ParseNumber(string.Concat(this.entryGrid[2, row].Value));
-        Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
-        Database.ParseNumber(string.Concat(this.entryGrid[1, row].Value));
+        int itemId = (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value));
+        Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
+        Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
         connection.Open();
         try
         {
-            for (row = 0; row < this.itemGrid.RowCount; row++)
+            for (row = 0; row < this.entryGrid.RowCount; row++)
             {
-                entryId = (int)Database.ParseNumber(string.Concat(this.itemGrid[0, row].Value));
-                entryText = string.Concat(this.itemGrid[3, row].Value);
+                entryId = (int)Database.ParseNumber(string.Concat(this.entryGrid[0, row].Value));
+                entryText = string.Concat(this.entryGrid[3, row].Value);
                 // An unparsable date is stored as 1 Jan 2000. Any write failure stops the loop.
                 // Earlier rows stay written because there is no transaction, and the save button
                 // stays visible.
                 try
                 {
-                    lineDate = Convert.ToDateTime(string.Concat(this.itemGrid[5, row].Value));
+                    lineDate = Convert.ToDateTime(string.Concat(this.entryGrid[5, row].Value));
                 }
                 catch
                 {
                     lineDate = new DateTime(2000, 1, 1);
                 }
 
-                quantity = Database.ParseNumber(string.Concat(this.itemGrid[4, row].Value));
+                quantity = Database.ParseNumber(string.Concat(this.entryGrid[4, row].Value));
                 command.CommandText = StringTable.Get(-350174015) + Database.EscapeQuotes(entryText) + StringTable.Get(-350173954) + Database.SqlDate(lineDate) + StringTable.Get(-350174077) + Database.SqlNumber(quantity) + StringTable.Get(-350174057) + entryId;
                 command.ExecuteNonQuery();
             }
@@ -866,16 +867,16 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         if (saved)
         {
             Database.RefreshItem(itemId);
-            this.lineSaveButton.Visible = false;
+            this.saveEntriesButton.Visible = false;
             return;
         }
 
         MessageBox.Show(StringTable.Get(-350174017), string.Empty, MessageBoxButtons.OK);
     }
 
-    private void OnLineValidating(object sender, DataGridViewCellValidatingEventArgs e)
+    private void OnEntryValidating(object sender, DataGridViewCellValidatingEventArgs e)
     {
-        if (this.itemGrid.CurrentCellAddress.X != 4)
+        if (this.entryGrid.CurrentCellAddress.X != 4)
         {
             return;
         }
@@ -890,14 +891,14 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
     }
 
-    private void OnDateBoxHidden(object sender, EventArgs e)
+    private void OnEntryDateLeave(object sender, EventArgs e)
     {
-        this.datePicker.Visible = false;
+        this.entryDatePicker.Visible = false;
     }
 
-    private void OnEditLineClick(object sender, EventArgs e)
+    private void OnEntryEdited(object sender, EventArgs e)
     {
-        this.lineSaveButton.Visible = true;
+        this.saveEntriesButton.Visible = true;
     }
 
     /// <summary>
@@ -907,14 +908,14 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     /// </summary>
     private bool PostTransferLines(int sourceId, string reference, DbCommand callerCommand = null)
     {
-        int dash = this.fullNumberBox.Text.IndexOf('-');
+        int dash = this.deliveryNumberBox.Text.IndexOf('-');
         if (dash < 1)
         {
             return false;
         }
 
-        int targetId = (int)Database.ParseNumber(this.fullNumberBox.Text.Substring(0, dash));
-        Database.ParseNumber(this.fullNumberBox.Text.Substring(dash + 1));
+        int targetId = (int)Database.ParseNumber(this.deliveryNumberBox.Text.Substring(0, dash));
+        Database.ParseNumber(this.deliveryNumberBox.Text.Substring(dash + 1));
         int lineId = 0;
         double quantity = 0.0;
         int itemId = 0;
@@ -957,20 +958,20 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                         command.ExecuteNonQuery();
                     }
 
-                    command.CommandText = StringTable.Get(-350173658) + itemId + StringTable.Get(-350172699) + this.activeTab;
+                    command.CommandText = StringTable.Get(-350173658) + itemId + StringTable.Get(-350172699) + this.stockLocation;
                     balance = Database.ParseNumber(string.Concat(command.ExecuteScalar()));
-                    command.CommandText = StringTable.Get(-350172799) + Database.SqlNumber(quantity) + StringTable.Get(-350172863) + itemId + StringTable.Get(-350172699) + this.activeTab;
+                    command.CommandText = StringTable.Get(-350172799) + Database.SqlNumber(quantity) + StringTable.Get(-350172863) + itemId + StringTable.Get(-350172699) + this.stockLocation;
                     command.ExecuteNonQuery();
                     command.CommandText = StringTable.Get(-350172820) + Database.SqlNumber(quantity) + StringTable.Get(-350172904) + itemId;
                     command.ExecuteNonQuery();
                     command.CommandText = StringTable.Get(-350172893) + Database.EscapeQuotes(reference) + StringTable.Get(-350172962) + itemId + StringTable.Get(-350172932) + Database.EscapeQuotes(reference) + StringTable.Get(-350173016) + Database.SqlNumber(quantity);
                     command.ExecuteNonQuery();
-                    command.CommandText = StringTable.Get(-350173005) + itemId + StringTable.Get(-350187839) + Database.SqlDate(System.DateTime.Now) + StringTable.Get(-350172208) + Database.EscapeQuotes(reference) + StringTable.Get(-350186154) + Database.SqlNumber(quantity) + StringTable.Get(-350172187) + Database.SqlNumber(balance) + StringTable.Get(-350187839) + this.activeTab + StringTable.Get(-350176542);
+                    command.CommandText = StringTable.Get(-350173005) + itemId + StringTable.Get(-350187839) + Database.SqlDate(System.DateTime.Now) + StringTable.Get(-350172208) + Database.EscapeQuotes(reference) + StringTable.Get(-350186154) + Database.SqlNumber(quantity) + StringTable.Get(-350172187) + Database.SqlNumber(balance) + StringTable.Get(-350187839) + this.stockLocation + StringTable.Get(-350176542);
                     command.ExecuteNonQuery();
                 }
 
-                // ItemChanged runs for every source line, zero quantities included, and runs even if the
-                // transaction later rolls back.
+                // ItemChanged runs for every source line, zero quantities included, and runs even
+                // if the transaction later rolls back.
                 Database.Window.ItemChanged(itemId);
             }
 

@@ -10,9 +10,9 @@ public sealed partial class EntryPanel : UserControl
     /// transaction. Returns false, with nothing saved, if a row is over-delivered, the user
     /// declines a save with no quantities, line posting fails, or any statement throws.
     /// </summary>
-    private bool Save()
+    private bool SaveDelivery()
     {
-        bool detailMode = detailPanel2.Visible;
+        bool detailMode = invoicePanel.Visible;
         bool orderClosed = false;
         double stockBalance = 0;
         int row = 0;
@@ -22,19 +22,19 @@ public sealed partial class EntryPanel : UserControl
         double remaining = 0;
         bool anyQuantity = false;
 
-        // activeTab is used as the stock location in the header and in the stock queries, so it is
-        // forced into the range 1..6 first.
-        if (activeTab < 1 || activeTab > 6)
+        // stockLocation is used in the header and in the stock queries, so it is forced into the
+        // range 1..6 first.
+        if (stockLocation < 1 || stockLocation > 6)
         {
-            activeTab = 1;
+            stockLocation = 1;
         }
 
         row = 0;
-        for (; row < entryGrid.RowCount; row++)
+        for (; row < lineGrid.RowCount; row++)
         {
-            ordered = Database.ParseNumber(Database.FormatValue(entryGrid[8, row].Value + string.Empty, StringTable.Get(-350178422)));
-            delivered = Database.ParseNumber(Database.FormatValue(entryGrid[9, row].Value + string.Empty, StringTable.Get(-350178422)));
-            quantity = Database.ParseNumber(Database.FormatValue(entryGrid[10, row].Value + string.Empty, StringTable.Get(-350178422)));
+            ordered = Database.ParseNumber(Database.FormatValue(lineGrid[8, row].Value + string.Empty, StringTable.Get(-350178422)));
+            delivered = Database.ParseNumber(Database.FormatValue(lineGrid[9, row].Value + string.Empty, StringTable.Get(-350178422)));
+            quantity = Database.ParseNumber(Database.FormatValue(lineGrid[10, row].Value + string.Empty, StringTable.Get(-350178422)));
             // Rounding to 5 places keeps floating-point noise from looking like an over-delivery.
             // For example, 1.0 - (0.3 + 0.7) can come out as a tiny negative number instead of 0.
             remaining = Math.Round(ordered - (delivered + quantity), 5);
@@ -49,7 +49,7 @@ public sealed partial class EntryPanel : UserControl
             }
         }
 
-        if (existingId < 1)
+        if (deliveryId < 1)
         {
             if (!anyQuantity && MessageBox.Show(StringTable.Get(-350172375), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
@@ -64,10 +64,10 @@ public sealed partial class EntryPanel : UserControl
             }
         }
 
-        int dashIndex = fullNumberBox.Text.IndexOf('-');
+        int dashIndex = deliveryNumberBox.Text.IndexOf('-');
         // The sequence is the text after the first dash. If there is no dash, IndexOf returns -1,
         // so the whole text is parsed.
-        int sequence = (int)Database.ParseNumber(fullNumberBox.Text.Substring(dashIndex + 1));
+        int sequence = (int)Database.ParseNumber(deliveryNumberBox.Text.Substring(dashIndex + 1));
         int documentId = -1;
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
@@ -78,7 +78,7 @@ public sealed partial class EntryPanel : UserControl
         double price = 0;
         int flag = 0;
 
-        if (flagCheck.Checked)
+        if (rateOnChargeCheck.Checked)
         {
             flag = 1;
         }
@@ -88,11 +88,11 @@ public sealed partial class EntryPanel : UserControl
 
         // A blank or unparsable number stays 0, so a new one is allocated and shown padded to four
         // digits. For example, 7 is shown as "0007".
-        if (detailPanel2.Visible)
+        if (invoicePanel.Visible)
         {
             try
             {
-                documentNumber = Convert.ToInt32(documentNumberBox2.Text);
+                documentNumber = Convert.ToInt32(invoiceNumberBox.Text);
             }
             catch
             {
@@ -100,7 +100,7 @@ public sealed partial class EntryPanel : UserControl
             if (documentNumber < 1)
             {
                 documentNumber = GetNextInvoiceNumber();
-                documentNumberBox2.Text = documentNumber.ToString().PadLeft(4, '0');
+                invoiceNumberBox.Text = documentNumber.ToString().PadLeft(4, '0');
             }
         }
 
@@ -111,9 +111,9 @@ public sealed partial class EntryPanel : UserControl
 
         try
         {
-            if (existingId < 1)
+            if (deliveryId < 1)
             {
-                command.CommandText = StringTable.Get(-350171776) + Database.SqlDate(startDatePicker) + StringTable.Get(-350187839) + recordId + StringTable.Get(-350187839) + Database.SqlText(StringTable.Get(-350171858)) + StringTable.Get(-350187839) + Database.SqlNumber(discountBox.Text) + StringTable.Get(-350187839) + Database.SqlNumber(codeBox.Text) + StringTable.Get(-350176556) + Database.SqlNumber(descriptionBox.Text) + StringTable.Get(-350187839) + sequence + StringTable.Get(-350171841) + activeTab + StringTable.Get(-350176542);
+                command.CommandText = StringTable.Get(-350171776) + Database.SqlDate(deliveryDatePicker) + StringTable.Get(-350187839) + recordId + StringTable.Get(-350187839) + Database.SqlText(StringTable.Get(-350171858)) + StringTable.Get(-350187839) + Database.SqlNumber(rateAmountBox.Text) + StringTable.Get(-350187839) + Database.SqlNumber(extraChargeBox.Text) + StringTable.Get(-350176556) + Database.SqlNumber(rateBox.Text) + StringTable.Get(-350187839) + sequence + StringTable.Get(-350171841) + stockLocation + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
                 command.CommandText = StringTable.Get(-350186907);
                 // The new header id is read back on the same connection and transaction. A value
@@ -127,11 +127,11 @@ public sealed partial class EntryPanel : UserControl
             }
             else
             {
-                documentId = existingId;
+                documentId = deliveryId;
 
                 // For an existing document outside detail mode, lines are posted first, on this
                 // transaction, so a later failure rolls them back with everything else.
-                if (!detailMode && !PostTransferLines(existingId, fullNumberBox.Text, command))
+                if (!detailMode && !PostTransferLines(deliveryId, deliveryNumberBox.Text, command))
                 {
                     command.Transaction.Rollback();
                     connection.Close();
@@ -145,7 +145,7 @@ public sealed partial class EntryPanel : UserControl
                     numberValue = documentNumber + StringTable.Get(-350172009);
                 }
 
-                command.CommandText = StringTable.Get(-350171988) + Database.SqlDate(startDatePicker) + StringTable.Get(-350172091) + Database.SqlDate(endDatePicker) + StringTable.Get(-350172055) + Database.SqlNumber(discountBox.Text) + StringTable.Get(-350172035) + Database.SqlNumber(codeBox.Text) + StringTable.Get(-350172159) + flag + StringTable.Get(-350172009) + numberClause + numberValue + StringTable.Get(-350172114) + Database.SqlNumber(descriptionBox.Text) + StringTable.Get(-350172097) + activeTab + StringTable.Get(-350171195) + documentId;
+                command.CommandText = StringTable.Get(-350171988) + Database.SqlDate(deliveryDatePicker) + StringTable.Get(-350172091) + Database.SqlDate(invoiceDatePicker) + StringTable.Get(-350172055) + Database.SqlNumber(rateAmountBox.Text) + StringTable.Get(-350172035) + Database.SqlNumber(extraChargeBox.Text) + StringTable.Get(-350172159) + flag + StringTable.Get(-350172009) + numberClause + numberValue + StringTable.Get(-350172114) + Database.SqlNumber(rateBox.Text) + StringTable.Get(-350172097) + stockLocation + StringTable.Get(-350171195) + documentId;
                 command.ExecuteNonQuery();
                 Database.Window.DeliveryUpdated(documentId);
 
@@ -162,12 +162,12 @@ public sealed partial class EntryPanel : UserControl
             DateTime lineDate;
 
             row = 0;
-            for (; row < entryGrid.RowCount; row++)
+            for (; row < lineGrid.RowCount; row++)
             {
-                stockBalance = Database.ParseNumber(entryGrid[1, row].Value + string.Empty);
-                ordered = Database.ParseNumber(entryGrid[8, row].Value + string.Empty);
-                delivered = Database.ParseNumber(entryGrid[9, row].Value + string.Empty);
-                quantity = Database.ParseNumber(entryGrid[10, row].Value + string.Empty);
+                stockBalance = Database.ParseNumber(lineGrid[1, row].Value + string.Empty);
+                ordered = Database.ParseNumber(lineGrid[8, row].Value + string.Empty);
+                delivered = Database.ParseNumber(lineGrid[9, row].Value + string.Empty);
+                quantity = Database.ParseNumber(lineGrid[10, row].Value + string.Empty);
                 // Rounded as in the validation pass. A negative result is clamped to 0 so that the
                 // line counts as complete.
                 remaining = Math.Round(ordered - (delivered + quantity), 5);
@@ -179,9 +179,9 @@ public sealed partial class EntryPanel : UserControl
                 {
                     allDone = false;
                 }
-                lineId = (int)Database.ParseNumber(entryGrid[1, row].Value + string.Empty);
-                itemId = (int)Database.ParseNumber(entryGrid[2, row].Value + string.Empty);
-                price = Database.ParseNumber(entryGrid[7, row].Value + string.Empty);
+                lineId = (int)Database.ParseNumber(lineGrid[1, row].Value + string.Empty);
+                itemId = (int)Database.ParseNumber(lineGrid[2, row].Value + string.Empty);
+                price = Database.ParseNumber(lineGrid[7, row].Value + string.Empty);
                 command.CommandText = StringTable.Get(-350171156) + documentId + StringTable.Get(-350187839) + Database.SqlNumber(quantity) + StringTable.Get(-350187839) + itemId + StringTable.Get(-350187839) + lineId + StringTable.Get(-350187839) + Database.SqlNumber(price) + StringTable.Get(-350176542);
                 command.ExecuteNonQuery();
 
@@ -194,14 +194,14 @@ public sealed partial class EntryPanel : UserControl
                         // The current balance is read inside the transaction and written back
                         // reduced by the quantity. For example, a balance of 10 with 3 delivered
                         // is written as 7.
-                        command.CommandText = StringTable.Get(-350171303) + activeTab + StringTable.Get(-350171373) + itemId;
+                        command.CommandText = StringTable.Get(-350171303) + stockLocation + StringTable.Get(-350171373) + itemId;
                         stockBalance = Database.ParseNumber(command.ExecuteScalar() + string.Empty);
-                        command.CommandText = StringTable.Get(-350171335) + Database.SqlNumber(stockBalance - quantity) + StringTable.Get(-350171410) + activeTab + StringTable.Get(-350171373) + itemId;
+                        command.CommandText = StringTable.Get(-350171335) + Database.SqlNumber(stockBalance - quantity) + StringTable.Get(-350171410) + stockLocation + StringTable.Get(-350171373) + itemId;
                         // If no balance row exists for this item and location, one is inserted
                         // holding the negative quantity.
                         if (command.ExecuteNonQuery() < 1)
                         {
-                            command.CommandText = StringTable.Get(-350171512) + itemId + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350171536) + Database.SqlNumber(0 - quantity) + StringTable.Get(-350171633);
+                            command.CommandText = StringTable.Get(-350171512) + itemId + StringTable.Get(-350187839) + stockLocation + StringTable.Get(-350171536) + Database.SqlNumber(0 - quantity) + StringTable.Get(-350171633);
                             command.ExecuteNonQuery();
                         }
 
@@ -212,7 +212,7 @@ public sealed partial class EntryPanel : UserControl
 
                         // The movement log records the balance as read before this delivery was
                         // subtracted.
-                        command.CommandText = StringTable.Get(-350170663) + itemId + StringTable.Get(-350187839) + Database.SqlDate(startDatePicker) + StringTable.Get(-350170813) + Database.EscapeQuotes(fullNumberBox.Text) + StringTable.Get(-350186154) + Database.SqlNumber(quantity) + StringTable.Get(-350187606) + Database.EscapeQuotes(customerBox.Text) + StringTable.Get(-350186154) + Database.SqlNumber(stockBalance) + StringTable.Get(-350187839) + activeTab + StringTable.Get(-350176542);
+                        command.CommandText = StringTable.Get(-350170663) + itemId + StringTable.Get(-350187839) + Database.SqlDate(deliveryDatePicker) + StringTable.Get(-350170813) + Database.EscapeQuotes(deliveryNumberBox.Text) + StringTable.Get(-350186154) + Database.SqlNumber(quantity) + StringTable.Get(-350187606) + Database.EscapeQuotes(customerBox.Text) + StringTable.Get(-350186154) + Database.SqlNumber(stockBalance) + StringTable.Get(-350187839) + stockLocation + StringTable.Get(-350176542);
                         command.ExecuteNonQuery();
                     }
 
@@ -228,7 +228,7 @@ public sealed partial class EntryPanel : UserControl
                     }
                     command.ExecuteNonQuery();
 
-                    if (remaining > 0 && DateTime.TryParse(entryGrid[11, row].Value + string.Empty, out lineDate) && lineDate.Year > 2000 && lineDate.Year < 2049 && lineDate < earliestDate)
+                    if (remaining > 0 && DateTime.TryParse(lineGrid[11, row].Value + string.Empty, out lineDate) && lineDate.Year > 2000 && lineDate.Year < 2049 && lineDate < earliestDate)
                     {
                         earliestDate = lineDate;
                     }
@@ -271,10 +271,10 @@ public sealed partial class EntryPanel : UserControl
             }
 
             command.Transaction.Commit();
-            // These are set only after the commit, so a later Save updates this document instead
-            // of inserting another.
+            // These are set only after the commit, so a later SaveDelivery updates this document
+            // instead of inserting another.
             mode = 5;
-            existingId = documentId;
+            deliveryId = documentId;
         }
         catch (Exception ex)
         {
@@ -286,7 +286,7 @@ public sealed partial class EntryPanel : UserControl
 
         connection.Close();
         Database.EndSavingNotice(500);
-        adjustButton.Visible = true;
+        invoiceDetailsButton.Visible = true;
         if (orderClosed)
         {
             // The notice is queried only after the commit and after this connection is closed.
@@ -325,8 +325,8 @@ public sealed partial class EntryPanel : UserControl
 
     private void PrintReport(object sender, EventArgs args)
     {
-        lastClickY = 0;
-        lastClickX = 0;
+        printRow = 0;
+        printPage = 0;
         printDialog.Document = printDocument;
         if (printDialog.ShowDialog() == DialogResult.OK)
         {
@@ -336,19 +336,19 @@ public sealed partial class EntryPanel : UserControl
 
     private void PreviewReport(object sender, EventArgs args)
     {
-        lastClickY = 0;
-        lastClickX = 0;
+        printRow = 0;
+        printPage = 0;
         printPreview.Document = printDocument;
         printPreview.ShowDialog();
     }
 
     /// <summary>
-    /// Rewrites the header of an already saved document. It runs only when the detail panel is
+    /// Rewrites the header of an already saved document. It runs only when the invoice panel is
     /// visible and mode is 4 or 5.
     /// </summary>
-    private void UpdateDetails()
+    private void UpdateInvoiceDetails()
     {
-        if (!detailPanel2.Visible)
+        if (!invoicePanel.Visible)
         {
             return;
         }
@@ -361,24 +361,24 @@ public sealed partial class EntryPanel : UserControl
         int number = 0;
         try
         {
-            number = Convert.ToInt32(documentNumberBox2.Text);
+            number = Convert.ToInt32(invoiceNumberBox.Text);
         }
         catch
         {
         }
-        // As in Save, a blank or unparsable number is replaced by the next allocated one, padded
-        // to four digits.
+        // As in SaveDelivery, a blank or unparsable number is replaced by the next allocated one,
+        // padded to four digits.
         if (number < 1)
         {
             number = GetNextInvoiceNumber();
-            documentNumberBox2.Text = string.Empty + number.ToString().PadLeft(4, '0');
+            invoiceNumberBox.Text = string.Empty + number.ToString().PadLeft(4, '0');
         }
 
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
         connection.Open();
 
-        command.CommandText = StringTable.Get(-350170571) + Database.SqlDate(endDatePicker) + StringTable.Get(-350172055) + Database.SqlNumber(discountBox.Text) + StringTable.Get(-350172035) + Database.SqlNumber(codeBox.Text) + StringTable.Get(-350169630) + number + StringTable.Get(-350169609) + Database.SqlNumber(descriptionBox.Text) + StringTable.Get(-350171195) + existingId;
+        command.CommandText = StringTable.Get(-350170571) + Database.SqlDate(invoiceDatePicker) + StringTable.Get(-350172055) + Database.SqlNumber(rateAmountBox.Text) + StringTable.Get(-350172035) + Database.SqlNumber(extraChargeBox.Text) + StringTable.Get(-350169630) + number + StringTable.Get(-350169609) + Database.SqlNumber(rateBox.Text) + StringTable.Get(-350171195) + deliveryId;
         command.ExecuteNonQuery();
 
         connection.Close();

@@ -10,7 +10,7 @@ public sealed partial class EntryPanel : UserControl
 {
     #region Panel
     /// <summary>Closes the panel: the status is restored, the host told and the panel removed.</summary>
-    private void ts(object sender, EventArgs e)
+    private void ClosePanel(object sender, EventArgs e)
     {
         Database.SetStatus(this.initialStatus);
         if (this.Parent.Name == StringTable.Get(-350180431))
@@ -21,7 +21,7 @@ public sealed partial class EntryPanel : UserControl
     }
 
     /// <summary>Next number of the separate delivery numbering, at least 1, on an open connection.</summary>
-    private int sq(DbConnection connection)
+    private int GetNextDeliveryNumber(DbConnection connection)
     {
         int number = 0;
         DbCommand command = Database.NewCommand(connection);
@@ -32,10 +32,10 @@ public sealed partial class EntryPanel : UserControl
         return number + 1;
     }
 
-    /// <summary>Deletes delivery existingId: its lines are reversed and deleted, then its header.</summary>
-    private void ddt()
+    /// <summary>Deletes delivery deliveryId: its lines are reversed and deleted, then its header.</summary>
+    private void DeleteDelivery()
     {
-        if (!this.PostTransferLines(this.existingId, this.fullNumberBox.Text))
+        if (!this.PostTransferLines(this.deliveryId, this.deliveryNumberBox.Text))
         {
             return;
         }
@@ -43,38 +43,38 @@ public sealed partial class EntryPanel : UserControl
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
         command.CommandText = "DELETE FROM deliveries WHERE id = @id";
-        Database.AddParameter(command, "@id", this.existingId);
+        Database.AddParameter(command, "@id", this.deliveryId);
         connection.Open();
         command.ExecuteNonQuery();
         connection.Close();
     }
 
     /// <summary>Shows the stock location in front of the document numbers.</summary>
-    private void ddp(int location)
+    private void ShowLocation(int location)
     {
-        this.auxBox.Text = string.Concat(location);
-        this.filterNameBox.Text = string.Concat(location);
+        this.orderLocationBox.Text = string.Concat(location);
+        this.deliveryLocationBox.Text = string.Concat(location);
     }
 
     /// <summary>Opens the customer chooser on the combo's entries; none chosen or the current one.</summary>
-    private void sr(bool none)
+    private void ShowCustomerChooser(bool none)
     {
-        this.ownerEditor.SetEntries(this.customerIds, this.customerCombo.Items);
-        this.ownerEditor.SelectedId = none ? -1 : this.customerId;
-        this.ownerEditor.Enabled = true;
+        this.customerChooser.SetEntries(this.customerIds, this.customerCombo.Items);
+        this.customerChooser.SelectedId = none ? -1 : this.customerId;
+        this.customerChooser.Enabled = true;
         this.customerCombo.SelectedIndex = -1;
-        this.backPanel.Visible = true;
-        this.backPanel.BringToFront();
+        this.customerChooserPanel.Visible = true;
+        this.customerChooserPanel.BringToFront();
     }
 
     /// <summary>Shrinks the overlay to the customer strip above the grid.</summary>
-    private void ui(object sender, EventArgs e)
+    private void ShrinkOverlay(object sender, EventArgs e)
     {
-        this.overlayPanel.SetBounds(0, 0, this.toolbarPanel.Left, this.entryGrid.Top);
+        this.overlayPanel.SetBounds(0, 0, this.headerPanel.Left, this.lineGrid.Top);
     }
 
     /// <summary>Shows the refresh button with the caption just given to it.</summary>
-    private void tf()
+    private void ShowRefreshButton()
     {
         this.refreshButton.Visible = true;
     }
@@ -102,19 +102,19 @@ public sealed partial class EntryPanel : UserControl
         Database.KeepColumnWidth(this, (DataGridView)sender, e.Column);
     }
 
-    private void OnCodeLeave(object sender, EventArgs e)
+    private void OnExtraChargeLeave(object sender, EventArgs e)
     {
-        this.codeBox.Text = Database.FormatValue(this.codeBox.Text, StringTable.Get(-350182327));
+        this.extraChargeBox.Text = Database.FormatValue(this.extraChargeBox.Text, StringTable.Get(-350182327));
     }
 
-    private void OnBrowseNumberClick(object sender, EventArgs e)
+    private void OnNextOrderNumberClick(object sender, EventArgs e)
     {
-        this.documentNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
+        this.orderNumberBox.Text = string.Concat(this.GetNextOrderNumber()).PadLeft(4, '0');
     }
 
-    private void OnLookupClick(object sender, EventArgs e)
+    private void OnNextInvoiceNumberClick(object sender, EventArgs e)
     {
-        this.documentNumberBox2.Text = string.Concat(this.GetNextInvoiceNumber()).PadLeft(4, '0');
+        this.invoiceNumberBox.Text = string.Concat(this.GetNextInvoiceNumber()).PadLeft(4, '0');
     }
 
     private void OnNumberKeyPress(object sender, KeyPressEventArgs e)
@@ -124,25 +124,25 @@ public sealed partial class EntryPanel : UserControl
 
     private void OnNumberLeave(object sender, EventArgs e)
     {
-        int number = (int)Database.ParseNumber(this.documentNumberBox2.Text);
+        int number = (int)Database.ParseNumber(this.invoiceNumberBox.Text);
         if (number > 0)
         {
-            this.documentNumberBox2.Text = string.Concat(number).PadLeft(4, '0');
+            this.invoiceNumberBox.Text = string.Concat(number).PadLeft(4, '0');
         }
     }
 
     /// <summary>One date for all lines, or a date per line.</summary>
-    private void OnAutoNumberClick(object sender, EventArgs e)
+    private void OnOneDateClick(object sender, EventArgs e)
     {
-        this.autoNumberMenu.Checked = !this.autoNumberMenu.Checked;
-        if (!this.autoNumberMenu.Checked) { this.filterPanel.Visible = false; this.bottomPanel.Left = this.filterPanel.Left; this.entryGrid.Columns[11].Visible = true; }
-        else { this.filterPanel.Visible = true; this.bottomPanel.Left = this.filterPanel.Right + 5; this.entryGrid.Columns[11].Visible = false; }
+        this.oneDateMenuItem.Checked = !this.oneDateMenuItem.Checked;
+        if (!this.oneDateMenuItem.Checked) { this.oneDatePanel.Visible = false; this.orderNumberPanel.Left = this.oneDatePanel.Left; this.lineGrid.Columns[11].Visible = true; }
+        else { this.oneDatePanel.Visible = true; this.orderNumberPanel.Left = this.oneDatePanel.Right + 5; this.lineGrid.Columns[11].Visible = false; }
         this.SetEditMode(true);
     }
 
     private void OnSortMenuClick(object sender, EventArgs e)
     {
-        this.entryGrid.Sort(this.entryGrid.Columns[5], ListSortDirection.Ascending);
+        this.lineGrid.Sort(this.lineGrid.Columns[5], ListSortDirection.Ascending);
         this.RenumberRows();
         this.SetEditMode(true);
     }
@@ -150,21 +150,21 @@ public sealed partial class EntryPanel : UserControl
     /// <summary>Adds a line with no item, which the loaders show with the placeholder texts.</summary>
     private void OnInsertClick(object sender, EventArgs e)
     {
-        this.entryGrid.Rows.Add();
-        int row = this.entryGrid.RowCount - 1;
-        this.entryGrid[1, row].Value = 0;
-        this.entryGrid[2, row].Value = 0;
-        this.entryGrid[4, row] = new DataGridViewButtonCell();
-        this.entryGrid[4, row].Value = StringTable.Get(-350182514);
-        this.entryGrid[5, row].Value = StringTable.Get(-350191458);
-        this.entryGrid[6, row].Value = StringTable.Get(-350179328);
-        this.entryGrid.CurrentCell = this.entryGrid[5, row];
+        this.lineGrid.Rows.Add();
+        int row = this.lineGrid.RowCount - 1;
+        this.lineGrid[1, row].Value = 0;
+        this.lineGrid[2, row].Value = 0;
+        this.lineGrid[4, row] = new DataGridViewButtonCell();
+        this.lineGrid[4, row].Value = StringTable.Get(-350182514);
+        this.lineGrid[5, row].Value = StringTable.Get(-350191458);
+        this.lineGrid[6, row].Value = StringTable.Get(-350179328);
+        this.lineGrid.CurrentCell = this.lineGrid[5, row];
         this.RenumberRows();
         this.OnFieldChanged(null, null);
     }
 
     /// <summary>Reloads the saved document, dropping the edits.</summary>
-    private void OnPrintRowClick(object sender, EventArgs e)
+    private void OnReloadClick(object sender, EventArgs e)
     {
         if (this.mode == 2)
         {
@@ -181,55 +181,55 @@ public sealed partial class EntryPanel : UserControl
     /// <summary>Fixes the quantities to deliver as they are prefilled.</summary>
     private void OnLockClick(object sender, EventArgs e)
     {
-        this.entryGrid.Columns[10].ReadOnly = true;
-        this.entryGrid.Columns[10].DefaultCellStyle.BackColor = Color.White;
+        this.lineGrid.Columns[10].ReadOnly = true;
+        this.lineGrid.Columns[10].DefaultCellStyle.BackColor = Color.White;
         this.lockButton.Enabled = false;
     }
 
-    private void OnConfirmClick(object sender, EventArgs e)
+    private void OnMemoClick(object sender, EventArgs e)
     {
         this.memoBox.Visible = true;
-        this.clearNameButton.Visible = true;
+        this.hideMemoButton.Visible = true;
         this.memoBox.BringToFront();
-        this.clearNameButton.BringToFront();
+        this.hideMemoButton.BringToFront();
     }
 
-    private void OnClearNameClick(object sender, EventArgs e)
+    private void OnHideMemoClick(object sender, EventArgs e)
     {
         this.memoBox.Visible = false;
-        this.clearNameButton.Visible = false;
+        this.hideMemoButton.Visible = false;
     }
 
-    private void OnCellDateCloseUp(object sender, EventArgs e)
+    private void OnLineDateCloseUp(object sender, EventArgs e)
     {
-        DateTime picked = this.cellDatePicker.Value.Date;
+        DateTime picked = this.lineDatePicker.Value.Date;
         if (picked.Year > 2000 && picked.Year < 2049)
         {
-            this.entryGrid[11, this.entryGrid.CurrentRow.Index].Value = picked;
+            this.lineGrid[11, this.lineGrid.CurrentRow.Index].Value = picked;
         }
 
-        this.cellDatePicker.Visible = false;
+        this.lineDatePicker.Visible = false;
     }
 
-    private void OnCellDateLeave(object sender, EventArgs e)
+    private void OnLineDateLeave(object sender, EventArgs e)
     {
-        this.cellDatePicker.Visible = false;
+        this.lineDatePicker.Visible = false;
     }
     #endregion
 
     #region Panels and menus
     /// <summary>The chosen customer becomes the order's customer.</summary>
-    private void OnBackClick(object sender, EventArgs e)
+    private void OnCustomerChosen(object sender, EventArgs e)
     {
-        this.backPanel.Visible = false;
-        if (this.ownerEditor.SelectedId > 0)
+        this.customerChooserPanel.Visible = false;
+        if (this.customerChooser.SelectedId > 0)
         {
-            this.customerCombo.SelectedIndex = this.customerIds.IndexOf(this.ownerEditor.SelectedId);
-            this.OnOrderSelected(null, null);
+            this.customerCombo.SelectedIndex = this.customerIds.IndexOf(this.customerChooser.SelectedId);
+            this.OnCustomerSelected(null, null);
         }
     }
 
-    private void OnFilterClick(object sender, EventArgs e)
+    private void OnClearFiltersClick(object sender, EventArgs e)
     {
         this.codeFilterBox.Text = string.Empty;
         this.nameFilterBox.Text = string.Empty;
@@ -242,68 +242,68 @@ public sealed partial class EntryPanel : UserControl
         this.OnShowSearchPanel(this.addLineButton, e);
     }
 
-    private void OnExportClick(object sender, EventArgs e)
+    private void OnOptionsClick(object sender, EventArgs e)
     {
-        this.rowContextMenu.Show(this.exportButton, new Point(0, this.exportButton.Height));
+        this.optionsMenu.Show(this.optionsButton, new Point(0, this.optionsButton.Height));
     }
 
-    private void OnActionMenuClick(object sender, EventArgs e)
+    private void OnCloseMenuClick(object sender, EventArgs e)
     {
-        this.actionPanel.Visible = true;
-        this.actionPanel.BringToFront();
+        this.closeConfirmPanel.Visible = true;
+        this.closeConfirmPanel.BringToFront();
     }
 
     /// <summary>The confirmed action closes the document.</summary>
-    private void OnFirstClick(object sender, EventArgs e)
+    private void OnCloseConfirmClick(object sender, EventArgs e)
     {
-        this.actionPanel.Visible = false;
-        this.ts(sender, e);
+        this.closeConfirmPanel.Visible = false;
+        this.ClosePanel(sender, e);
     }
 
-    private void OnLastClick(object sender, EventArgs e)
+    private void OnCloseCancelClick(object sender, EventArgs e)
     {
-        this.actionPanel.Visible = false;
+        this.closeConfirmPanel.Visible = false;
     }
 
-    private void OnAdjustVisibleChanged(object sender, EventArgs e)
+    private void OnInvoiceDetailsVisibleChanged(object sender, EventArgs e)
     {
-        this.hintLabel.Visible = this.adjustButton.Visible;
+        this.hintLabel.Visible = this.invoiceDetailsButton.Visible;
     }
 
     /// <summary>Opens the invoice details of the delivery.</summary>
-    private void OnAdjustClick(object sender, EventArgs e)
+    private void OnInvoiceDetailsClick(object sender, EventArgs e)
     {
         if (Database.Rights.DeliveryLevel < 2)
         {
-            Database.ShowLevelNeeded(this.adjustButton.Parent, 2, this.adjustButton.Location);
+            Database.ShowLevelNeeded(this.invoiceDetailsButton.Parent, 2, this.invoiceDetailsButton.Location);
             return;
         }
 
-        this.detailPanel2.Visible = true;
-        this.cancelLineButton.Visible = true;
-        this.saveLineButton.Visible = true;
-        this.detailPanel2.BringToFront();
-        this.saveLineButton.BringToFront();
+        this.invoicePanel.Visible = true;
+        this.cancelDetailsButton.Visible = true;
+        this.saveDetailsButton.Visible = true;
+        this.invoicePanel.BringToFront();
+        this.saveDetailsButton.BringToFront();
     }
 
-    private void OnCancelTransferClick(object sender, EventArgs e)
+    private void OnCancelDetailsClick(object sender, EventArgs e)
     {
-        this.detailPanel2.Visible = false;
-        this.cancelLineButton.Visible = false;
-        this.saveLineButton.Visible = false;
+        this.invoicePanel.Visible = false;
+        this.cancelDetailsButton.Visible = false;
+        this.saveDetailsButton.Visible = false;
     }
 
-    private void OnTransferClick(object sender, EventArgs e)
+    private void OnSaveDetailsClick(object sender, EventArgs e)
     {
-        this.UpdateDetails();
-        this.OnCancelTransferClick(sender, e);
+        this.UpdateInvoiceDetails();
+        this.OnCancelDetailsClick(sender, e);
     }
     #endregion
 
     #region Sub-entries
-    private void OnAddFromListClick(object sender, EventArgs e)
+    private void OnAddEntryClick(object sender, EventArgs e)
     {
-        int lineId = (int)Database.ParseNumber(string.Concat(this.entryGrid[1, this.entryGrid.CurrentRow.Index].Value));
+        int lineId = (int)Database.ParseNumber(string.Concat(this.lineGrid[1, this.lineGrid.CurrentRow.Index].Value));
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
         command.CommandText = "INSERT INTO sub_entries (line_id) VALUES (@line)";
@@ -311,26 +311,26 @@ public sealed partial class EntryPanel : UserControl
         connection.Open();
         command.ExecuteNonQuery();
         connection.Close();
-        this.LoadLines(lineId);
+        this.LoadEntries(lineId);
     }
 
-    private void OnLineMenuOpening(object sender, CancelEventArgs e)
+    private void OnEntryMenuOpening(object sender, CancelEventArgs e)
     {
-        e.Cancel = this.itemGrid.CurrentRow == null;
+        e.Cancel = this.entryGrid.CurrentRow == null;
     }
 
     /// <summary>Searches the items for the line's code.</summary>
     private void OnSearchMenuClick(object sender, EventArgs e)
     {
-        this.codeFilterBox.Text = string.Concat(this.entryGrid[5, this.entryGrid.CurrentRow.Index].Value);
+        this.codeFilterBox.Text = string.Concat(this.lineGrid[5, this.lineGrid.CurrentRow.Index].Value);
         this.OnShowSearchPanel(this.addLineButton, e);
     }
     #endregion
 
     #region Printing
     /// <summary>
-    /// Draws the header, the visible lines from lastClickY on and, on the last page, the totals.
-    /// lastClickX counts the pages; both counters start again when the document is done.
+    /// Draws the header, the visible lines from printRow on and, on the last page, the totals.
+    /// printPage counts the pages; both counters start again when the document is done.
     /// </summary>
     private void OnPrintPage(object sender, PrintPageEventArgs e)
     {
@@ -339,15 +339,15 @@ public sealed partial class EntryPanel : UserControl
         float lineHeight = font.GetHeight(graphics) + 4;
         float left = e.MarginBounds.Left;
         float y = e.MarginBounds.Top;
-        this.lastClickX++;
+        this.printPage++;
 
-        graphics.DrawString(this.modeLabel.Text + "  " + this.documentNumberBox.Text + "  " + this.fullNumberBox.Text + "  (" + this.lastClickX + ")", font, Brushes.Black, left, y);
+        graphics.DrawString(this.modeLabel.Text + "  " + this.orderNumberBox.Text + "  " + this.deliveryNumberBox.Text + "  (" + this.printPage + ")", font, Brushes.Black, left, y);
         y += lineHeight;
-        graphics.DrawString(this.customerCombo.Text + "  " + this.customerBox.Text + "  " + this.documentDatePicker.Text + "  " + this.startDatePicker.Text, font, Brushes.Black, left, y);
+        graphics.DrawString(this.customerCombo.Text + "  " + this.customerBox.Text + "  " + this.documentDatePicker.Text + "  " + this.deliveryDatePicker.Text, font, Brushes.Black, left, y);
         y += lineHeight * 2;
 
         List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
-        foreach (DataGridViewColumn column in this.entryGrid.Columns)
+        foreach (DataGridViewColumn column in this.lineGrid.Columns)
         {
             if (column.Visible && column.Index != 4) { columns.Add(column); }
         }
@@ -355,21 +355,21 @@ public sealed partial class EntryPanel : UserControl
 
         this.PrintCells(graphics, font, left, y, e.MarginBounds.Right, columns, -1);
         y += lineHeight;
-        for (; this.lastClickY < this.entryGrid.RowCount && y + lineHeight <= e.MarginBounds.Bottom; this.lastClickY++)
+        for (; this.printRow < this.lineGrid.RowCount && y + lineHeight <= e.MarginBounds.Bottom; this.printRow++)
         {
-            if (this.entryGrid.Rows[this.lastClickY].Visible)
+            if (this.lineGrid.Rows[this.printRow].Visible)
             {
-                this.PrintCells(graphics, font, left, y, e.MarginBounds.Right, columns, this.lastClickY);
+                this.PrintCells(graphics, font, left, y, e.MarginBounds.Right, columns, this.printRow);
                 y += lineHeight;
             }
         }
 
-        e.HasMorePages = this.lastClickY < this.entryGrid.RowCount;
+        e.HasMorePages = this.printRow < this.lineGrid.RowCount;
         if (!e.HasMorePages)
         {
-            graphics.DrawString(this.subtotalBox.Text + "  " + this.discountBox.Text + "  " + this.grandTotalBox.Text, font, Brushes.Black, left, y + lineHeight);
-            this.lastClickX = 0;
-            this.lastClickY = 0;
+            graphics.DrawString(this.subtotalBox.Text + "  " + this.rateAmountBox.Text + "  " + this.grandTotalBox.Text, font, Brushes.Black, left, y + lineHeight);
+            this.printPage = 0;
+            this.printRow = 0;
         }
     }
 
@@ -379,7 +379,7 @@ public sealed partial class EntryPanel : UserControl
         foreach (DataGridViewColumn column in columns)
         {
             if (x + column.Width > right) { return; }
-            string text = row < 0 ? column.HeaderText : Convert.ToString(this.entryGrid[column.Index, row].FormattedValue);
+            string text = row < 0 ? column.HeaderText : Convert.ToString(this.lineGrid[column.Index, row].FormattedValue);
             graphics.DrawString(text, font, Brushes.Black, new RectangleF(x, y, column.Width, font.GetHeight(graphics) + 2));
             x += column.Width;
         }

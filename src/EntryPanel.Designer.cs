@@ -11,24 +11,24 @@ public sealed partial class EntryPanel : UserControl
     {
         this.components = new System.ComponentModel.Container();
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EntryPanel));
-        this.entryGrid = new System.Windows.Forms.DataGridView();
-        this.quantityBox = new System.Windows.Forms.TextBox();
+        this.lineGrid = new System.Windows.Forms.DataGridView();
+        this.addressBox = new System.Windows.Forms.TextBox();
         this.priceBox = new System.Windows.Forms.TextBox();
         this.comboLabel = new System.Windows.Forms.Label();
         this.dateLabel = new System.Windows.Forms.Label();
         this.totalLabel = new System.Windows.Forms.Label();
         this.customerBox = new System.Windows.Forms.TextBox();
-        this.documentNumberBox = new System.Windows.Forms.TextBox();
+        this.orderNumberBox = new System.Windows.Forms.TextBox();
         this.statusLabel = new System.Windows.Forms.Label();
         this.documentDatePicker = new System.Windows.Forms.DateTimePicker();
         this.searchResultsGrid = new System.Windows.Forms.DataGridView();
         this.searchPanel = new System.Windows.Forms.Panel();
-        this.printButton = new System.Windows.Forms.Button();
-        this.filterButton = new System.Windows.Forms.Button();
+        this.closeSearchButton = new System.Windows.Forms.Button();
+        this.clearFiltersButton = new System.Windows.Forms.Button();
         this.statusTextLabel = new System.Windows.Forms.Label();
         this.categoryCombo = new System.Windows.Forms.ComboBox();
         this.filterLabel = new System.Windows.Forms.Label();
-        this.previewButton = new System.Windows.Forms.Button();
+        this.runSearchButton = new System.Windows.Forms.Button();
         this.headerLabel = new System.Windows.Forms.Label();
         this.footerLabel = new System.Windows.Forms.Label();
         this.nameFilterBox = new System.Windows.Forms.TextBox();
@@ -36,151 +36,151 @@ public sealed partial class EntryPanel : UserControl
         this.loadTimer = new System.Windows.Forms.Timer(this.components);
         this.customerCombo = new System.Windows.Forms.ComboBox();
         this.overlayPanel = new System.Windows.Forms.Panel();
-        this.gridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.lineMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.showEntriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.gridMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-        this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.gridPanel = new System.Windows.Forms.Panel();
-        this.moveUpButton = new System.Windows.Forms.Button();
-        this.lineSaveButton = new System.Windows.Forms.Button();
-        this.totalsLabel = new System.Windows.Forms.Label();
-        this.closeButton = new System.Windows.Forms.Button();
-        this.itemGrid = new System.Windows.Forms.DataGridView();
-        this.lineContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.discountMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.deleteLineMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.entriesPanel = new System.Windows.Forms.Panel();
+        this.addEntryButton = new System.Windows.Forms.Button();
+        this.saveEntriesButton = new System.Windows.Forms.Button();
+        this.entriesLabel = new System.Windows.Forms.Label();
+        this.closeEntriesButton = new System.Windows.Forms.Button();
+        this.entryGrid = new System.Windows.Forms.DataGridView();
+        this.entryMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.openEntryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.searchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.searchMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-        this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.datePicker = new System.Windows.Forms.DateTimePicker();
+        this.entryActionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.entryDatePicker = new System.Windows.Forms.DateTimePicker();
         this.printDialog = new System.Windows.Forms.PrintDialog();
         this.printPreview = new System.Windows.Forms.PrintPreviewDialog();
         this.printDocument = new System.Drawing.Printing.PrintDocument();
         this.noteLabel = new System.Windows.Forms.Label();
-        this.resetButton = new System.Windows.Forms.Button();
-        this.fullNumberBox = new System.Windows.Forms.TextBox();
+        this.nextOrderNumberButton = new System.Windows.Forms.Button();
+        this.deliveryNumberBox = new System.Windows.Forms.TextBox();
         this.locationLabel = new System.Windows.Forms.Label();
-        this.startDatePicker = new System.Windows.Forms.DateTimePicker();
+        this.deliveryDatePicker = new System.Windows.Forms.DateTimePicker();
         this.dateRangeLabel = new System.Windows.Forms.Label();
         this.periodLabel = new System.Windows.Forms.Label();
-        this.documentNumberBox2 = new System.Windows.Forms.TextBox();
-        this.searchButton = new System.Windows.Forms.Button();
-        this.endDatePicker = new System.Windows.Forms.DateTimePicker();
+        this.invoiceNumberBox = new System.Windows.Forms.TextBox();
+        this.nextInvoiceNumberButton = new System.Windows.Forms.Button();
+        this.invoiceDatePicker = new System.Windows.Forms.DateTimePicker();
         this.endDateLabel = new System.Windows.Forms.Label();
-        this.detailPanel = new System.Windows.Forms.Panel();
-        this.overlayTextBox = new System.Windows.Forms.TextBox();
-        this.filterNameBox = new System.Windows.Forms.TextBox();
-        this.detailPanel2 = new System.Windows.Forms.Panel();
-        this.cancelLineButton = new System.Windows.Forms.Button();
-        this.saveLineButton = new System.Windows.Forms.Button();
-        this.headerPanel = new System.Windows.Forms.Panel();
-        this.flagCheck = new System.Windows.Forms.CheckBox();
-        this.descriptionBox = new System.Windows.Forms.TextBox();
+        this.deliveryPanel = new System.Windows.Forms.Panel();
+        this.separateNumberBox = new System.Windows.Forms.TextBox();
+        this.deliveryLocationBox = new System.Windows.Forms.TextBox();
+        this.invoicePanel = new System.Windows.Forms.Panel();
+        this.cancelDetailsButton = new System.Windows.Forms.Button();
+        this.saveDetailsButton = new System.Windows.Forms.Button();
+        this.totalsPanel = new System.Windows.Forms.Panel();
+        this.rateOnChargeCheck = new System.Windows.Forms.CheckBox();
+        this.rateBox = new System.Windows.Forms.TextBox();
         this.grandTotalBox = new System.Windows.Forms.TextBox();
-        this.discountBox = new System.Windows.Forms.TextBox();
-        this.codeBox = new System.Windows.Forms.TextBox();
+        this.rateAmountBox = new System.Windows.Forms.TextBox();
+        this.extraChargeBox = new System.Windows.Forms.TextBox();
         this.paidBox = new System.Windows.Forms.TextBox();
-        this.currencyBox = new System.Windows.Forms.TextBox();
-        this.altBox = new System.Windows.Forms.TextBox();
+        this.rateCaptionBox = new System.Windows.Forms.TextBox();
+        this.extraChargeCaptionBox = new System.Windows.Forms.TextBox();
         this.balanceLabel = new System.Windows.Forms.Label();
         this.subtotalBox = new System.Windows.Forms.TextBox();
         this.reasonLabel = new System.Windows.Forms.Label();
         this.effectiveDateBox = new System.Windows.Forms.DateTimePicker();
-        this.toolbarPanel = new System.Windows.Forms.Panel();
-        this.filterPanel = new System.Windows.Forms.Panel();
-        this.notesBox = new System.Windows.Forms.TextBox();
-        this.bottomPanel = new System.Windows.Forms.Panel();
-        this.auxBox = new System.Windows.Forms.TextBox();
+        this.headerPanel = new System.Windows.Forms.Panel();
+        this.oneDatePanel = new System.Windows.Forms.Panel();
+        this.blankDateBox = new System.Windows.Forms.TextBox();
+        this.orderNumberPanel = new System.Windows.Forms.Panel();
+        this.orderLocationBox = new System.Windows.Forms.TextBox();
         this.modeLabel = new System.Windows.Forms.Label();
-        this.rowContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.autoNumberMenu = new System.Windows.Forms.ToolStripMenuItem();
+        this.optionsMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.oneDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.rowMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-        this.newMenu = new System.Windows.Forms.ToolStripMenuItem();
-        this.editMenu = new System.Windows.Forms.ToolStripMenuItem();
-        this.actionSeparator = new System.Windows.Forms.ToolStripSeparator();
-        this.actionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.exportSeparator = new System.Windows.Forms.ToolStripSeparator();
-        this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.printMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.previewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.closeSeparator = new System.Windows.Forms.ToolStripSeparator();
+        this.closeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.saveSeparator = new System.Windows.Forms.ToolStripSeparator();
+        this.saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.sortMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolTip = new System.Windows.Forms.ToolTip(this.components);
-        this.printRowButton = new System.Windows.Forms.Button();
-        this.adjustButton = new System.Windows.Forms.Button();
+        this.reloadButton = new System.Windows.Forms.Button();
+        this.invoiceDetailsButton = new System.Windows.Forms.Button();
         this.insertButton = new System.Windows.Forms.Button();
-        this.addButton = new System.Windows.Forms.Button();
-        this.removeLineButton = new System.Windows.Forms.Button();
-        this.deleteButton = new System.Windows.Forms.Button();
+        this.printButton = new System.Windows.Forms.Button();
+        this.saveButton = new System.Windows.Forms.Button();
+        this.previewButton = new System.Windows.Forms.Button();
         this.addLineButton = new System.Windows.Forms.Button();
         this.lockButton = new System.Windows.Forms.Button();
-        this.actionPanel = new System.Windows.Forms.Panel();
-        this.firstButton = new System.Windows.Forms.Button();
-        this.lastButton = new System.Windows.Forms.Button();
+        this.closeConfirmPanel = new System.Windows.Forms.Panel();
+        this.closeOkButton = new System.Windows.Forms.Button();
+        this.closeCancelButton = new System.Windows.Forms.Button();
         this.warningLabel = new System.Windows.Forms.Label();
-        this.anchorPanel = new System.Windows.Forms.Panel();
+        this.buttonPanel = new System.Windows.Forms.Panel();
         this.hintLabel = new System.Windows.Forms.Label();
         this.memoBox = new System.Windows.Forms.TextBox();
-        this.backPanel = new System.Windows.Forms.Panel();
-        this.backButton = new System.Windows.Forms.Button();
+        this.customerChooserPanel = new System.Windows.Forms.Panel();
+        this.customerChooserOkButton = new System.Windows.Forms.Button();
         this.captionLabel = new System.Windows.Forms.Label();
-        this.ownerEditor = new OwnerEditor();
+        this.customerChooser = new OwnerEditor();
         this.vatBox = new System.Windows.Forms.TextBox();
-        this.clearNameButton = new System.Windows.Forms.Button();
-        this.cellDatePicker = new System.Windows.Forms.DateTimePicker();
+        this.hideMemoButton = new System.Windows.Forms.Button();
+        this.lineDatePicker = new System.Windows.Forms.DateTimePicker();
         this.logoBox = new System.Windows.Forms.PictureBox();
-        this.exportButton = new System.Windows.Forms.Button();
-        this.browseButton = new System.Windows.Forms.Button();
-        this.confirmButton = new System.Windows.Forms.Button();
+        this.optionsButton = new System.Windows.Forms.Button();
+        this.chooseCustomerButton = new System.Windows.Forms.Button();
+        this.memoButton = new System.Windows.Forms.Button();
         this.refreshButton = new System.Windows.Forms.Button();
-        ((System.ComponentModel.ISupportInitialize)(this.entryGrid)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.lineGrid)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.searchResultsGrid)).BeginInit();
         this.searchPanel.SuspendLayout();
-        this.gridContextMenu.SuspendLayout();
-        this.gridPanel.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.itemGrid)).BeginInit();
-        this.lineContextMenu.SuspendLayout();
-        this.detailPanel.SuspendLayout();
-        this.detailPanel2.SuspendLayout();
+        this.lineMenu.SuspendLayout();
+        this.entriesPanel.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.entryGrid)).BeginInit();
+        this.entryMenu.SuspendLayout();
+        this.deliveryPanel.SuspendLayout();
+        this.invoicePanel.SuspendLayout();
+        this.totalsPanel.SuspendLayout();
         this.headerPanel.SuspendLayout();
-        this.toolbarPanel.SuspendLayout();
-        this.filterPanel.SuspendLayout();
-        this.bottomPanel.SuspendLayout();
-        this.rowContextMenu.SuspendLayout();
-        this.actionPanel.SuspendLayout();
-        this.anchorPanel.SuspendLayout();
-        this.backPanel.SuspendLayout();
+        this.oneDatePanel.SuspendLayout();
+        this.orderNumberPanel.SuspendLayout();
+        this.optionsMenu.SuspendLayout();
+        this.closeConfirmPanel.SuspendLayout();
+        this.buttonPanel.SuspendLayout();
+        this.customerChooserPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.logoBox)).BeginInit();
         this.SuspendLayout();
         // 
-        // entryGrid
+        // lineGrid
         // 
-        this.entryGrid.AllowUserToAddRows = false;
-        this.entryGrid.AllowUserToDeleteRows = false;
-        this.entryGrid.AllowUserToResizeRows = false;
-        this.entryGrid.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom 
+        this.lineGrid.AllowUserToAddRows = false;
+        this.lineGrid.AllowUserToDeleteRows = false;
+        this.lineGrid.AllowUserToResizeRows = false;
+        this.lineGrid.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom 
         | System.Windows.Forms.AnchorStyles.Left 
         | System.Windows.Forms.AnchorStyles.Right;
-        this.entryGrid.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-        this.entryGrid.BackgroundColor = System.Drawing.Color.White;
-        this.entryGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-        this.entryGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-        this.entryGrid.EnableHeadersVisualStyles = false;
-        this.entryGrid.Location = new System.Drawing.Point(11, 78);
-        this.entryGrid.Name = "dgvData";
-        this.entryGrid.RowHeadersVisible = false;
-        this.entryGrid.Size = new System.Drawing.Size(886, 365);
-        this.entryGrid.TabIndex = 0;
-        this.entryGrid.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.OnEditingClosing);
-        this.entryGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridCellClick);
-        this.entryGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCellValueChanged);
-        this.entryGrid.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.OnColumnWidthChanged);
-        this.entryGrid.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.OnEditingControlShowing);
+        this.lineGrid.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+        this.lineGrid.BackgroundColor = System.Drawing.Color.White;
+        this.lineGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+        this.lineGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+        this.lineGrid.EnableHeadersVisualStyles = false;
+        this.lineGrid.Location = new System.Drawing.Point(11, 78);
+        this.lineGrid.Name = "dgvData";
+        this.lineGrid.RowHeadersVisible = false;
+        this.lineGrid.Size = new System.Drawing.Size(886, 365);
+        this.lineGrid.TabIndex = 0;
+        this.lineGrid.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.OnCellBeginEdit);
+        this.lineGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnLineCellClick);
+        this.lineGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCellValueChanged);
+        this.lineGrid.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.OnColumnWidthChanged);
+        this.lineGrid.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.OnEditingControlShowing);
         // 
-        // quantityBox
+        // addressBox
         // 
-        this.quantityBox.Location = new System.Drawing.Point(764, 384);
-        this.quantityBox.Multiline = true;
-        this.quantityBox.Name = "txbTIN";
-        this.quantityBox.Size = new System.Drawing.Size(60, 47);
-        this.quantityBox.TabIndex = 10;
-        this.quantityBox.Visible = false;
+        this.addressBox.Location = new System.Drawing.Point(764, 384);
+        this.addressBox.Multiline = true;
+        this.addressBox.Name = "txbTIN";
+        this.addressBox.Size = new System.Drawing.Size(60, 47);
+        this.addressBox.TabIndex = 10;
+        this.addressBox.Visible = false;
         // 
         // priceBox
         // 
@@ -231,14 +231,14 @@ public sealed partial class EntryPanel : UserControl
         this.customerBox.TabIndex = 31;
         this.customerBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
         // 
-        // documentNumberBox
+        // orderNumberBox
         // 
-        this.documentNumberBox.Location = new System.Drawing.Point(44, 14);
-        this.documentNumberBox.Name = "cbxCustomer";
-        this.documentNumberBox.Size = new System.Drawing.Size(85, 20);
-        this.documentNumberBox.TabIndex = 30;
-        this.documentNumberBox.Text = "0";
-        this.documentNumberBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
+        this.orderNumberBox.Location = new System.Drawing.Point(44, 14);
+        this.orderNumberBox.Name = "cbxCustomer";
+        this.orderNumberBox.Size = new System.Drawing.Size(85, 20);
+        this.orderNumberBox.TabIndex = 30;
+        this.orderNumberBox.Text = "0";
+        this.orderNumberBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
         // 
         // statusLabel
         // 
@@ -284,12 +284,12 @@ public sealed partial class EntryPanel : UserControl
         // 
         this.searchPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
         this.searchPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.searchPanel.Controls.Add(this.printButton);
-        this.searchPanel.Controls.Add(this.filterButton);
+        this.searchPanel.Controls.Add(this.closeSearchButton);
+        this.searchPanel.Controls.Add(this.clearFiltersButton);
         this.searchPanel.Controls.Add(this.statusTextLabel);
         this.searchPanel.Controls.Add(this.categoryCombo);
         this.searchPanel.Controls.Add(this.filterLabel);
-        this.searchPanel.Controls.Add(this.previewButton);
+        this.searchPanel.Controls.Add(this.runSearchButton);
         this.searchPanel.Controls.Add(this.headerLabel);
         this.searchPanel.Controls.Add(this.footerLabel);
         this.searchPanel.Controls.Add(this.nameFilterBox);
@@ -301,31 +301,31 @@ public sealed partial class EntryPanel : UserControl
         this.searchPanel.TabIndex = 49;
         this.searchPanel.Visible = false;
         // 
-        // printButton
+        // closeSearchButton
         // 
-        this.printButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.printButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(128)), ((System.Byte)(128)));
-        this.printButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((System.Byte)(128)), ((System.Byte)(64)), ((System.Byte)(64)));
-        this.printButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.printButton.Location = new System.Drawing.Point(529, -2);
-        this.printButton.Name = "Button13";
-        this.printButton.Size = new System.Drawing.Size(36, 20);
-        this.printButton.TabIndex = 0;
-        this.printButton.Text = "x";
-        this.printButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-        this.printButton.UseVisualStyleBackColor = false;
-        this.printButton.Click += new System.EventHandler(this.OnHideSearchPanel);
+        this.closeSearchButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.closeSearchButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(128)), ((System.Byte)(128)));
+        this.closeSearchButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((System.Byte)(128)), ((System.Byte)(64)), ((System.Byte)(64)));
+        this.closeSearchButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.closeSearchButton.Location = new System.Drawing.Point(529, -2);
+        this.closeSearchButton.Name = "Button13";
+        this.closeSearchButton.Size = new System.Drawing.Size(36, 20);
+        this.closeSearchButton.TabIndex = 0;
+        this.closeSearchButton.Text = "x";
+        this.closeSearchButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+        this.closeSearchButton.UseVisualStyleBackColor = false;
+        this.closeSearchButton.Click += new System.EventHandler(this.OnHideSearchPanel);
         // 
-        // filterButton
+        // clearFiltersButton
         // 
-        this.filterButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.filterButton.Location = new System.Drawing.Point(446, 83);
-        this.filterButton.Name = "Button19";
-        this.filterButton.Size = new System.Drawing.Size(26, 24);
-        this.filterButton.TabIndex = 59;
-        this.filterButton.Text = "?";
-        this.filterButton.UseVisualStyleBackColor = true;
-        this.filterButton.Click += new System.EventHandler(this.OnFilterClick);
+        this.clearFiltersButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.clearFiltersButton.Location = new System.Drawing.Point(446, 83);
+        this.clearFiltersButton.Name = "Button19";
+        this.clearFiltersButton.Size = new System.Drawing.Size(26, 24);
+        this.clearFiltersButton.TabIndex = 59;
+        this.clearFiltersButton.Text = "?";
+        this.clearFiltersButton.UseVisualStyleBackColor = true;
+        this.clearFiltersButton.Click += new System.EventHandler(this.OnClearFiltersClick);
         // 
         // statusTextLabel
         // 
@@ -357,16 +357,16 @@ public sealed partial class EntryPanel : UserControl
         this.filterLabel.TabIndex = 56;
         this.filterLabel.Text = "Drag and Drop to Rearrange (if checked)";
         // 
-        // previewButton
+        // runSearchButton
         // 
-        this.previewButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.previewButton.Location = new System.Drawing.Point(478, 83);
-        this.previewButton.Name = "ColumnToggle";
-        this.previewButton.Size = new System.Drawing.Size(74, 26);
-        this.previewButton.TabIndex = 55;
-        this.previewButton.Text = "Toggle ";
-        this.previewButton.UseVisualStyleBackColor = true;
-        this.previewButton.Click += new System.EventHandler(this.RunSearch);
+        this.runSearchButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.runSearchButton.Location = new System.Drawing.Point(478, 83);
+        this.runSearchButton.Name = "ColumnToggle";
+        this.runSearchButton.Size = new System.Drawing.Size(74, 26);
+        this.runSearchButton.TabIndex = 55;
+        this.runSearchButton.Text = "Toggle ";
+        this.runSearchButton.UseVisualStyleBackColor = true;
+        this.runSearchButton.Click += new System.EventHandler(this.RunSearch);
         // 
         // headerLabel
         // 
@@ -410,7 +410,7 @@ public sealed partial class EntryPanel : UserControl
         // 
         // loadTimer
         // 
-        this.loadTimer.Tick += new System.EventHandler(this.OnFormShown);
+        this.loadTimer.Tick += new System.EventHandler(this.OnLoadTimerTick);
         // 
         // customerCombo
         // 
@@ -420,7 +420,7 @@ public sealed partial class EntryPanel : UserControl
         this.customerCombo.Name = "ComboBox1";
         this.customerCombo.Size = new System.Drawing.Size(200, 21);
         this.customerCombo.TabIndex = 50;
-        this.customerCombo.SelectionChangeCommitted += new System.EventHandler(this.OnOrderSelected);
+        this.customerCombo.SelectionChangeCommitted += new System.EventHandler(this.OnCustomerSelected);
         // 
         // overlayPanel
         // 
@@ -433,132 +433,132 @@ public sealed partial class EntryPanel : UserControl
         this.overlayPanel.TabIndex = 51;
         this.overlayPanel.Visible = false;
         // 
-        // gridContextMenu
+        // lineMenu
         // 
-        this.gridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.deleteMenuItem,
+        this.lineMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.showEntriesMenuItem,
         this.gridMenuSeparator,
-        this.editMenuItem});
-        this.gridContextMenu.Name = "ContextMenuStrip1";
-        this.gridContextMenu.Size = new System.Drawing.Size(141, 54);
+        this.deleteLineMenuItem});
+        this.lineMenu.Name = "ContextMenuStrip1";
+        this.lineMenu.Size = new System.Drawing.Size(141, 54);
         // 
-        // deleteMenuItem
+        // showEntriesMenuItem
         // 
-        this.deleteMenuItem.Name = "UndoingColumnChangesToolStripMenuItem";
-        this.deleteMenuItem.Size = new System.Drawing.Size(140, 22);
-        this.deleteMenuItem.Text = "Reset (F12)";
-        this.deleteMenuItem.Click += new System.EventHandler(this.OnRemoveClick);
+        this.showEntriesMenuItem.Name = "UndoingColumnChangesToolStripMenuItem";
+        this.showEntriesMenuItem.Size = new System.Drawing.Size(140, 22);
+        this.showEntriesMenuItem.Text = "Reset (F12)";
+        this.showEntriesMenuItem.Click += new System.EventHandler(this.OnShowEntriesClick);
         // 
         // gridMenuSeparator
         // 
         this.gridMenuSeparator.Name = "ToolStripSeparator3";
         this.gridMenuSeparator.Size = new System.Drawing.Size(137, 6);
         // 
-        // editMenuItem
+        // deleteLineMenuItem
         // 
-        this.editMenuItem.Name = "CloseToolToolStripMenuItem";
-        this.editMenuItem.Size = new System.Drawing.Size(140, 22);
-        this.editMenuItem.Text = "EXIT";
-        this.editMenuItem.Click += new System.EventHandler(this.OnDeleteRowClick);
+        this.deleteLineMenuItem.Name = "CloseToolToolStripMenuItem";
+        this.deleteLineMenuItem.Size = new System.Drawing.Size(140, 22);
+        this.deleteLineMenuItem.Text = "EXIT";
+        this.deleteLineMenuItem.Click += new System.EventHandler(this.OnDeleteLineClick);
         // 
-        // gridPanel
+        // entriesPanel
         // 
-        this.gridPanel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(72)), ((System.Byte)(138)), ((System.Byte)(199)));
-        this.gridPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.gridPanel.Controls.Add(this.moveUpButton);
-        this.gridPanel.Controls.Add(this.lineSaveButton);
-        this.gridPanel.Controls.Add(this.totalsLabel);
-        this.gridPanel.Controls.Add(this.closeButton);
-        this.gridPanel.Controls.Add(this.itemGrid);
-        this.gridPanel.Location = new System.Drawing.Point(89, 184);
-        this.gridPanel.Name = "SettingPictureBox";
-        this.gridPanel.Size = new System.Drawing.Size(524, 134);
-        this.gridPanel.TabIndex = 53;
-        this.gridPanel.Visible = false;
+        this.entriesPanel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(72)), ((System.Byte)(138)), ((System.Byte)(199)));
+        this.entriesPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        this.entriesPanel.Controls.Add(this.addEntryButton);
+        this.entriesPanel.Controls.Add(this.saveEntriesButton);
+        this.entriesPanel.Controls.Add(this.entriesLabel);
+        this.entriesPanel.Controls.Add(this.closeEntriesButton);
+        this.entriesPanel.Controls.Add(this.entryGrid);
+        this.entriesPanel.Location = new System.Drawing.Point(89, 184);
+        this.entriesPanel.Name = "SettingPictureBox";
+        this.entriesPanel.Size = new System.Drawing.Size(524, 134);
+        this.entriesPanel.TabIndex = 53;
+        this.entriesPanel.Visible = false;
         // 
-        // moveUpButton
+        // addEntryButton
         // 
-        this.moveUpButton.BackColor = System.Drawing.Color.Green;
-        this.moveUpButton.ForeColor = System.Drawing.Color.White;
-        this.moveUpButton.Location = new System.Drawing.Point(6, 106);
-        this.moveUpButton.Name = "getFilterColumn";
-        this.moveUpButton.Size = new System.Drawing.Size(132, 37);
-        this.moveUpButton.TabIndex = 5;
-        this.moveUpButton.Text = "Add From Item List Check";
-        this.moveUpButton.UseVisualStyleBackColor = false;
-        this.moveUpButton.Click += new System.EventHandler(this.OnAddFromListClick);
+        this.addEntryButton.BackColor = System.Drawing.Color.Green;
+        this.addEntryButton.ForeColor = System.Drawing.Color.White;
+        this.addEntryButton.Location = new System.Drawing.Point(6, 106);
+        this.addEntryButton.Name = "getFilterColumn";
+        this.addEntryButton.Size = new System.Drawing.Size(132, 37);
+        this.addEntryButton.TabIndex = 5;
+        this.addEntryButton.Text = "Add From Item List Check";
+        this.addEntryButton.UseVisualStyleBackColor = false;
+        this.addEntryButton.Click += new System.EventHandler(this.OnAddEntryClick);
         // 
-        // lineSaveButton
+        // saveEntriesButton
         // 
-        this.lineSaveButton.BackColor = System.Drawing.Color.Red;
-        this.lineSaveButton.ForeColor = System.Drawing.Color.White;
-        this.lineSaveButton.Location = new System.Drawing.Point(452, 103);
-        this.lineSaveButton.Name = "btnSRPAdd";
-        this.lineSaveButton.Size = new System.Drawing.Size(64, 40);
-        this.lineSaveButton.TabIndex = 4;
-        this.lineSaveButton.Text = "Add Saved ->";
-        this.lineSaveButton.UseVisualStyleBackColor = false;
-        this.lineSaveButton.Visible = false;
-        this.lineSaveButton.Click += new System.EventHandler(this.SaveLines);
+        this.saveEntriesButton.BackColor = System.Drawing.Color.Red;
+        this.saveEntriesButton.ForeColor = System.Drawing.Color.White;
+        this.saveEntriesButton.Location = new System.Drawing.Point(452, 103);
+        this.saveEntriesButton.Name = "btnSRPAdd";
+        this.saveEntriesButton.Size = new System.Drawing.Size(64, 40);
+        this.saveEntriesButton.TabIndex = 4;
+        this.saveEntriesButton.Text = "Add Saved ->";
+        this.saveEntriesButton.UseVisualStyleBackColor = false;
+        this.saveEntriesButton.Visible = false;
+        this.saveEntriesButton.Click += new System.EventHandler(this.SaveEntries);
         // 
-        // totalsLabel
+        // entriesLabel
         // 
-        this.totalsLabel.AutoSize = true;
-        this.totalsLabel.ForeColor = System.Drawing.Color.White;
-        this.totalsLabel.Location = new System.Drawing.Point(3, 0);
-        this.totalsLabel.Name = "Label11";
-        this.totalsLabel.Size = new System.Drawing.Size(67, 13);
-        this.totalsLabel.TabIndex = 2;
-        this.totalsLabel.Text = "EXIT -ConsCE";
+        this.entriesLabel.AutoSize = true;
+        this.entriesLabel.ForeColor = System.Drawing.Color.White;
+        this.entriesLabel.Location = new System.Drawing.Point(3, 0);
+        this.entriesLabel.Name = "Label11";
+        this.entriesLabel.Size = new System.Drawing.Size(67, 13);
+        this.entriesLabel.TabIndex = 2;
+        this.entriesLabel.Text = "EXIT -ConsCE";
         // 
-        // closeButton
+        // closeEntriesButton
         // 
-        this.closeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.closeButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.closeButton.ForeColor = System.Drawing.Color.White;
-        this.closeButton.Location = new System.Drawing.Point(485, -7);
-        this.closeButton.Name = "btnSRPClose";
-        this.closeButton.Size = new System.Drawing.Size(32, 22);
-        this.closeButton.TabIndex = 1;
-        this.closeButton.Text = "×";
-        this.closeButton.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-        this.closeButton.UseVisualStyleBackColor = false;
-        this.closeButton.Click += new System.EventHandler(this.OnPickerHidden);
+        this.closeEntriesButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.closeEntriesButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.closeEntriesButton.ForeColor = System.Drawing.Color.White;
+        this.closeEntriesButton.Location = new System.Drawing.Point(485, -7);
+        this.closeEntriesButton.Name = "btnSRPClose";
+        this.closeEntriesButton.Size = new System.Drawing.Size(32, 22);
+        this.closeEntriesButton.TabIndex = 1;
+        this.closeEntriesButton.Text = "×";
+        this.closeEntriesButton.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+        this.closeEntriesButton.UseVisualStyleBackColor = false;
+        this.closeEntriesButton.Click += new System.EventHandler(this.OnCloseEntriesClick);
         // 
-        // itemGrid
+        // entryGrid
         // 
-        this.itemGrid.AllowUserToAddRows = false;
-        this.itemGrid.AllowUserToDeleteRows = false;
-        this.itemGrid.AllowUserToResizeRows = false;
-        this.itemGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.ColumnHeader;
-        this.itemGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-        this.itemGrid.Location = new System.Drawing.Point(3, 16);
-        this.itemGrid.Name = "dgvSRP";
-        this.itemGrid.RowHeadersVisible = false;
-        this.itemGrid.Size = new System.Drawing.Size(516, 94);
-        this.itemGrid.TabIndex = 0;
-        this.itemGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnLineCellClick);
-        this.itemGrid.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.OnLineValidating);
-        this.itemGrid.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.OnColumnWidthChanged);
-        this.itemGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.OnEditLineClick);
+        this.entryGrid.AllowUserToAddRows = false;
+        this.entryGrid.AllowUserToDeleteRows = false;
+        this.entryGrid.AllowUserToResizeRows = false;
+        this.entryGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.ColumnHeader;
+        this.entryGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+        this.entryGrid.Location = new System.Drawing.Point(3, 16);
+        this.entryGrid.Name = "dgvSRP";
+        this.entryGrid.RowHeadersVisible = false;
+        this.entryGrid.Size = new System.Drawing.Size(516, 94);
+        this.entryGrid.TabIndex = 0;
+        this.entryGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnEntryCellClick);
+        this.entryGrid.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.OnEntryValidating);
+        this.entryGrid.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.OnColumnWidthChanged);
+        this.entryGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.OnEntryEdited);
         // 
-        // lineContextMenu
+        // entryMenu
         // 
-        this.lineContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.discountMenuItem,
+        this.entryMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.openEntryMenuItem,
         this.searchMenuItem,
         this.searchMenuSeparator,
-        this.copyMenuItem});
-        this.lineContextMenu.Name = "SRPContextMenuStrip";
-        this.lineContextMenu.Size = new System.Drawing.Size(299, 76);
-        this.lineContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnLineMenuOpening);
+        this.entryActionMenuItem});
+        this.entryMenu.Name = "SRPContextMenuStrip";
+        this.entryMenu.Size = new System.Drawing.Size(299, 76);
+        this.entryMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnEntryMenuOpening);
         // 
-        // discountMenuItem
+        // openEntryMenuItem
         // 
-        this.discountMenuItem.Name = "ExitToolStripMenuItem1";
-        this.discountMenuItem.Size = new System.Drawing.Size(298, 22);
-        this.discountMenuItem.Text = "EXIT";
-        this.discountMenuItem.Click += new System.EventHandler(this.OnApplyPriceClick);
+        this.openEntryMenuItem.Name = "ExitToolStripMenuItem1";
+        this.openEntryMenuItem.Size = new System.Drawing.Size(298, 22);
+        this.openEntryMenuItem.Text = "EXIT";
+        this.openEntryMenuItem.Click += new System.EventHandler(this.OnOpenEntryClick);
         // 
         // searchMenuItem
         // 
@@ -572,24 +572,24 @@ public sealed partial class EntryPanel : UserControl
         this.searchMenuSeparator.Name = "toolStripSeparator5";
         this.searchMenuSeparator.Size = new System.Drawing.Size(295, 6);
         // 
-        // copyMenuItem
+        // entryActionMenuItem
         // 
-        this.copyMenuItem.Name = "RemoveItemToolStripMenuItem";
-        this.copyMenuItem.Size = new System.Drawing.Size(298, 22);
-        this.copyMenuItem.Text = "Remove Item";
-        this.copyMenuItem.Click += new System.EventHandler(this.OnLineActionClick);
+        this.entryActionMenuItem.Name = "RemoveItemToolStripMenuItem";
+        this.entryActionMenuItem.Size = new System.Drawing.Size(298, 22);
+        this.entryActionMenuItem.Text = "Remove Item";
+        this.entryActionMenuItem.Click += new System.EventHandler(this.OnEntryActionClick);
         // 
-        // datePicker
+        // entryDatePicker
         // 
-        this.datePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-        this.datePicker.Location = new System.Drawing.Point(804, 8);
-        this.datePicker.Name = "DateTimePicker1";
-        this.datePicker.Size = new System.Drawing.Size(90, 20);
-        this.datePicker.TabIndex = 4;
-        this.datePicker.Visible = false;
-        this.datePicker.CloseUp += new System.EventHandler(this.OnDatePicked);
-        this.datePicker.ValueChanged += new System.EventHandler(this.OnEditLineClick);
-        this.datePicker.Leave += new System.EventHandler(this.OnDateBoxHidden);
+        this.entryDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+        this.entryDatePicker.Location = new System.Drawing.Point(804, 8);
+        this.entryDatePicker.Name = "DateTimePicker1";
+        this.entryDatePicker.Size = new System.Drawing.Size(90, 20);
+        this.entryDatePicker.TabIndex = 4;
+        this.entryDatePicker.Visible = false;
+        this.entryDatePicker.CloseUp += new System.EventHandler(this.OnEntryDatePicked);
+        this.entryDatePicker.ValueChanged += new System.EventHandler(this.OnEntryEdited);
+        this.entryDatePicker.Leave += new System.EventHandler(this.OnEntryDateLeave);
         // 
         // printDialog
         // 
@@ -619,25 +619,25 @@ public sealed partial class EntryPanel : UserControl
         this.noteLabel.TabIndex = 63;
         this.noteLabel.Text = "Slip No. From";
         // 
-        // resetButton
+        // nextOrderNumberButton
         // 
-        this.resetButton.Location = new System.Drawing.Point(130, 13);
-        this.resetButton.Name = "btnGetSIhistory";
-        this.resetButton.Size = new System.Drawing.Size(20, 22);
-        this.resetButton.TabIndex = 64;
-        this.resetButton.Text = "?";
-        this.resetButton.UseVisualStyleBackColor = true;
-        this.resetButton.Click += new System.EventHandler(this.OnBrowseNumberClick);
+        this.nextOrderNumberButton.Location = new System.Drawing.Point(130, 13);
+        this.nextOrderNumberButton.Name = "btnGetSIhistory";
+        this.nextOrderNumberButton.Size = new System.Drawing.Size(20, 22);
+        this.nextOrderNumberButton.TabIndex = 64;
+        this.nextOrderNumberButton.Text = "?";
+        this.nextOrderNumberButton.UseVisualStyleBackColor = true;
+        this.nextOrderNumberButton.Click += new System.EventHandler(this.OnNextOrderNumberClick);
         // 
-        // fullNumberBox
+        // deliveryNumberBox
         // 
-        this.fullNumberBox.BackColor = System.Drawing.Color.White;
-        this.fullNumberBox.Location = new System.Drawing.Point(171, 15);
-        this.fullNumberBox.Name = "txbRefNo";
-        this.fullNumberBox.ReadOnly = true;
-        this.fullNumberBox.Size = new System.Drawing.Size(85, 20);
-        this.fullNumberBox.TabIndex = 65;
-        this.fullNumberBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
+        this.deliveryNumberBox.BackColor = System.Drawing.Color.White;
+        this.deliveryNumberBox.Location = new System.Drawing.Point(171, 15);
+        this.deliveryNumberBox.Name = "txbRefNo";
+        this.deliveryNumberBox.ReadOnly = true;
+        this.deliveryNumberBox.Size = new System.Drawing.Size(85, 20);
+        this.deliveryNumberBox.TabIndex = 65;
+        this.deliveryNumberBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
         // 
         // locationLabel
         // 
@@ -649,18 +649,18 @@ public sealed partial class EntryPanel : UserControl
         this.locationLabel.TabIndex = 66;
         this.locationLabel.Text = "Ref./RIS#";
         // 
-        // startDatePicker
+        // deliveryDatePicker
         // 
-        this.startDatePicker.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.startDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-        this.startDatePicker.Location = new System.Drawing.Point(3, 15);
-        this.startDatePicker.MaxDate = new System.DateTime(2100, 12, 31, 0, 0, 0, 0);
-        this.startDatePicker.MinDate = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
-        this.startDatePicker.Name = "dtpFilterIssue";
-        this.startDatePicker.Size = new System.Drawing.Size(113, 20);
-        this.startDatePicker.TabIndex = 67;
-        this.startDatePicker.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
-        this.startDatePicker.ValueChanged += new System.EventHandler(this.OnFieldChanged);
+        this.deliveryDatePicker.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.deliveryDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+        this.deliveryDatePicker.Location = new System.Drawing.Point(3, 15);
+        this.deliveryDatePicker.MaxDate = new System.DateTime(2100, 12, 31, 0, 0, 0, 0);
+        this.deliveryDatePicker.MinDate = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
+        this.deliveryDatePicker.Name = "dtpFilterIssue";
+        this.deliveryDatePicker.Size = new System.Drawing.Size(113, 20);
+        this.deliveryDatePicker.TabIndex = 67;
+        this.deliveryDatePicker.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
+        this.deliveryDatePicker.ValueChanged += new System.EventHandler(this.OnFieldChanged);
         // 
         // dateRangeLabel
         // 
@@ -682,37 +682,37 @@ public sealed partial class EntryPanel : UserControl
         this.periodLabel.TabIndex = 69;
         this.periodLabel.Text = "Filter To#";
         // 
-        // documentNumberBox2
+        // invoiceNumberBox
         // 
-        this.documentNumberBox2.Location = new System.Drawing.Point(131, 15);
-        this.documentNumberBox2.Name = "txbFilterRefNoStart";
-        this.documentNumberBox2.Size = new System.Drawing.Size(121, 20);
-        this.documentNumberBox2.TabIndex = 99999;
-        this.documentNumberBox2.TextChanged += new System.EventHandler(this.OnFieldChanged);
-        this.documentNumberBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnNumberKeyPress);
-        this.documentNumberBox2.Leave += new System.EventHandler(this.OnNumberLeave);
+        this.invoiceNumberBox.Location = new System.Drawing.Point(131, 15);
+        this.invoiceNumberBox.Name = "txbFilterRefNoStart";
+        this.invoiceNumberBox.Size = new System.Drawing.Size(121, 20);
+        this.invoiceNumberBox.TabIndex = 99999;
+        this.invoiceNumberBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
+        this.invoiceNumberBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnNumberKeyPress);
+        this.invoiceNumberBox.Leave += new System.EventHandler(this.OnNumberLeave);
         // 
-        // searchButton
+        // nextInvoiceNumberButton
         // 
-        this.searchButton.Location = new System.Drawing.Point(252, 14);
-        this.searchButton.Name = "searchButton";
-        this.searchButton.Size = new System.Drawing.Size(22, 22);
-        this.searchButton.TabIndex = 71;
-        this.searchButton.Text = "?";
-        this.searchButton.UseVisualStyleBackColor = true;
-        this.searchButton.Click += new System.EventHandler(this.OnLookupClick);
+        this.nextInvoiceNumberButton.Location = new System.Drawing.Point(252, 14);
+        this.nextInvoiceNumberButton.Name = "searchButton";
+        this.nextInvoiceNumberButton.Size = new System.Drawing.Size(22, 22);
+        this.nextInvoiceNumberButton.TabIndex = 71;
+        this.nextInvoiceNumberButton.Text = "?";
+        this.nextInvoiceNumberButton.UseVisualStyleBackColor = true;
+        this.nextInvoiceNumberButton.Click += new System.EventHandler(this.OnNextInvoiceNumberClick);
         // 
-        // endDatePicker
+        // invoiceDatePicker
         // 
-        this.endDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-        this.endDatePicker.Location = new System.Drawing.Point(4, 15);
-        this.endDatePicker.MaxDate = new System.DateTime(2100, 12, 31, 0, 0, 0, 0);
-        this.endDatePicker.MinDate = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
-        this.endDatePicker.Name = "dtpCutoff";
-        this.endDatePicker.Size = new System.Drawing.Size(112, 20);
-        this.endDatePicker.TabIndex = 72;
-        this.endDatePicker.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
-        this.endDatePicker.ValueChanged += new System.EventHandler(this.OnFieldChanged);
+        this.invoiceDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+        this.invoiceDatePicker.Location = new System.Drawing.Point(4, 15);
+        this.invoiceDatePicker.MaxDate = new System.DateTime(2100, 12, 31, 0, 0, 0, 0);
+        this.invoiceDatePicker.MinDate = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
+        this.invoiceDatePicker.Name = "dtpCutoff";
+        this.invoiceDatePicker.Size = new System.Drawing.Size(112, 20);
+        this.invoiceDatePicker.TabIndex = 72;
+        this.invoiceDatePicker.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
+        this.invoiceDatePicker.ValueChanged += new System.EventHandler(this.OnFieldChanged);
         // 
         // endDateLabel
         // 
@@ -724,111 +724,111 @@ public sealed partial class EntryPanel : UserControl
         this.endDateLabel.TabIndex = 73;
         this.endDateLabel.Text = "Cut-off Period";
         // 
-        // detailPanel
+        // deliveryPanel
         // 
-        this.detailPanel.Controls.Add(this.overlayTextBox);
-        this.detailPanel.Controls.Add(this.filterNameBox);
-        this.detailPanel.Controls.Add(this.detailPanel2);
-        this.detailPanel.Controls.Add(this.saveLineButton);
-        this.detailPanel.Controls.Add(this.startDatePicker);
-        this.detailPanel.Controls.Add(this.fullNumberBox);
-        this.detailPanel.Controls.Add(this.dateRangeLabel);
-        this.detailPanel.Controls.Add(this.periodLabel);
-        this.detailPanel.Location = new System.Drawing.Point(478, 87);
-        this.detailPanel.Name = "fraStoreCostCodes";
-        this.detailPanel.Size = new System.Drawing.Size(416, 90);
-        this.detailPanel.TabIndex = 74;
+        this.deliveryPanel.Controls.Add(this.separateNumberBox);
+        this.deliveryPanel.Controls.Add(this.deliveryLocationBox);
+        this.deliveryPanel.Controls.Add(this.invoicePanel);
+        this.deliveryPanel.Controls.Add(this.saveDetailsButton);
+        this.deliveryPanel.Controls.Add(this.deliveryDatePicker);
+        this.deliveryPanel.Controls.Add(this.deliveryNumberBox);
+        this.deliveryPanel.Controls.Add(this.dateRangeLabel);
+        this.deliveryPanel.Controls.Add(this.periodLabel);
+        this.deliveryPanel.Location = new System.Drawing.Point(478, 87);
+        this.deliveryPanel.Name = "fraStoreCostCodes";
+        this.deliveryPanel.Size = new System.Drawing.Size(416, 90);
+        this.deliveryPanel.TabIndex = 74;
         // 
-        // overlayTextBox
+        // separateNumberBox
         // 
-        this.overlayTextBox.Location = new System.Drawing.Point(215, 6);
-        this.overlayTextBox.Name = "overlayTextBox";
-        this.overlayTextBox.Size = new System.Drawing.Size(85, 20);
-        this.overlayTextBox.TabIndex = 128;
-        this.overlayTextBox.Visible = false;
+        this.separateNumberBox.Location = new System.Drawing.Point(215, 6);
+        this.separateNumberBox.Name = "overlayTextBox";
+        this.separateNumberBox.Size = new System.Drawing.Size(85, 20);
+        this.separateNumberBox.TabIndex = 128;
+        this.separateNumberBox.Visible = false;
         // 
-        // filterNameBox
+        // deliveryLocationBox
         // 
-        this.filterNameBox.BackColor = System.Drawing.Color.White;
-        this.filterNameBox.Location = new System.Drawing.Point(131, 15);
-        this.filterNameBox.Name = "txbStoreName";
-        this.filterNameBox.ReadOnly = true;
-        this.filterNameBox.Size = new System.Drawing.Size(41, 20);
-        this.filterNameBox.TabIndex = 85;
-        this.filterNameBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.deliveryLocationBox.BackColor = System.Drawing.Color.White;
+        this.deliveryLocationBox.Location = new System.Drawing.Point(131, 15);
+        this.deliveryLocationBox.Name = "txbStoreName";
+        this.deliveryLocationBox.ReadOnly = true;
+        this.deliveryLocationBox.Size = new System.Drawing.Size(41, 20);
+        this.deliveryLocationBox.TabIndex = 85;
+        this.deliveryLocationBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
         // 
-        // detailPanel2
+        // invoicePanel
         // 
-        this.detailPanel2.Controls.Add(this.cancelLineButton);
-        this.detailPanel2.Controls.Add(this.endDateLabel);
-        this.detailPanel2.Controls.Add(this.locationLabel);
-        this.detailPanel2.Controls.Add(this.endDatePicker);
-        this.detailPanel2.Controls.Add(this.documentNumberBox2);
-        this.detailPanel2.Controls.Add(this.searchButton);
-        this.detailPanel2.Location = new System.Drawing.Point(0, 47);
-        this.detailPanel2.Name = "detailPanel2";
-        this.detailPanel2.Size = new System.Drawing.Size(379, 40);
-        this.detailPanel2.TabIndex = 75;
-        this.detailPanel2.Visible = false;
+        this.invoicePanel.Controls.Add(this.cancelDetailsButton);
+        this.invoicePanel.Controls.Add(this.endDateLabel);
+        this.invoicePanel.Controls.Add(this.locationLabel);
+        this.invoicePanel.Controls.Add(this.invoiceDatePicker);
+        this.invoicePanel.Controls.Add(this.invoiceNumberBox);
+        this.invoicePanel.Controls.Add(this.nextInvoiceNumberButton);
+        this.invoicePanel.Location = new System.Drawing.Point(0, 47);
+        this.invoicePanel.Name = "detailPanel2";
+        this.invoicePanel.Size = new System.Drawing.Size(379, 40);
+        this.invoicePanel.TabIndex = 75;
+        this.invoicePanel.Visible = false;
         // 
-        // cancelLineButton
+        // cancelDetailsButton
         // 
-        this.cancelLineButton.Location = new System.Drawing.Point(280, 15);
-        this.cancelLineButton.Name = "cancelLineButton";
-        this.cancelLineButton.Size = new System.Drawing.Size(85, 20);
-        this.cancelLineButton.TabIndex = 74;
-        this.cancelLineButton.Text = StringTable.Get(-350165320);
-        this.cancelLineButton.UseVisualStyleBackColor = true;
-        this.cancelLineButton.Visible = false;
-        this.cancelLineButton.Click += new System.EventHandler(this.OnCancelTransferClick);
+        this.cancelDetailsButton.Location = new System.Drawing.Point(280, 15);
+        this.cancelDetailsButton.Name = "cancelLineButton";
+        this.cancelDetailsButton.Size = new System.Drawing.Size(85, 20);
+        this.cancelDetailsButton.TabIndex = 74;
+        this.cancelDetailsButton.Text = StringTable.Get(-350165320);
+        this.cancelDetailsButton.UseVisualStyleBackColor = true;
+        this.cancelDetailsButton.Visible = false;
+        this.cancelDetailsButton.Click += new System.EventHandler(this.OnCancelDetailsClick);
         // 
-        // saveLineButton
+        // saveDetailsButton
         // 
-        this.saveLineButton.Location = new System.Drawing.Point(359, 14);
-        this.saveLineButton.Name = "saveLineButton";
-        this.saveLineButton.Size = new System.Drawing.Size(54, 20);
-        this.saveLineButton.TabIndex = 77;
-        this.saveLineButton.Text = StringTable.Get(-350165415);
-        this.saveLineButton.UseVisualStyleBackColor = true;
-        this.saveLineButton.Visible = false;
-        this.saveLineButton.Click += new System.EventHandler(this.OnTransferClick);
+        this.saveDetailsButton.Location = new System.Drawing.Point(359, 14);
+        this.saveDetailsButton.Name = "saveLineButton";
+        this.saveDetailsButton.Size = new System.Drawing.Size(54, 20);
+        this.saveDetailsButton.TabIndex = 77;
+        this.saveDetailsButton.Text = StringTable.Get(-350165415);
+        this.saveDetailsButton.UseVisualStyleBackColor = true;
+        this.saveDetailsButton.Visible = false;
+        this.saveDetailsButton.Click += new System.EventHandler(this.OnSaveDetailsClick);
         // 
-        // headerPanel
+        // totalsPanel
         // 
-        this.headerPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-        this.headerPanel.Controls.Add(this.flagCheck);
-        this.headerPanel.Controls.Add(this.descriptionBox);
-        this.headerPanel.Controls.Add(this.grandTotalBox);
-        this.headerPanel.Controls.Add(this.discountBox);
-        this.headerPanel.Controls.Add(this.codeBox);
-        this.headerPanel.Controls.Add(this.paidBox);
-        this.headerPanel.Controls.Add(this.currencyBox);
-        this.headerPanel.Controls.Add(this.altBox);
-        this.headerPanel.Controls.Add(this.balanceLabel);
-        this.headerPanel.Location = new System.Drawing.Point(614, 476);
-        this.headerPanel.Name = "pnlCustomColumnOrder";
-        this.headerPanel.Size = new System.Drawing.Size(290, 81);
-        this.headerPanel.TabIndex = 75;
+        this.totalsPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+        this.totalsPanel.Controls.Add(this.rateOnChargeCheck);
+        this.totalsPanel.Controls.Add(this.rateBox);
+        this.totalsPanel.Controls.Add(this.grandTotalBox);
+        this.totalsPanel.Controls.Add(this.rateAmountBox);
+        this.totalsPanel.Controls.Add(this.extraChargeBox);
+        this.totalsPanel.Controls.Add(this.paidBox);
+        this.totalsPanel.Controls.Add(this.rateCaptionBox);
+        this.totalsPanel.Controls.Add(this.extraChargeCaptionBox);
+        this.totalsPanel.Controls.Add(this.balanceLabel);
+        this.totalsPanel.Location = new System.Drawing.Point(614, 476);
+        this.totalsPanel.Name = "pnlCustomColumnOrder";
+        this.totalsPanel.Size = new System.Drawing.Size(290, 81);
+        this.totalsPanel.TabIndex = 75;
         // 
-        // flagCheck
+        // rateOnChargeCheck
         // 
-        this.flagCheck.AutoSize = true;
-        this.flagCheck.Location = new System.Drawing.Point(11, 55);
-        this.flagCheck.Name = "CheckBox3";
-        this.flagCheck.Size = new System.Drawing.Size(107, 17);
-        this.flagCheck.TabIndex = 62;
-        this.flagCheck.Text = "Arrange columns\r\n(select via TB)";
-        this.flagCheck.UseVisualStyleBackColor = true;
-        this.flagCheck.Visible = false;
+        this.rateOnChargeCheck.AutoSize = true;
+        this.rateOnChargeCheck.Location = new System.Drawing.Point(11, 55);
+        this.rateOnChargeCheck.Name = "CheckBox3";
+        this.rateOnChargeCheck.Size = new System.Drawing.Size(107, 17);
+        this.rateOnChargeCheck.TabIndex = 62;
+        this.rateOnChargeCheck.Text = "Arrange columns\r\n(select via TB)";
+        this.rateOnChargeCheck.UseVisualStyleBackColor = true;
+        this.rateOnChargeCheck.Visible = false;
         // 
-        // descriptionBox
+        // rateBox
         // 
-        this.descriptionBox.Location = new System.Drawing.Point(4, 28);
-        this.descriptionBox.Name = "txbcode";
-        this.descriptionBox.Size = new System.Drawing.Size(42, 20);
-        this.descriptionBox.TabIndex = 60;
-        this.descriptionBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-        this.descriptionBox.TextChanged += new System.EventHandler(this.OnInputChanged);
+        this.rateBox.Location = new System.Drawing.Point(4, 28);
+        this.rateBox.Name = "txbcode";
+        this.rateBox.Size = new System.Drawing.Size(42, 20);
+        this.rateBox.TabIndex = 60;
+        this.rateBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.rateBox.TextChanged += new System.EventHandler(this.OnInputChanged);
         // 
         // grandTotalBox
         // 
@@ -841,24 +841,24 @@ public sealed partial class EntryPanel : UserControl
         this.grandTotalBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
         this.grandTotalBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
         // 
-        // discountBox
+        // rateAmountBox
         // 
-        this.discountBox.Location = new System.Drawing.Point(202, 28);
-        this.discountBox.Name = "txbStoreTIN";
-        this.discountBox.Size = new System.Drawing.Size(81, 20);
-        this.discountBox.TabIndex = 57;
-        this.discountBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-        this.discountBox.TextChanged += new System.EventHandler(this.OnInputChanged);
+        this.rateAmountBox.Location = new System.Drawing.Point(202, 28);
+        this.rateAmountBox.Name = "txbStoreTIN";
+        this.rateAmountBox.Size = new System.Drawing.Size(81, 20);
+        this.rateAmountBox.TabIndex = 57;
+        this.rateAmountBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.rateAmountBox.TextChanged += new System.EventHandler(this.OnInputChanged);
         // 
-        // codeBox
+        // extraChargeBox
         // 
-        this.codeBox.Location = new System.Drawing.Point(202, 2);
-        this.codeBox.Name = "txbStoreBusStyle";
-        this.codeBox.Size = new System.Drawing.Size(81, 20);
-        this.codeBox.TabIndex = 56;
-        this.codeBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-        this.codeBox.TextChanged += new System.EventHandler(this.OnInputChanged);
-        this.codeBox.Leave += new System.EventHandler(this.OnCodeLeave);
+        this.extraChargeBox.Location = new System.Drawing.Point(202, 2);
+        this.extraChargeBox.Name = "txbStoreBusStyle";
+        this.extraChargeBox.Size = new System.Drawing.Size(81, 20);
+        this.extraChargeBox.TabIndex = 56;
+        this.extraChargeBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.extraChargeBox.TextChanged += new System.EventHandler(this.OnInputChanged);
+        this.extraChargeBox.Leave += new System.EventHandler(this.OnExtraChargeLeave);
         // 
         // paidBox
         // 
@@ -869,23 +869,23 @@ public sealed partial class EntryPanel : UserControl
         this.paidBox.Text = " 9ABCDEFGHIJKL";
         this.paidBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
         // 
-        // currencyBox
+        // rateCaptionBox
         // 
-        this.currencyBox.Location = new System.Drawing.Point(62, 28);
-        this.currencyBox.Name = "txbStoreId";
-        this.currencyBox.Size = new System.Drawing.Size(134, 20);
-        this.currencyBox.TabIndex = 54;
-        this.currencyBox.Text = "(Harbor Trade Park)";
-        this.currencyBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.rateCaptionBox.Location = new System.Drawing.Point(62, 28);
+        this.rateCaptionBox.Name = "txbStoreId";
+        this.rateCaptionBox.Size = new System.Drawing.Size(134, 20);
+        this.rateCaptionBox.TabIndex = 54;
+        this.rateCaptionBox.Text = "(Harbor Trade Park)";
+        this.rateCaptionBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
         // 
-        // altBox
+        // extraChargeCaptionBox
         // 
-        this.altBox.Location = new System.Drawing.Point(4, 2);
-        this.altBox.Name = "txbStoreBIR";
-        this.altBox.Size = new System.Drawing.Size(192, 20);
-        this.altBox.TabIndex = 53;
-        this.altBox.Text = "123-456-789-000";
-        this.altBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.extraChargeCaptionBox.Location = new System.Drawing.Point(4, 2);
+        this.extraChargeCaptionBox.Name = "txbStoreBIR";
+        this.extraChargeCaptionBox.Size = new System.Drawing.Size(192, 20);
+        this.extraChargeCaptionBox.TabIndex = 53;
+        this.extraChargeCaptionBox.Text = "123-456-789-000";
+        this.extraChargeCaptionBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
         // 
         // balanceLabel
         // 
@@ -933,62 +933,62 @@ public sealed partial class EntryPanel : UserControl
         this.effectiveDateBox.Size = new System.Drawing.Size(111, 20);
         this.effectiveDateBox.TabIndex = 81;
         this.effectiveDateBox.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
-        this.effectiveDateBox.ValueChanged += new System.EventHandler(this.OnNotesHidden);
-        this.effectiveDateBox.DropDown += new System.EventHandler(this.OnNotesHidden);
+        this.effectiveDateBox.ValueChanged += new System.EventHandler(this.OnEffectiveDateSet);
+        this.effectiveDateBox.DropDown += new System.EventHandler(this.OnEffectiveDateSet);
         this.effectiveDateBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressBackspace);
         // 
-        // toolbarPanel
+        // headerPanel
         // 
-        this.toolbarPanel.Controls.Add(this.filterPanel);
-        this.toolbarPanel.Controls.Add(this.bottomPanel);
-        this.toolbarPanel.Controls.Add(this.customerBox);
-        this.toolbarPanel.Controls.Add(this.documentDatePicker);
-        this.toolbarPanel.Controls.Add(this.dateLabel);
-        this.toolbarPanel.Controls.Add(this.totalLabel);
-        this.toolbarPanel.Location = new System.Drawing.Point(230, 36);
-        this.toolbarPanel.Name = "pnlAppeared";
-        this.toolbarPanel.Size = new System.Drawing.Size(564, 42);
-        this.toolbarPanel.TabIndex = 82;
+        this.headerPanel.Controls.Add(this.oneDatePanel);
+        this.headerPanel.Controls.Add(this.orderNumberPanel);
+        this.headerPanel.Controls.Add(this.customerBox);
+        this.headerPanel.Controls.Add(this.documentDatePicker);
+        this.headerPanel.Controls.Add(this.dateLabel);
+        this.headerPanel.Controls.Add(this.totalLabel);
+        this.headerPanel.Location = new System.Drawing.Point(230, 36);
+        this.headerPanel.Name = "pnlAppeared";
+        this.headerPanel.Size = new System.Drawing.Size(564, 42);
+        this.headerPanel.TabIndex = 82;
         // 
-        // filterPanel
+        // oneDatePanel
         // 
-        this.filterPanel.Controls.Add(this.notesBox);
-        this.filterPanel.Controls.Add(this.statusLabel);
-        this.filterPanel.Controls.Add(this.effectiveDateBox);
-        this.filterPanel.Location = new System.Drawing.Point(261, 0);
-        this.filterPanel.Name = "Label26";
-        this.filterPanel.Size = new System.Drawing.Size(117, 45);
-        this.filterPanel.TabIndex = 86;
+        this.oneDatePanel.Controls.Add(this.blankDateBox);
+        this.oneDatePanel.Controls.Add(this.statusLabel);
+        this.oneDatePanel.Controls.Add(this.effectiveDateBox);
+        this.oneDatePanel.Location = new System.Drawing.Point(261, 0);
+        this.oneDatePanel.Name = "Label26";
+        this.oneDatePanel.Size = new System.Drawing.Size(117, 45);
+        this.oneDatePanel.TabIndex = 86;
         // 
-        // notesBox
+        // blankDateBox
         // 
-        this.notesBox.BackColor = System.Drawing.Color.White;
-        this.notesBox.Enabled = false;
-        this.notesBox.Location = new System.Drawing.Point(4, 15);
-        this.notesBox.Name = "notesBox";
-        this.notesBox.Size = new System.Drawing.Size(96, 20);
-        this.notesBox.TabIndex = 83;
+        this.blankDateBox.BackColor = System.Drawing.Color.White;
+        this.blankDateBox.Enabled = false;
+        this.blankDateBox.Location = new System.Drawing.Point(4, 15);
+        this.blankDateBox.Name = "notesBox";
+        this.blankDateBox.Size = new System.Drawing.Size(96, 20);
+        this.blankDateBox.TabIndex = 83;
         // 
-        // bottomPanel
+        // orderNumberPanel
         // 
-        this.bottomPanel.Controls.Add(this.auxBox);
-        this.bottomPanel.Controls.Add(this.documentNumberBox);
-        this.bottomPanel.Controls.Add(this.noteLabel);
-        this.bottomPanel.Controls.Add(this.resetButton);
-        this.bottomPanel.Location = new System.Drawing.Point(390, 1);
-        this.bottomPanel.Name = "bottomPanel";
-        this.bottomPanel.Size = new System.Drawing.Size(166, 41);
-        this.bottomPanel.TabIndex = 85;
+        this.orderNumberPanel.Controls.Add(this.orderLocationBox);
+        this.orderNumberPanel.Controls.Add(this.orderNumberBox);
+        this.orderNumberPanel.Controls.Add(this.noteLabel);
+        this.orderNumberPanel.Controls.Add(this.nextOrderNumberButton);
+        this.orderNumberPanel.Location = new System.Drawing.Point(390, 1);
+        this.orderNumberPanel.Name = "bottomPanel";
+        this.orderNumberPanel.Size = new System.Drawing.Size(166, 41);
+        this.orderNumberPanel.TabIndex = 85;
         // 
-        // auxBox
+        // orderLocationBox
         // 
-        this.auxBox.BackColor = System.Drawing.Color.White;
-        this.auxBox.Location = new System.Drawing.Point(3, 14);
-        this.auxBox.Name = "auxBox";
-        this.auxBox.ReadOnly = true;
-        this.auxBox.Size = new System.Drawing.Size(41, 20);
-        this.auxBox.TabIndex = 84;
-        this.auxBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.orderLocationBox.BackColor = System.Drawing.Color.White;
+        this.orderLocationBox.Location = new System.Drawing.Point(3, 14);
+        this.orderLocationBox.Name = "auxBox";
+        this.orderLocationBox.ReadOnly = true;
+        this.orderLocationBox.Size = new System.Drawing.Size(41, 20);
+        this.orderLocationBox.TabIndex = 84;
+        this.orderLocationBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
         // 
         // modeLabel
         // 
@@ -1004,73 +1004,73 @@ public sealed partial class EntryPanel : UserControl
         this.modeLabel.TabIndex = 83;
         this.modeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
-        // rowContextMenu
+        // optionsMenu
         // 
-        this.rowContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.autoNumberMenu,
+        this.optionsMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.oneDateMenuItem,
         this.rowMenuSeparator,
-        this.newMenu,
-        this.editMenu,
-        this.actionSeparator,
-        this.actionMenuItem,
-        this.exportSeparator,
-        this.exportMenuItem,
+        this.printMenuItem,
+        this.previewMenuItem,
+        this.closeSeparator,
+        this.closeMenuItem,
+        this.saveSeparator,
+        this.saveMenuItem,
         this.sortMenuItem});
-        this.rowContextMenu.Name = "ContextMenuStrip1";
-        this.rowContextMenu.Size = new System.Drawing.Size(244, 154);
+        this.optionsMenu.Name = "ContextMenuStrip1";
+        this.optionsMenu.Size = new System.Drawing.Size(244, 154);
         // 
-        // autoNumberMenu
+        // oneDateMenuItem
         // 
-        this.autoNumberMenu.Checked = true;
-        this.autoNumberMenu.CheckState = System.Windows.Forms.CheckState.Checked;
-        this.autoNumberMenu.Name = "autoNumberMenu";
-        this.autoNumberMenu.Size = new System.Drawing.Size(243, 22);
-        this.autoNumberMenu.Text = StringTable.Get(-350164781);
-        this.autoNumberMenu.Click += new System.EventHandler(this.OnAutoNumberClick);
+        this.oneDateMenuItem.Checked = true;
+        this.oneDateMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+        this.oneDateMenuItem.Name = "autoNumberMenu";
+        this.oneDateMenuItem.Size = new System.Drawing.Size(243, 22);
+        this.oneDateMenuItem.Text = StringTable.Get(-350164781);
+        this.oneDateMenuItem.Click += new System.EventHandler(this.OnOneDateClick);
         // 
         // rowMenuSeparator
         // 
         this.rowMenuSeparator.Name = "rowMenuSeparator";
         this.rowMenuSeparator.Size = new System.Drawing.Size(240, 6);
         // 
-        // newMenu
+        // printMenuItem
         // 
-        this.newMenu.Name = "newMenu";
-        this.newMenu.Size = new System.Drawing.Size(243, 22);
-        this.newMenu.Text = StringTable.Get(-350164819);
-        this.newMenu.Click += new System.EventHandler(this.PrintReport);
+        this.printMenuItem.Name = "newMenu";
+        this.printMenuItem.Size = new System.Drawing.Size(243, 22);
+        this.printMenuItem.Text = StringTable.Get(-350164819);
+        this.printMenuItem.Click += new System.EventHandler(this.PrintReport);
         // 
-        // editMenu
+        // previewMenuItem
         // 
-        this.editMenu.Name = "editMenu";
-        this.editMenu.Size = new System.Drawing.Size(243, 22);
-        this.editMenu.Text = StringTable.Get(-350164925);
-        this.editMenu.Click += new System.EventHandler(this.PreviewReport);
+        this.previewMenuItem.Name = "editMenu";
+        this.previewMenuItem.Size = new System.Drawing.Size(243, 22);
+        this.previewMenuItem.Text = StringTable.Get(-350164925);
+        this.previewMenuItem.Click += new System.EventHandler(this.PreviewReport);
         // 
-        // actionSeparator
+        // closeSeparator
         // 
-        this.actionSeparator.Name = "actionSeparator";
-        this.actionSeparator.Size = new System.Drawing.Size(240, 6);
+        this.closeSeparator.Name = "actionSeparator";
+        this.closeSeparator.Size = new System.Drawing.Size(240, 6);
         // 
-        // actionMenuItem
+        // closeMenuItem
         // 
-        this.actionMenuItem.Name = "actionMenuItem";
-        this.actionMenuItem.Size = new System.Drawing.Size(243, 22);
-        this.actionMenuItem.Text = StringTable.Get(-350164985);
-        this.actionMenuItem.Click += new System.EventHandler(this.OnActionMenuClick);
+        this.closeMenuItem.Name = "actionMenuItem";
+        this.closeMenuItem.Size = new System.Drawing.Size(243, 22);
+        this.closeMenuItem.Text = StringTable.Get(-350164985);
+        this.closeMenuItem.Click += new System.EventHandler(this.OnCloseMenuClick);
         // 
-        // exportSeparator
+        // saveSeparator
         // 
-        this.exportSeparator.Name = "exportSeparator";
-        this.exportSeparator.Size = new System.Drawing.Size(240, 6);
+        this.saveSeparator.Name = "exportSeparator";
+        this.saveSeparator.Size = new System.Drawing.Size(240, 6);
         // 
-        // exportMenuItem
+        // saveMenuItem
         // 
-        this.exportMenuItem.Enabled = false;
-        this.exportMenuItem.Name = "exportMenuItem";
-        this.exportMenuItem.Size = new System.Drawing.Size(243, 22);
-        this.exportMenuItem.Text = "Add Saved ->";
-        this.exportMenuItem.Click += new System.EventHandler(this.OnSubmitClick);
+        this.saveMenuItem.Enabled = false;
+        this.saveMenuItem.Name = "exportMenuItem";
+        this.saveMenuItem.Size = new System.Drawing.Size(243, 22);
+        this.saveMenuItem.Text = "Add Saved ->";
+        this.saveMenuItem.Click += new System.EventHandler(this.OnSubmitClick);
         // 
         // sortMenuItem
         // 
@@ -1080,34 +1080,34 @@ public sealed partial class EntryPanel : UserControl
         this.sortMenuItem.Visible = false;
         this.sortMenuItem.Click += new System.EventHandler(this.OnSortMenuClick);
         // 
-        // printRowButton
+        // reloadButton
         // 
-        this.printRowButton.BackColor = System.Drawing.Color.White;
-        this.printRowButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.printRowButton.ForeColor = System.Drawing.Color.White;
-        this.printRowButton.Image = ((System.Drawing.Image)(ImageResources.PrintRowImage));
-        this.printRowButton.Location = new System.Drawing.Point(11, 3);
-        this.printRowButton.Name = "btnReset";
-        this.printRowButton.Size = new System.Drawing.Size(36, 29);
-        this.printRowButton.TabIndex = 79;
-        this.toolTip.SetToolTip(this.printRowButton, StringTable.Get(-350164000));
-        this.printRowButton.UseVisualStyleBackColor = false;
-        this.printRowButton.Click += new System.EventHandler(this.OnPrintRowClick);
+        this.reloadButton.BackColor = System.Drawing.Color.White;
+        this.reloadButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.reloadButton.ForeColor = System.Drawing.Color.White;
+        this.reloadButton.Image = ((System.Drawing.Image)(ImageResources.PrintRowImage));
+        this.reloadButton.Location = new System.Drawing.Point(11, 3);
+        this.reloadButton.Name = "btnReset";
+        this.reloadButton.Size = new System.Drawing.Size(36, 29);
+        this.reloadButton.TabIndex = 79;
+        this.toolTip.SetToolTip(this.reloadButton, StringTable.Get(-350164000));
+        this.reloadButton.UseVisualStyleBackColor = false;
+        this.reloadButton.Click += new System.EventHandler(this.OnReloadClick);
         // 
-        // adjustButton
+        // invoiceDetailsButton
         // 
-        this.adjustButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.adjustButton.BackColor = System.Drawing.Color.White;
-        this.adjustButton.Image = ((System.Drawing.Image)(ImageResources.AdjustImage));
-        this.adjustButton.Location = new System.Drawing.Point(2, 430);
-        this.adjustButton.Name = "btnSave";
-        this.adjustButton.Size = new System.Drawing.Size(44, 44);
-        this.adjustButton.TabIndex = 115;
-        this.toolTip.SetToolTip(this.adjustButton, StringTable.Get(-350164093));
-        this.adjustButton.UseVisualStyleBackColor = false;
-        this.adjustButton.Visible = false;
-        this.adjustButton.VisibleChanged += new System.EventHandler(this.OnAdjustVisibleChanged);
-        this.adjustButton.Click += new System.EventHandler(this.OnAdjustClick);
+        this.invoiceDetailsButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.invoiceDetailsButton.BackColor = System.Drawing.Color.White;
+        this.invoiceDetailsButton.Image = ((System.Drawing.Image)(ImageResources.AdjustImage));
+        this.invoiceDetailsButton.Location = new System.Drawing.Point(2, 430);
+        this.invoiceDetailsButton.Name = "btnSave";
+        this.invoiceDetailsButton.Size = new System.Drawing.Size(44, 44);
+        this.invoiceDetailsButton.TabIndex = 115;
+        this.toolTip.SetToolTip(this.invoiceDetailsButton, StringTable.Get(-350164093));
+        this.invoiceDetailsButton.UseVisualStyleBackColor = false;
+        this.invoiceDetailsButton.Visible = false;
+        this.invoiceDetailsButton.VisibleChanged += new System.EventHandler(this.OnInvoiceDetailsVisibleChanged);
+        this.invoiceDetailsButton.Click += new System.EventHandler(this.OnInvoiceDetailsClick);
         // 
         // insertButton
         // 
@@ -1121,41 +1121,41 @@ public sealed partial class EntryPanel : UserControl
         this.insertButton.UseVisualStyleBackColor = false;
         this.insertButton.Click += new System.EventHandler(this.OnInsertClick);
         // 
-        // addButton
+        // printButton
         // 
-        this.addButton.BackColor = System.Drawing.Color.White;
-        this.addButton.Image = ((System.Drawing.Image)(ImageResources.AddImage));
-        this.addButton.Location = new System.Drawing.Point(2, 164);
-        this.addButton.Name = "addButton";
-        this.addButton.Size = new System.Drawing.Size(44, 44);
-        this.addButton.TabIndex = 61;
-        this.toolTip.SetToolTip(this.addButton, StringTable.Get(-350164819));
-        this.addButton.UseVisualStyleBackColor = false;
-        this.addButton.Click += new System.EventHandler(this.PrintReport);
+        this.printButton.BackColor = System.Drawing.Color.White;
+        this.printButton.Image = ((System.Drawing.Image)(ImageResources.AddImage));
+        this.printButton.Location = new System.Drawing.Point(2, 164);
+        this.printButton.Name = "addButton";
+        this.printButton.Size = new System.Drawing.Size(44, 44);
+        this.printButton.TabIndex = 61;
+        this.toolTip.SetToolTip(this.printButton, StringTable.Get(-350164819));
+        this.printButton.UseVisualStyleBackColor = false;
+        this.printButton.Click += new System.EventHandler(this.PrintReport);
         // 
-        // removeLineButton
+        // saveButton
         // 
-        this.removeLineButton.BackColor = System.Drawing.Color.White;
-        this.removeLineButton.Image = ((System.Drawing.Image)(ImageResources.RemoveImage));
-        this.removeLineButton.Location = new System.Drawing.Point(2, 253);
-        this.removeLineButton.Name = "removeLineButton";
-        this.removeLineButton.Size = new System.Drawing.Size(44, 44);
-        this.removeLineButton.TabIndex = 78;
-        this.toolTip.SetToolTip(this.removeLineButton, "Add Saved ->");
-        this.removeLineButton.UseVisualStyleBackColor = false;
-        this.removeLineButton.Click += new System.EventHandler(this.OnSubmitClick);
+        this.saveButton.BackColor = System.Drawing.Color.White;
+        this.saveButton.Image = ((System.Drawing.Image)(ImageResources.RemoveImage));
+        this.saveButton.Location = new System.Drawing.Point(2, 253);
+        this.saveButton.Name = "removeLineButton";
+        this.saveButton.Size = new System.Drawing.Size(44, 44);
+        this.saveButton.TabIndex = 78;
+        this.toolTip.SetToolTip(this.saveButton, "Add Saved ->");
+        this.saveButton.UseVisualStyleBackColor = false;
+        this.saveButton.Click += new System.EventHandler(this.OnSubmitClick);
         // 
-        // deleteButton
+        // previewButton
         // 
-        this.deleteButton.BackColor = System.Drawing.Color.White;
-        this.deleteButton.Image = ((System.Drawing.Image)(ImageResources.DeleteImage));
-        this.deleteButton.Location = new System.Drawing.Point(2, 209);
-        this.deleteButton.Name = "deleteButton";
-        this.deleteButton.Size = new System.Drawing.Size(44, 44);
-        this.deleteButton.TabIndex = 62;
-        this.toolTip.SetToolTip(this.deleteButton, StringTable.Get(-350164925));
-        this.deleteButton.UseVisualStyleBackColor = false;
-        this.deleteButton.Click += new System.EventHandler(this.PreviewReport);
+        this.previewButton.BackColor = System.Drawing.Color.White;
+        this.previewButton.Image = ((System.Drawing.Image)(ImageResources.DeleteImage));
+        this.previewButton.Location = new System.Drawing.Point(2, 209);
+        this.previewButton.Name = "deleteButton";
+        this.previewButton.Size = new System.Drawing.Size(44, 44);
+        this.previewButton.TabIndex = 62;
+        this.toolTip.SetToolTip(this.previewButton, StringTable.Get(-350164925));
+        this.previewButton.UseVisualStyleBackColor = false;
+        this.previewButton.Click += new System.EventHandler(this.PreviewReport);
         // 
         // addLineButton
         // 
@@ -1183,46 +1183,46 @@ public sealed partial class EntryPanel : UserControl
         this.lockButton.UseVisualStyleBackColor = false;
         this.lockButton.Click += new System.EventHandler(this.OnLockClick);
         // 
-        // actionPanel
+        // closeConfirmPanel
         // 
-        this.actionPanel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(230)), ((System.Byte)(230)));
-        this.actionPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.actionPanel.Controls.Add(this.firstButton);
-        this.actionPanel.Controls.Add(this.lastButton);
-        this.actionPanel.Location = new System.Drawing.Point(128, 97);
-        this.actionPanel.Name = "actionPanel";
-        this.actionPanel.Size = new System.Drawing.Size(114, 61);
-        this.actionPanel.TabIndex = 85;
-        this.actionPanel.Visible = false;
+        this.closeConfirmPanel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(230)), ((System.Byte)(230)));
+        this.closeConfirmPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        this.closeConfirmPanel.Controls.Add(this.closeOkButton);
+        this.closeConfirmPanel.Controls.Add(this.closeCancelButton);
+        this.closeConfirmPanel.Location = new System.Drawing.Point(128, 97);
+        this.closeConfirmPanel.Name = "actionPanel";
+        this.closeConfirmPanel.Size = new System.Drawing.Size(114, 61);
+        this.closeConfirmPanel.TabIndex = 85;
+        this.closeConfirmPanel.Visible = false;
         // 
-        // firstButton
+        // closeOkButton
         // 
-        this.firstButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-        this.firstButton.ForeColor = System.Drawing.Color.Black;
-        this.firstButton.Location = new System.Drawing.Point(33, 30);
-        this.firstButton.Name = "firstButton";
-        this.firstButton.Size = new System.Drawing.Size(76, 26);
-        this.firstButton.TabIndex = 2;
-        this.firstButton.Text = "OK";
-        this.firstButton.UseVisualStyleBackColor = true;
-        this.firstButton.Click += new System.EventHandler(this.OnFirstClick);
+        this.closeOkButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+        this.closeOkButton.ForeColor = System.Drawing.Color.Black;
+        this.closeOkButton.Location = new System.Drawing.Point(33, 30);
+        this.closeOkButton.Name = "firstButton";
+        this.closeOkButton.Size = new System.Drawing.Size(76, 26);
+        this.closeOkButton.TabIndex = 2;
+        this.closeOkButton.Text = "OK";
+        this.closeOkButton.UseVisualStyleBackColor = true;
+        this.closeOkButton.Click += new System.EventHandler(this.OnCloseConfirmClick);
         // 
-        // lastButton
+        // closeCancelButton
         // 
-        this.lastButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.lastButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(128)), ((System.Byte)(128)));
-        this.lastButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((System.Byte)(128)), ((System.Byte)(64)), ((System.Byte)(64)));
-        this.lastButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.lastButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.lastButton.ForeColor = System.Drawing.Color.Black;
-        this.lastButton.Location = new System.Drawing.Point(76, -5);
-        this.lastButton.Name = "lastButton";
-        this.lastButton.Size = new System.Drawing.Size(35, 24);
-        this.lastButton.TabIndex = 3;
-        this.lastButton.Text = "x";
-        this.lastButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-        this.lastButton.UseVisualStyleBackColor = false;
-        this.lastButton.Click += new System.EventHandler(this.OnLastClick);
+        this.closeCancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.closeCancelButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(128)), ((System.Byte)(128)));
+        this.closeCancelButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((System.Byte)(128)), ((System.Byte)(64)), ((System.Byte)(64)));
+        this.closeCancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.closeCancelButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.closeCancelButton.ForeColor = System.Drawing.Color.Black;
+        this.closeCancelButton.Location = new System.Drawing.Point(76, -5);
+        this.closeCancelButton.Name = "lastButton";
+        this.closeCancelButton.Size = new System.Drawing.Size(35, 24);
+        this.closeCancelButton.TabIndex = 3;
+        this.closeCancelButton.Text = "x";
+        this.closeCancelButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+        this.closeCancelButton.UseVisualStyleBackColor = false;
+        this.closeCancelButton.Click += new System.EventHandler(this.OnCloseCancelClick);
         // 
         // warningLabel
         // 
@@ -1233,23 +1233,23 @@ public sealed partial class EntryPanel : UserControl
         this.warningLabel.Text = StringTable.Get(-350164389);
         this.warningLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         // 
-        // anchorPanel
+        // buttonPanel
         // 
-        this.anchorPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+        this.buttonPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
         | System.Windows.Forms.AnchorStyles.Right)));
-        this.anchorPanel.Controls.Add(this.lockButton);
-        this.anchorPanel.Controls.Add(this.adjustButton);
-        this.anchorPanel.Controls.Add(this.insertButton);
-        this.anchorPanel.Controls.Add(this.addButton);
-        this.anchorPanel.Controls.Add(this.removeLineButton);
-        this.anchorPanel.Controls.Add(this.deleteButton);
-        this.anchorPanel.Controls.Add(this.addLineButton);
-        this.anchorPanel.Controls.Add(this.warningLabel);
-        this.anchorPanel.Controls.Add(this.hintLabel);
-        this.anchorPanel.Location = new System.Drawing.Point(897, 3);
-        this.anchorPanel.Name = "anchorPanel";
-        this.anchorPanel.Size = new System.Drawing.Size(48, 558);
-        this.anchorPanel.TabIndex = 105;
+        this.buttonPanel.Controls.Add(this.lockButton);
+        this.buttonPanel.Controls.Add(this.invoiceDetailsButton);
+        this.buttonPanel.Controls.Add(this.insertButton);
+        this.buttonPanel.Controls.Add(this.printButton);
+        this.buttonPanel.Controls.Add(this.saveButton);
+        this.buttonPanel.Controls.Add(this.previewButton);
+        this.buttonPanel.Controls.Add(this.addLineButton);
+        this.buttonPanel.Controls.Add(this.warningLabel);
+        this.buttonPanel.Controls.Add(this.hintLabel);
+        this.buttonPanel.Location = new System.Drawing.Point(897, 3);
+        this.buttonPanel.Name = "anchorPanel";
+        this.buttonPanel.Size = new System.Drawing.Size(48, 558);
+        this.buttonPanel.TabIndex = 105;
         // 
         // hintLabel
         // 
@@ -1273,28 +1273,28 @@ public sealed partial class EntryPanel : UserControl
         this.memoBox.Visible = false;
         this.memoBox.TextChanged += new System.EventHandler(this.OnFieldChanged);
         // 
-        // backPanel
+        // customerChooserPanel
         // 
-        this.backPanel.BackColor = System.Drawing.SystemColors.Control;
-        this.backPanel.Controls.Add(this.backButton);
-        this.backPanel.Controls.Add(this.captionLabel);
-        this.backPanel.Controls.Add(this.ownerEditor);
-        this.backPanel.Controls.Add(this.vatBox);
-        this.backPanel.Location = new System.Drawing.Point(212, 167);
-        this.backPanel.Name = "pnlFilters";
-        this.backPanel.Size = new System.Drawing.Size(244, 191);
-        this.backPanel.TabIndex = 124;
-        this.backPanel.Visible = false;
+        this.customerChooserPanel.BackColor = System.Drawing.SystemColors.Control;
+        this.customerChooserPanel.Controls.Add(this.customerChooserOkButton);
+        this.customerChooserPanel.Controls.Add(this.captionLabel);
+        this.customerChooserPanel.Controls.Add(this.customerChooser);
+        this.customerChooserPanel.Controls.Add(this.vatBox);
+        this.customerChooserPanel.Location = new System.Drawing.Point(212, 167);
+        this.customerChooserPanel.Name = "pnlFilters";
+        this.customerChooserPanel.Size = new System.Drawing.Size(244, 191);
+        this.customerChooserPanel.TabIndex = 124;
+        this.customerChooserPanel.Visible = false;
         // 
-        // backButton
+        // customerChooserOkButton
         // 
-        this.backButton.Location = new System.Drawing.Point(197, 161);
-        this.backButton.Name = "Button16";
-        this.backButton.Size = new System.Drawing.Size(37, 24);
-        this.backButton.TabIndex = 121;
-        this.backButton.Text = "OK";
-        this.backButton.UseVisualStyleBackColor = true;
-        this.backButton.Click += new System.EventHandler(this.OnBackClick);
+        this.customerChooserOkButton.Location = new System.Drawing.Point(197, 161);
+        this.customerChooserOkButton.Name = "Button16";
+        this.customerChooserOkButton.Size = new System.Drawing.Size(37, 24);
+        this.customerChooserOkButton.TabIndex = 121;
+        this.customerChooserOkButton.Text = "OK";
+        this.customerChooserOkButton.UseVisualStyleBackColor = true;
+        this.customerChooserOkButton.Click += new System.EventHandler(this.OnCustomerChosen);
         // 
         // captionLabel
         // 
@@ -1305,21 +1305,21 @@ public sealed partial class EntryPanel : UserControl
         this.captionLabel.TabIndex = 120;
         this.captionLabel.Text = "lblAmount :Total price ₱:";
         // 
-        // ownerEditor
+        // customerChooser
         // 
-        this.ownerEditor.AutoSelect = false;
-        this.ownerEditor.Enabled = false;
-        this.ownerEditor.ShowDropDownButton = true;
-        this.ownerEditor.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.ownerEditor.SelectedId = -1;
-        this.ownerEditor.Location = new System.Drawing.Point(6, 15);
-        this.ownerEditor.Margin = new System.Windows.Forms.Padding(4);
-        this.ownerEditor.MaximumSize = new System.Drawing.Size(534, 22);
-        this.ownerEditor.MinimumSize = new System.Drawing.Size(54, 22);
-        this.ownerEditor.Name = "txbTotal";
-        this.ownerEditor.Size = new System.Drawing.Size(228, 22);
-        this.ownerEditor.TabIndex = 119;
-        this.ownerEditor.SelectionChanged += new OwnerEditor.SelectionHandler(this.OnOrderSelected);
+        this.customerChooser.AutoSelect = false;
+        this.customerChooser.Enabled = false;
+        this.customerChooser.ShowDropDownButton = true;
+        this.customerChooser.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.customerChooser.SelectedId = -1;
+        this.customerChooser.Location = new System.Drawing.Point(6, 15);
+        this.customerChooser.Margin = new System.Windows.Forms.Padding(4);
+        this.customerChooser.MaximumSize = new System.Drawing.Size(534, 22);
+        this.customerChooser.MinimumSize = new System.Drawing.Size(54, 22);
+        this.customerChooser.Name = "txbTotal";
+        this.customerChooser.Size = new System.Drawing.Size(228, 22);
+        this.customerChooser.TabIndex = 119;
+        this.customerChooser.SelectionChanged += new OwnerEditor.SelectionHandler(this.OnCustomerSelected);
         // 
         // vatBox
         // 
@@ -1333,30 +1333,30 @@ public sealed partial class EntryPanel : UserControl
         this.vatBox.TabIndex = 3;
         this.vatBox.Text = StringTable.Get(-350163567);
         // 
-        // clearNameButton
+        // hideMemoButton
         // 
-        this.clearNameButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.clearNameButton.BackColor = System.Drawing.Color.White;
-        this.clearNameButton.Location = new System.Drawing.Point(504, 465);
-        this.clearNameButton.Name = "btnDeleteFilter";
-        this.clearNameButton.Size = new System.Drawing.Size(25, 22);
-        this.clearNameButton.TabIndex = 126;
-        this.clearNameButton.Text = "x";
-        this.clearNameButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-        this.clearNameButton.UseVisualStyleBackColor = false;
-        this.clearNameButton.Visible = false;
-        this.clearNameButton.Click += new System.EventHandler(this.OnClearNameClick);
+        this.hideMemoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.hideMemoButton.BackColor = System.Drawing.Color.White;
+        this.hideMemoButton.Location = new System.Drawing.Point(504, 465);
+        this.hideMemoButton.Name = "btnDeleteFilter";
+        this.hideMemoButton.Size = new System.Drawing.Size(25, 22);
+        this.hideMemoButton.TabIndex = 126;
+        this.hideMemoButton.Text = "x";
+        this.hideMemoButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+        this.hideMemoButton.UseVisualStyleBackColor = false;
+        this.hideMemoButton.Visible = false;
+        this.hideMemoButton.Click += new System.EventHandler(this.OnHideMemoClick);
         // 
-        // cellDatePicker
+        // lineDatePicker
         // 
-        this.cellDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-        this.cellDatePicker.Location = new System.Drawing.Point(764, 198);
-        this.cellDatePicker.Name = "cellDatePicker";
-        this.cellDatePicker.Size = new System.Drawing.Size(118, 20);
-        this.cellDatePicker.TabIndex = 127;
-        this.cellDatePicker.Visible = false;
-        this.cellDatePicker.CloseUp += new System.EventHandler(this.OnCellDateCloseUp);
-        this.cellDatePicker.Leave += new System.EventHandler(this.OnCellDateLeave);
+        this.lineDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+        this.lineDatePicker.Location = new System.Drawing.Point(764, 198);
+        this.lineDatePicker.Name = "cellDatePicker";
+        this.lineDatePicker.Size = new System.Drawing.Size(118, 20);
+        this.lineDatePicker.TabIndex = 127;
+        this.lineDatePicker.Visible = false;
+        this.lineDatePicker.CloseUp += new System.EventHandler(this.OnLineDateCloseUp);
+        this.lineDatePicker.Leave += new System.EventHandler(this.OnLineDateLeave);
         // 
         // logoBox
         // 
@@ -1371,39 +1371,39 @@ public sealed partial class EntryPanel : UserControl
         this.logoBox.Visible = false;
         this.logoBox.Click += new System.EventHandler(this.OnLogoClick);
         // 
-        // exportButton
+        // optionsButton
         // 
-        this.exportButton.BackColor = System.Drawing.Color.White;
-        this.exportButton.Image = ((System.Drawing.Image)(ImageResources.ExportImage));
-        this.exportButton.Location = new System.Drawing.Point(50, 3);
-        this.exportButton.Name = "exportButton";
-        this.exportButton.Size = new System.Drawing.Size(42, 29);
-        this.exportButton.TabIndex = 84;
-        this.exportButton.UseVisualStyleBackColor = false;
-        this.exportButton.Click += new System.EventHandler(this.OnExportClick);
+        this.optionsButton.BackColor = System.Drawing.Color.White;
+        this.optionsButton.Image = ((System.Drawing.Image)(ImageResources.ExportImage));
+        this.optionsButton.Location = new System.Drawing.Point(50, 3);
+        this.optionsButton.Name = "exportButton";
+        this.optionsButton.Size = new System.Drawing.Size(42, 29);
+        this.optionsButton.TabIndex = 84;
+        this.optionsButton.UseVisualStyleBackColor = false;
+        this.optionsButton.Click += new System.EventHandler(this.OnOptionsClick);
         // 
-        // browseButton
+        // chooseCustomerButton
         // 
-        this.browseButton.Image = ((System.Drawing.Image)(ImageResources.BrowseImage));
-        this.browseButton.Location = new System.Drawing.Point(212, 52);
-        this.browseButton.Name = "GetCustomerSRhistory";
-        this.browseButton.Size = new System.Drawing.Size(20, 20);
-        this.browseButton.TabIndex = 41;
-        this.browseButton.UseVisualStyleBackColor = true;
-        this.browseButton.Click += new System.EventHandler(this.OnHideRequested);
+        this.chooseCustomerButton.Image = ((System.Drawing.Image)(ImageResources.BrowseImage));
+        this.chooseCustomerButton.Location = new System.Drawing.Point(212, 52);
+        this.chooseCustomerButton.Name = "GetCustomerSRhistory";
+        this.chooseCustomerButton.Size = new System.Drawing.Size(20, 20);
+        this.chooseCustomerButton.TabIndex = 41;
+        this.chooseCustomerButton.UseVisualStyleBackColor = true;
+        this.chooseCustomerButton.Click += new System.EventHandler(this.OnChooseCustomerClick);
         // 
-        // confirmButton
+        // memoButton
         // 
-        this.confirmButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.confirmButton.BackColor = System.Drawing.Color.White;
-        this.confirmButton.Image = ((System.Drawing.Image)(ImageResources.ConfirmImage));
-        this.confirmButton.Location = new System.Drawing.Point(11, 536);
-        this.confirmButton.Name = "confirmButton";
-        this.confirmButton.Size = new System.Drawing.Size(27, 30);
-        this.confirmButton.TabIndex = 107;
-        this.confirmButton.UseVisualStyleBackColor = false;
-        this.confirmButton.Visible = false;
-        this.confirmButton.Click += new System.EventHandler(this.OnConfirmClick);
+        this.memoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.memoButton.BackColor = System.Drawing.Color.White;
+        this.memoButton.Image = ((System.Drawing.Image)(ImageResources.ConfirmImage));
+        this.memoButton.Location = new System.Drawing.Point(11, 536);
+        this.memoButton.Name = "confirmButton";
+        this.memoButton.Size = new System.Drawing.Size(27, 30);
+        this.memoButton.TabIndex = 107;
+        this.memoButton.UseVisualStyleBackColor = false;
+        this.memoButton.Visible = false;
+        this.memoButton.Click += new System.EventHandler(this.OnMemoClick);
         // 
         // refreshButton
         // 
@@ -1426,62 +1426,62 @@ public sealed partial class EntryPanel : UserControl
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        this.Controls.Add(this.cellDatePicker);
+        this.Controls.Add(this.lineDatePicker);
         this.Controls.Add(this.customerCombo);
         this.Controls.Add(this.comboLabel);
         this.Controls.Add(this.overlayPanel);
         this.Controls.Add(this.memoBox);
-        this.Controls.Add(this.clearNameButton);
-        this.Controls.Add(this.printRowButton);
-        this.Controls.Add(this.backPanel);
+        this.Controls.Add(this.hideMemoButton);
+        this.Controls.Add(this.reloadButton);
+        this.Controls.Add(this.customerChooserPanel);
         this.Controls.Add(this.searchPanel);
         this.Controls.Add(this.logoBox);
-        this.Controls.Add(this.gridPanel);
-        this.Controls.Add(this.actionPanel);
-        this.Controls.Add(this.exportButton);
+        this.Controls.Add(this.entriesPanel);
+        this.Controls.Add(this.closeConfirmPanel);
+        this.Controls.Add(this.optionsButton);
         this.Controls.Add(this.modeLabel);
-        this.Controls.Add(this.datePicker);
-        this.Controls.Add(this.browseButton);
-        this.Controls.Add(this.detailPanel);
+        this.Controls.Add(this.entryDatePicker);
+        this.Controls.Add(this.chooseCustomerButton);
+        this.Controls.Add(this.deliveryPanel);
         this.Controls.Add(this.reasonLabel);
         this.Controls.Add(this.priceBox);
-        this.Controls.Add(this.quantityBox);
-        this.Controls.Add(this.anchorPanel);
-        this.Controls.Add(this.headerPanel);
+        this.Controls.Add(this.addressBox);
+        this.Controls.Add(this.buttonPanel);
+        this.Controls.Add(this.totalsPanel);
         this.Controls.Add(this.subtotalBox);
-        this.Controls.Add(this.confirmButton);
+        this.Controls.Add(this.memoButton);
         this.Controls.Add(this.refreshButton);
-        this.Controls.Add(this.entryGrid);
-        this.Controls.Add(this.toolbarPanel);
+        this.Controls.Add(this.lineGrid);
+        this.Controls.Add(this.headerPanel);
         this.Name = "miscSale";
         this.Size = new System.Drawing.Size(945, 564);
-        this.Load += new System.EventHandler(this.OnShowLayout);
-        ((System.ComponentModel.ISupportInitialize)(this.entryGrid)).EndInit();
+        this.Load += new System.EventHandler(this.OnPanelLoad);
+        ((System.ComponentModel.ISupportInitialize)(this.lineGrid)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.searchResultsGrid)).EndInit();
         this.searchPanel.ResumeLayout(false);
         this.searchPanel.PerformLayout();
-        this.gridContextMenu.ResumeLayout(false);
-        this.gridPanel.ResumeLayout(false);
-        this.gridPanel.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.itemGrid)).EndInit();
-        this.lineContextMenu.ResumeLayout(false);
-        this.detailPanel.ResumeLayout(false);
-        this.detailPanel.PerformLayout();
-        this.detailPanel2.ResumeLayout(false);
-        this.detailPanel2.PerformLayout();
+        this.lineMenu.ResumeLayout(false);
+        this.entriesPanel.ResumeLayout(false);
+        this.entriesPanel.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.entryGrid)).EndInit();
+        this.entryMenu.ResumeLayout(false);
+        this.deliveryPanel.ResumeLayout(false);
+        this.deliveryPanel.PerformLayout();
+        this.invoicePanel.ResumeLayout(false);
+        this.invoicePanel.PerformLayout();
+        this.totalsPanel.ResumeLayout(false);
+        this.totalsPanel.PerformLayout();
         this.headerPanel.ResumeLayout(false);
         this.headerPanel.PerformLayout();
-        this.toolbarPanel.ResumeLayout(false);
-        this.toolbarPanel.PerformLayout();
-        this.filterPanel.ResumeLayout(false);
-        this.filterPanel.PerformLayout();
-        this.bottomPanel.ResumeLayout(false);
-        this.bottomPanel.PerformLayout();
-        this.rowContextMenu.ResumeLayout(false);
-        this.actionPanel.ResumeLayout(false);
-        this.anchorPanel.ResumeLayout(false);
-        this.backPanel.ResumeLayout(false);
-        this.backPanel.PerformLayout();
+        this.oneDatePanel.ResumeLayout(false);
+        this.oneDatePanel.PerformLayout();
+        this.orderNumberPanel.ResumeLayout(false);
+        this.orderNumberPanel.PerformLayout();
+        this.optionsMenu.ResumeLayout(false);
+        this.closeConfirmPanel.ResumeLayout(false);
+        this.buttonPanel.ResumeLayout(false);
+        this.customerChooserPanel.ResumeLayout(false);
+        this.customerChooserPanel.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.logoBox)).EndInit();
         this.ResumeLayout(false);
         this.PerformLayout();
@@ -1490,24 +1490,24 @@ public sealed partial class EntryPanel : UserControl
 
     #region Windows Form Designer generated code
 
-    internal System.Windows.Forms.DataGridView entryGrid;
-    internal System.Windows.Forms.TextBox quantityBox;
+    internal System.Windows.Forms.DataGridView lineGrid;
+    internal System.Windows.Forms.TextBox addressBox;
     internal System.Windows.Forms.TextBox priceBox;
     internal System.Windows.Forms.Label comboLabel;
     internal System.Windows.Forms.Label dateLabel;
     internal System.Windows.Forms.Label totalLabel;
     internal System.Windows.Forms.TextBox customerBox;
-    internal System.Windows.Forms.TextBox documentNumberBox;
+    internal System.Windows.Forms.TextBox orderNumberBox;
     internal System.Windows.Forms.Label statusLabel;
     internal System.Windows.Forms.DateTimePicker documentDatePicker;
     internal System.Windows.Forms.DataGridView searchResultsGrid;
     internal System.Windows.Forms.Panel searchPanel;
-    internal System.Windows.Forms.Button printButton;
-    internal System.Windows.Forms.Button filterButton;
+    internal System.Windows.Forms.Button closeSearchButton;
+    internal System.Windows.Forms.Button clearFiltersButton;
     internal System.Windows.Forms.Label statusTextLabel;
     internal System.Windows.Forms.ComboBox categoryCombo;
     internal System.Windows.Forms.Label filterLabel;
-    internal System.Windows.Forms.Button previewButton;
+    internal System.Windows.Forms.Button runSearchButton;
     internal System.Windows.Forms.Label headerLabel;
     internal System.Windows.Forms.Label footerLabel;
     internal System.Windows.Forms.TextBox nameFilterBox;
@@ -1515,98 +1515,98 @@ public sealed partial class EntryPanel : UserControl
     internal System.Windows.Forms.Timer loadTimer;
     internal System.Windows.Forms.ComboBox customerCombo;
     internal System.Windows.Forms.Panel overlayPanel;
-    internal System.Windows.Forms.ContextMenuStrip gridContextMenu;
-    internal System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
+    internal System.Windows.Forms.ContextMenuStrip lineMenu;
+    internal System.Windows.Forms.ToolStripMenuItem showEntriesMenuItem;
     internal System.Windows.Forms.ToolStripSeparator gridMenuSeparator;
-    internal System.Windows.Forms.ToolStripMenuItem editMenuItem;
-    internal System.Windows.Forms.Panel gridPanel;
-    internal System.Windows.Forms.Button moveUpButton;
-    internal System.Windows.Forms.Button lineSaveButton;
-    internal System.Windows.Forms.Label totalsLabel;
-    internal System.Windows.Forms.Button closeButton;
-    internal System.Windows.Forms.DataGridView itemGrid;
-    internal System.Windows.Forms.ContextMenuStrip lineContextMenu;
-    internal System.Windows.Forms.ToolStripMenuItem discountMenuItem;
+    internal System.Windows.Forms.ToolStripMenuItem deleteLineMenuItem;
+    internal System.Windows.Forms.Panel entriesPanel;
+    internal System.Windows.Forms.Button addEntryButton;
+    internal System.Windows.Forms.Button saveEntriesButton;
+    internal System.Windows.Forms.Label entriesLabel;
+    internal System.Windows.Forms.Button closeEntriesButton;
+    internal System.Windows.Forms.DataGridView entryGrid;
+    internal System.Windows.Forms.ContextMenuStrip entryMenu;
+    internal System.Windows.Forms.ToolStripMenuItem openEntryMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem searchMenuItem;
     internal System.Windows.Forms.ToolStripSeparator searchMenuSeparator;
-    internal System.Windows.Forms.ToolStripMenuItem copyMenuItem;
-    internal System.Windows.Forms.DateTimePicker datePicker;
+    internal System.Windows.Forms.ToolStripMenuItem entryActionMenuItem;
+    internal System.Windows.Forms.DateTimePicker entryDatePicker;
     internal System.Windows.Forms.PrintDialog printDialog;
     internal System.Windows.Forms.PrintPreviewDialog printPreview;
     internal System.Drawing.Printing.PrintDocument printDocument;
     internal System.Windows.Forms.Label noteLabel;
-    internal System.Windows.Forms.Button resetButton;
-    internal System.Windows.Forms.TextBox fullNumberBox;
+    internal System.Windows.Forms.Button nextOrderNumberButton;
+    internal System.Windows.Forms.TextBox deliveryNumberBox;
     internal System.Windows.Forms.Label locationLabel;
-    internal System.Windows.Forms.DateTimePicker startDatePicker;
+    internal System.Windows.Forms.DateTimePicker deliveryDatePicker;
     internal System.Windows.Forms.Label dateRangeLabel;
     internal System.Windows.Forms.Label periodLabel;
-    internal System.Windows.Forms.TextBox documentNumberBox2;
-    internal System.Windows.Forms.Button searchButton;
-    internal System.Windows.Forms.DateTimePicker endDatePicker;
+    internal System.Windows.Forms.TextBox invoiceNumberBox;
+    internal System.Windows.Forms.Button nextInvoiceNumberButton;
+    internal System.Windows.Forms.DateTimePicker invoiceDatePicker;
     internal System.Windows.Forms.Label endDateLabel;
-    internal System.Windows.Forms.Panel detailPanel;
-    internal System.Windows.Forms.TextBox overlayTextBox;
-    internal System.Windows.Forms.TextBox filterNameBox;
-    internal System.Windows.Forms.Panel detailPanel2;
-    internal System.Windows.Forms.Button cancelLineButton;
-    internal System.Windows.Forms.Button saveLineButton;
-    internal System.Windows.Forms.Panel headerPanel;
-    internal System.Windows.Forms.CheckBox flagCheck;
-    internal System.Windows.Forms.TextBox descriptionBox;
+    internal System.Windows.Forms.Panel deliveryPanel;
+    internal System.Windows.Forms.TextBox separateNumberBox;
+    internal System.Windows.Forms.TextBox deliveryLocationBox;
+    internal System.Windows.Forms.Panel invoicePanel;
+    internal System.Windows.Forms.Button cancelDetailsButton;
+    internal System.Windows.Forms.Button saveDetailsButton;
+    internal System.Windows.Forms.Panel totalsPanel;
+    internal System.Windows.Forms.CheckBox rateOnChargeCheck;
+    internal System.Windows.Forms.TextBox rateBox;
     internal System.Windows.Forms.TextBox grandTotalBox;
-    internal System.Windows.Forms.TextBox discountBox;
-    internal System.Windows.Forms.TextBox codeBox;
+    internal System.Windows.Forms.TextBox rateAmountBox;
+    internal System.Windows.Forms.TextBox extraChargeBox;
     internal System.Windows.Forms.TextBox paidBox;
-    internal System.Windows.Forms.TextBox currencyBox;
-    internal System.Windows.Forms.TextBox altBox;
+    internal System.Windows.Forms.TextBox rateCaptionBox;
+    internal System.Windows.Forms.TextBox extraChargeCaptionBox;
     internal System.Windows.Forms.Label balanceLabel;
     internal System.Windows.Forms.TextBox subtotalBox;
     internal System.Windows.Forms.Label reasonLabel;
     internal System.Windows.Forms.DateTimePicker effectiveDateBox;
-    internal System.Windows.Forms.Panel toolbarPanel;
-    internal System.Windows.Forms.Panel filterPanel;
-    internal System.Windows.Forms.TextBox notesBox;
-    internal System.Windows.Forms.Panel bottomPanel;
-    internal System.Windows.Forms.TextBox auxBox;
+    internal System.Windows.Forms.Panel headerPanel;
+    internal System.Windows.Forms.Panel oneDatePanel;
+    internal System.Windows.Forms.TextBox blankDateBox;
+    internal System.Windows.Forms.Panel orderNumberPanel;
+    internal System.Windows.Forms.TextBox orderLocationBox;
     internal System.Windows.Forms.Label modeLabel;
-    internal System.Windows.Forms.ContextMenuStrip rowContextMenu;
-    internal System.Windows.Forms.ToolStripMenuItem autoNumberMenu;
+    internal System.Windows.Forms.ContextMenuStrip optionsMenu;
+    internal System.Windows.Forms.ToolStripMenuItem oneDateMenuItem;
     internal System.Windows.Forms.ToolStripSeparator rowMenuSeparator;
-    internal System.Windows.Forms.ToolStripMenuItem newMenu;
-    internal System.Windows.Forms.ToolStripMenuItem editMenu;
-    internal System.Windows.Forms.ToolStripSeparator actionSeparator;
-    internal System.Windows.Forms.ToolStripMenuItem actionMenuItem;
-    internal System.Windows.Forms.ToolStripSeparator exportSeparator;
-    internal System.Windows.Forms.ToolStripMenuItem exportMenuItem;
+    internal System.Windows.Forms.ToolStripMenuItem printMenuItem;
+    internal System.Windows.Forms.ToolStripMenuItem previewMenuItem;
+    internal System.Windows.Forms.ToolStripSeparator closeSeparator;
+    internal System.Windows.Forms.ToolStripMenuItem closeMenuItem;
+    internal System.Windows.Forms.ToolStripSeparator saveSeparator;
+    internal System.Windows.Forms.ToolStripMenuItem saveMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem sortMenuItem;
     internal System.Windows.Forms.ToolTip toolTip;
-    internal System.Windows.Forms.Button printRowButton;
-    internal System.Windows.Forms.Button adjustButton;
+    internal System.Windows.Forms.Button reloadButton;
+    internal System.Windows.Forms.Button invoiceDetailsButton;
     internal System.Windows.Forms.Button insertButton;
-    internal System.Windows.Forms.Button addButton;
-    internal System.Windows.Forms.Button removeLineButton;
-    internal System.Windows.Forms.Button deleteButton;
+    internal System.Windows.Forms.Button printButton;
+    internal System.Windows.Forms.Button saveButton;
+    internal System.Windows.Forms.Button previewButton;
     internal System.Windows.Forms.Button addLineButton;
     internal System.Windows.Forms.Button lockButton;
-    internal System.Windows.Forms.Panel actionPanel;
-    internal System.Windows.Forms.Button firstButton;
-    internal System.Windows.Forms.Button lastButton;
+    internal System.Windows.Forms.Panel closeConfirmPanel;
+    internal System.Windows.Forms.Button closeOkButton;
+    internal System.Windows.Forms.Button closeCancelButton;
     internal System.Windows.Forms.Label warningLabel;
-    internal System.Windows.Forms.Panel anchorPanel;
+    internal System.Windows.Forms.Panel buttonPanel;
     internal System.Windows.Forms.Label hintLabel;
     internal System.Windows.Forms.TextBox memoBox;
-    internal System.Windows.Forms.Panel backPanel;
-    internal System.Windows.Forms.Button backButton;
+    internal System.Windows.Forms.Panel customerChooserPanel;
+    internal System.Windows.Forms.Button customerChooserOkButton;
     internal System.Windows.Forms.Label captionLabel;
-    internal OwnerEditor ownerEditor;
+    internal OwnerEditor customerChooser;
     internal System.Windows.Forms.TextBox vatBox;
-    internal System.Windows.Forms.Button clearNameButton;
-    internal System.Windows.Forms.DateTimePicker cellDatePicker;
+    internal System.Windows.Forms.Button hideMemoButton;
+    internal System.Windows.Forms.DateTimePicker lineDatePicker;
     internal System.Windows.Forms.PictureBox logoBox;
-    internal System.Windows.Forms.Button exportButton;
-    internal System.Windows.Forms.Button browseButton;
-    internal System.Windows.Forms.Button confirmButton;
+    internal System.Windows.Forms.Button optionsButton;
+    internal System.Windows.Forms.Button chooseCustomerButton;
+    internal System.Windows.Forms.Button memoButton;
     internal System.Windows.Forms.Button refreshButton;
 
     #endregion

@@ -10,31 +10,30 @@ using System.Windows.Forms;
 [DesignerGenerated]
 public sealed partial class EntryPanel : UserControl
 {
-    // Methods
     public EntryPanel(int mode)
     {
         this.InitializeComponent();
-        this.okButton = Database.DocumentButton;
+        this.documentButton = Database.DocumentButton;
         this.mode = mode;
     }
 
     public bool AllowDelete;
     private EntryRecord currentEntry;
-    private int activeTab = 1;
+    private int stockLocation = 1;
     private string lastQuery = string.Empty;
     public string OrderNumber = string.Empty;
     private string initialStatus = Database.GetStatus();
-    private int lastClickX;
-    private int lastClickY;
+    private int printPage;
+    private int printRow;
     private bool hasBalance;
     private bool isRefreshing;
     private List<int> customerIds = new List<int>();
     private Point contextMenuPoint;
     private int mode;
     private int recordId;
-    private int existingId;
+    private int deliveryId;
     private int customerId;
-    private Button okButton;
+    private Button documentButton;
     private bool hasOpenedSearch;
     private bool isLoading;
     private bool isFirstShow = true;
@@ -64,26 +63,26 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    public void SetOwnerId(int deliveryId)
+    public void SetDeliveryId(int deliveryId)
     {
-        this.existingId = deliveryId;
+        this.deliveryId = deliveryId;
     }
 
 
-    public int GetOwnerId()
+    public int GetDeliveryId()
     {
-        return this.existingId;
+        return this.deliveryId;
     }
 
 
     public void Activate()
     {
         this.Parent.Controls.SetChildIndex(this, 0);
-        this.okButton.PerformClick();
+        this.documentButton.PerformClick();
     }
 
 
-    public bool CanClose()
+    public bool HasChanges()
     {
         return this.IsEditing();
     }
@@ -91,130 +90,130 @@ public sealed partial class EntryPanel : UserControl
 
     private void ConfigureGridColumns()
     {
-        this.entryGrid.Rows.Clear();
-        this.entryGrid.ColumnCount = 14;
-        this.entryGrid.Columns[0].HeaderText = StringTable.Get(-350182136);
-        this.entryGrid.Columns[0].Width = 35;
-        this.entryGrid.Columns[3].HeaderText = StringTable.Get(-350182137);
-        this.entryGrid.Columns[3].Width = 50;
-        this.entryGrid.Columns[1].HeaderText = StringTable.Get(-350182126);
-        this.entryGrid.Columns[1].Width = 50;
-        this.entryGrid.Columns[1].Visible = false;
-        this.entryGrid.Columns[2].HeaderText = StringTable.Get(-350185805);
-        this.entryGrid.Columns[2].Width = 50;
-        this.entryGrid.Columns[2].Visible = false;
-        this.entryGrid.Columns[4].HeaderText = string.Empty;
-        this.entryGrid.Columns[4].Width = 25;
-        this.entryGrid.Columns[5].HeaderText = StringTable.Get(-350182097);
-        this.entryGrid.Columns[5].Width = 110;
-        this.entryGrid.Columns[6].HeaderText = StringTable.Get(-350191453);
-        this.entryGrid.Columns[6].Width = 200;
-        this.entryGrid.Columns[8].HeaderText = StringTable.Get(-350182083);
-        this.entryGrid.Columns[8].Width = 80;
-        this.entryGrid.Columns[8].SortMode = DataGridViewColumnSortMode.NotSortable;
-        this.entryGrid.Columns[8].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[8].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[7].HeaderText = StringTable.Get(-350182195);
-        this.entryGrid.Columns[7].SortMode = DataGridViewColumnSortMode.NotSortable;
-        this.entryGrid.Columns[7].Width = 80;
-        this.entryGrid.Columns[7].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[7].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[9].HeaderText = StringTable.Get(-350182183);
-        this.entryGrid.Columns[9].Width = 80;
-        this.entryGrid.Columns[9].SortMode = DataGridViewColumnSortMode.NotSortable;
-        this.entryGrid.Columns[9].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[9].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[10].HeaderText = StringTable.Get(-350182188);
-        this.entryGrid.Columns[10].Width = 80;
-        this.entryGrid.Columns[10].SortMode = DataGridViewColumnSortMode.NotSortable;
-        this.entryGrid.Columns[10].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[10].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[11].HeaderText = StringTable.Get(-350182176);
-        this.entryGrid.Columns[11].Width = 100;
-        this.entryGrid.Columns[11].SortMode = DataGridViewColumnSortMode.NotSortable;
-        this.entryGrid.Columns[11].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[11].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[11].DefaultCellStyle.Format = StringTable.Get(-350182156);
-        this.entryGrid.Columns[12].HeaderText = StringTable.Get(-350182260);
-        this.entryGrid.Columns[12].Width = 100;
-        this.entryGrid.Columns[12].SortMode = DataGridViewColumnSortMode.NotSortable;
-        this.entryGrid.Columns[12].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[12].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        this.entryGrid.Columns[13].HeaderText = StringTable.Get(-350182248);
-        this.entryGrid.Columns[13].Visible = false;
+        this.lineGrid.Rows.Clear();
+        this.lineGrid.ColumnCount = 14;
+        this.lineGrid.Columns[0].HeaderText = StringTable.Get(-350182136);
+        this.lineGrid.Columns[0].Width = 35;
+        this.lineGrid.Columns[3].HeaderText = StringTable.Get(-350182137);
+        this.lineGrid.Columns[3].Width = 50;
+        this.lineGrid.Columns[1].HeaderText = StringTable.Get(-350182126);
+        this.lineGrid.Columns[1].Width = 50;
+        this.lineGrid.Columns[1].Visible = false;
+        this.lineGrid.Columns[2].HeaderText = StringTable.Get(-350185805);
+        this.lineGrid.Columns[2].Width = 50;
+        this.lineGrid.Columns[2].Visible = false;
+        this.lineGrid.Columns[4].HeaderText = string.Empty;
+        this.lineGrid.Columns[4].Width = 25;
+        this.lineGrid.Columns[5].HeaderText = StringTable.Get(-350182097);
+        this.lineGrid.Columns[5].Width = 110;
+        this.lineGrid.Columns[6].HeaderText = StringTable.Get(-350191453);
+        this.lineGrid.Columns[6].Width = 200;
+        this.lineGrid.Columns[8].HeaderText = StringTable.Get(-350182083);
+        this.lineGrid.Columns[8].Width = 80;
+        this.lineGrid.Columns[8].SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.lineGrid.Columns[8].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[8].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[7].HeaderText = StringTable.Get(-350182195);
+        this.lineGrid.Columns[7].SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.lineGrid.Columns[7].Width = 80;
+        this.lineGrid.Columns[7].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[7].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[9].HeaderText = StringTable.Get(-350182183);
+        this.lineGrid.Columns[9].Width = 80;
+        this.lineGrid.Columns[9].SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.lineGrid.Columns[9].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[9].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[10].HeaderText = StringTable.Get(-350182188);
+        this.lineGrid.Columns[10].Width = 80;
+        this.lineGrid.Columns[10].SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.lineGrid.Columns[10].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[10].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[11].HeaderText = StringTable.Get(-350182176);
+        this.lineGrid.Columns[11].Width = 100;
+        this.lineGrid.Columns[11].SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.lineGrid.Columns[11].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[11].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[11].DefaultCellStyle.Format = StringTable.Get(-350182156);
+        this.lineGrid.Columns[12].HeaderText = StringTable.Get(-350182260);
+        this.lineGrid.Columns[12].Width = 100;
+        this.lineGrid.Columns[12].SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.lineGrid.Columns[12].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[12].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        this.lineGrid.Columns[13].HeaderText = StringTable.Get(-350182248);
+        this.lineGrid.Columns[13].Visible = false;
         int column = 0;
-        while (column < this.entryGrid.ColumnCount)
+        while (column < this.lineGrid.ColumnCount)
         {
-            this.entryGrid.Columns[column].ReadOnly = true;
+            this.lineGrid.Columns[column].ReadOnly = true;
             column++;
         }
         switch (this.mode)
         {
             case 1:
-                this.entryGrid.Columns[7].ReadOnly = false;
-                this.entryGrid.Columns[7].DefaultCellStyle.BackColor = Color.Beige;
-                this.entryGrid.Columns[8].ReadOnly = false;
-                this.entryGrid.Columns[8].DefaultCellStyle.BackColor = Color.Beige;
-                this.entryGrid.Columns[9].Visible = false;
-                this.entryGrid.Columns[10].Visible = false;
-                this.entryGrid.Columns[11].DefaultCellStyle.BackColor = Color.Beige;
-                this.detailPanel.Visible = false;
-                this.detailPanel2.Visible = false;
-                this.adjustButton.Visible = false;
-                this.documentNumberBox.Text = Conversions.ToString(this.GetNextOrderNumber()).PadLeft(4, '0');
+                this.lineGrid.Columns[7].ReadOnly = false;
+                this.lineGrid.Columns[7].DefaultCellStyle.BackColor = Color.Beige;
+                this.lineGrid.Columns[8].ReadOnly = false;
+                this.lineGrid.Columns[8].DefaultCellStyle.BackColor = Color.Beige;
+                this.lineGrid.Columns[9].Visible = false;
+                this.lineGrid.Columns[10].Visible = false;
+                this.lineGrid.Columns[11].DefaultCellStyle.BackColor = Color.Beige;
+                this.deliveryPanel.Visible = false;
+                this.invoicePanel.Visible = false;
+                this.invoiceDetailsButton.Visible = false;
+                this.orderNumberBox.Text = Conversions.ToString(this.GetNextOrderNumber()).PadLeft(4, '0');
                 return;
 
             case 2:
-                this.entryGrid.Columns[7].ReadOnly = false;
-                this.entryGrid.Columns[7].DefaultCellStyle.BackColor = Color.Beige;
-                this.entryGrid.Columns[8].ReadOnly = false;
-                this.entryGrid.Columns[8].DefaultCellStyle.BackColor = Color.Beige;
-                this.entryGrid.Columns[9].Visible = true;
-                this.entryGrid.Columns[10].Visible = true;
-                this.entryGrid.Columns[11].DefaultCellStyle.BackColor = Color.Beige;
-                this.detailPanel.Visible = false;
-                this.detailPanel2.Visible = false;
+                this.lineGrid.Columns[7].ReadOnly = false;
+                this.lineGrid.Columns[7].DefaultCellStyle.BackColor = Color.Beige;
+                this.lineGrid.Columns[8].ReadOnly = false;
+                this.lineGrid.Columns[8].DefaultCellStyle.BackColor = Color.Beige;
+                this.lineGrid.Columns[9].Visible = true;
+                this.lineGrid.Columns[10].Visible = true;
+                this.lineGrid.Columns[11].DefaultCellStyle.BackColor = Color.Beige;
+                this.deliveryPanel.Visible = false;
+                this.invoicePanel.Visible = false;
                 return;
 
             case 5:
-                this.entryGrid.Columns[4].Visible = false;
-                this.entryGrid.Columns[7].ReadOnly = true;
-                this.entryGrid.Columns[7].Visible = false;
-                this.entryGrid.Columns[10].HeaderText = StringTable.Get(-350182249);
-                this.entryGrid.Columns[10].ReadOnly = false;
-                this.entryGrid.Columns[9].HeaderText = StringTable.Get(-350182227);
-                this.entryGrid.Columns[9].Visible = false;
-                this.entryGrid.Columns[10].DefaultCellStyle.BackColor = Color.Beige;
-                this.entryGrid.Columns[11].ReadOnly = true;
-                this.entryGrid.Columns[12].Visible = false;
-                this.detailPanel.Visible = true;
-                this.adjustButton.Visible = true;
-                this.detailPanel2.Visible = false;
-                this.headerPanel.Visible = false;
+                this.lineGrid.Columns[4].Visible = false;
+                this.lineGrid.Columns[7].ReadOnly = true;
+                this.lineGrid.Columns[7].Visible = false;
+                this.lineGrid.Columns[10].HeaderText = StringTable.Get(-350182249);
+                this.lineGrid.Columns[10].ReadOnly = false;
+                this.lineGrid.Columns[9].HeaderText = StringTable.Get(-350182227);
+                this.lineGrid.Columns[9].Visible = false;
+                this.lineGrid.Columns[10].DefaultCellStyle.BackColor = Color.Beige;
+                this.lineGrid.Columns[11].ReadOnly = true;
+                this.lineGrid.Columns[12].Visible = false;
+                this.deliveryPanel.Visible = true;
+                this.invoiceDetailsButton.Visible = true;
+                this.invoicePanel.Visible = false;
+                this.totalsPanel.Visible = false;
                 this.subtotalBox.Visible = false;
                 this.addLineButton.Visible = false;
                 this.warningLabel.Visible = false;
-                this.resetButton.Visible = false;
+                this.nextOrderNumberButton.Visible = false;
                 this.noteLabel.Visible = false;
-                this.documentNumberBox.Visible = false;
+                this.orderNumberBox.Visible = false;
                 return;
 
             case 4:
-                this.entryGrid.Columns[4].Visible = false;
-                this.entryGrid.Columns[7].ReadOnly = true;
-                this.entryGrid.Columns[7].Visible = false;
-                this.entryGrid.Columns[9].Visible = false;
-                this.entryGrid.Columns[10].HeaderText = StringTable.Get(-350182249);
-                this.entryGrid.Columns[10].ReadOnly = false;
-                this.entryGrid.Columns[10].DefaultCellStyle.BackColor = Color.Beige;
-                this.entryGrid.Columns[11].ReadOnly = true;
-                this.entryGrid.Columns[12].Visible = false;
-                this.detailPanel.Visible = true;
-                this.detailPanel2.Visible = false;
-                this.headerPanel.Visible = false;
+                this.lineGrid.Columns[4].Visible = false;
+                this.lineGrid.Columns[7].ReadOnly = true;
+                this.lineGrid.Columns[7].Visible = false;
+                this.lineGrid.Columns[9].Visible = false;
+                this.lineGrid.Columns[10].HeaderText = StringTable.Get(-350182249);
+                this.lineGrid.Columns[10].ReadOnly = false;
+                this.lineGrid.Columns[10].DefaultCellStyle.BackColor = Color.Beige;
+                this.lineGrid.Columns[11].ReadOnly = true;
+                this.lineGrid.Columns[12].Visible = false;
+                this.deliveryPanel.Visible = true;
+                this.invoicePanel.Visible = false;
+                this.totalsPanel.Visible = false;
                 this.subtotalBox.Visible = false;
-                this.startDatePicker.Value = DateTime.Today;
-                this.endDatePicker.Value = DateTime.Today;
+                this.deliveryDatePicker.Value = DateTime.Today;
+                this.invoiceDatePicker.Value = DateTime.Today;
                 this.addLineButton.Visible = false;
                 this.warningLabel.Visible = false;
                 return;
@@ -222,55 +221,55 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    private void LoadTotals()
+    private void LoadDefaultCharges()
     {
         double value = 0;
         string caption = string.Empty;
         bool rated = false;
         if (Database.GetDefaultRate(out value, out caption))
         {
-            this.descriptionBox.Text = Database.FormatValue(value, StringTable.Get(-350182222));
-            this.currencyBox.Text = caption;
+            this.rateBox.Text = Database.FormatValue(value, StringTable.Get(-350182222));
+            this.rateCaptionBox.Text = caption;
         }
         if (Database.GetExtraCharge(out value, out caption, out rated))
         {
-            this.altBox.Text = caption;
-            this.codeBox.Text = Database.FormatValue(value, StringTable.Get(-350182327));
-            this.flagCheck.Checked = rated;
+            this.extraChargeCaptionBox.Text = caption;
+            this.extraChargeBox.Text = Database.FormatValue(value, StringTable.Get(-350182327));
+            this.rateOnChargeCheck.Checked = rated;
         }
         this.LayoutFields();
     }
 
 
-    private void OnShowLayout(object sender, EventArgs e)
+    private void OnPanelLoad(object sender, EventArgs e)
     {
-        this.memoBox.Left = this.confirmButton.Left;
-        this.clearNameButton.Left = this.memoBox.Right - 3;
+        this.memoBox.Left = this.memoButton.Left;
+        this.hideMemoButton.Left = this.memoBox.Right - 3;
         this.overlayPanel.Top = 0;
         this.overlayPanel.Left = 0;
-        this.detailPanel2.Left = 3;
+        this.invoicePanel.Left = 3;
         this.overlayPanel.Width = this.Width;
         this.overlayPanel.Height = this.Height;
         this.overlayPanel.Visible = true;
         if (Database.SeparateDeliveryNumbers)
         {
-            this.overlayTextBox.Location = this.fullNumberBox.Location;
-            this.overlayTextBox.Visible = true;
-            this.overlayTextBox.BringToFront();
+            this.separateNumberBox.Location = this.deliveryNumberBox.Location;
+            this.separateNumberBox.Visible = true;
+            this.separateNumberBox.BringToFront();
         }
         this.effectiveDateBox.Value = DateTime.Today;
         this.BackColor = Database.PanelColor;
-        this.backPanel.BackColor = this.BackColor;
-        this.entryGrid.ColumnHeadersDefaultCellStyle.BackColor = Database.GridHeaderColor;
+        this.customerChooserPanel.BackColor = this.BackColor;
+        this.lineGrid.ColumnHeadersDefaultCellStyle.BackColor = Database.GridHeaderColor;
         this.searchResultsGrid.ColumnHeadersDefaultCellStyle.BackColor = Database.GridHeaderColor;
-        GridFormatter.Apply(this.entryGrid, true);
+        GridFormatter.Apply(this.lineGrid, true);
         this.loadTimer.Enabled = true;
     }
 
 
-    private void OnHideRequested(object sender, EventArgs e)
+    private void OnChooseCustomerClick(object sender, EventArgs e)
     {
-        this.sr(false);
+        this.ShowCustomerChooser(false);
     }
 
 
@@ -278,7 +277,7 @@ public sealed partial class EntryPanel : UserControl
     {
         if (e.KeyChar == '\b')
         {
-            this.notesBox.Visible = true;
+            this.blankDateBox.Visible = true;
             if (!this.IsEditing())
             {
                 this.SetEditMode(true);
@@ -334,33 +333,33 @@ public sealed partial class EntryPanel : UserControl
         this.searchResultsGrid.ColumnCount = 11;
         this.searchResultsGrid.ReadOnly = true;
         this.searchResultsGrid.Columns[0].HeaderText = StringTable.Get(-350182137);
-        this.searchResultsGrid.Columns[0].Width = this.entryGrid.Columns[3].Width;
+        this.searchResultsGrid.Columns[0].Width = this.lineGrid.Columns[3].Width;
         this.searchResultsGrid.Columns[1].HeaderText = string.Empty;
         this.searchResultsGrid.Columns[1].Width = 20;
         this.searchResultsGrid.Columns[2].Visible = false;
         this.searchResultsGrid.Columns[3].HeaderText = StringTable.Get(-350182097);
-        this.searchResultsGrid.Columns[3].Width = this.entryGrid.Columns[5].Width;
+        this.searchResultsGrid.Columns[3].Width = this.lineGrid.Columns[5].Width;
         this.searchResultsGrid.Columns[4].HeaderText = StringTable.Get(-350182292);
         this.searchResultsGrid.Columns[4].Width = 50;
         this.searchResultsGrid.Columns[5].HeaderText = StringTable.Get(-350191453);
-        this.searchResultsGrid.Columns[5].Width = this.entryGrid.Columns[6].Width;
+        this.searchResultsGrid.Columns[5].Width = this.lineGrid.Columns[6].Width;
         this.searchResultsGrid.Columns[6].HeaderText = StringTable.Get(-350182273);
-        this.searchResultsGrid.Columns[6].Width = this.entryGrid.Columns[7].Width;
+        this.searchResultsGrid.Columns[6].Width = this.lineGrid.Columns[7].Width;
         this.searchResultsGrid.Columns[6].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.searchResultsGrid.Columns[7].HeaderText = StringTable.Get(-350182195);
-        this.searchResultsGrid.Columns[7].Width = this.entryGrid.Columns[7].Width;
+        this.searchResultsGrid.Columns[7].Width = this.lineGrid.Columns[7].Width;
         this.searchResultsGrid.Columns[7].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.searchResultsGrid.Columns[8].HeaderText = StringTable.Get(-350182390);
-        this.searchResultsGrid.Columns[8].Width = this.entryGrid.Columns[8].Width;
+        this.searchResultsGrid.Columns[8].Width = this.lineGrid.Columns[8].Width;
         this.searchResultsGrid.Columns[8].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         this.searchResultsGrid.Columns[9].HeaderText = StringTable.Get(-350182374);
-        this.searchResultsGrid.Columns[9].Width = this.entryGrid.Columns[8].Width;
+        this.searchResultsGrid.Columns[9].Width = this.lineGrid.Columns[8].Width;
         this.searchResultsGrid.Columns[9].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         connection.Open();
         command.CommandText = string.Concat(new object[]
         {
             StringTable.Get(-350182380),
-            this.activeTab,
+            this.stockLocation,
             StringTable.Get(-350181686),
             Database.EscapeQuotes(codeFilter),
             StringTable.Get(-350180921),
@@ -435,66 +434,66 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    private void OnFormShown(object sender, EventArgs e)
+    private void OnLoadTimerTick(object sender, EventArgs e)
     {
         this.loadTimer.Enabled = false;
         Database.SetBusy(true);
-        this.activeTab = Database.DefaultLocation;
-        if (this.activeTab < 2 || this.activeTab > 6)
+        this.stockLocation = Database.DefaultLocation;
+        if (this.stockLocation < 2 || this.stockLocation > 6)
         {
-            this.activeTab = 1;
+            this.stockLocation = 1;
         }
         this.ConfigureGridColumns();
-        this.LoadTotals();
+        this.LoadDefaultCharges();
         if (this.recordId > 0)
         {
-            this.documentNumberBox.ReadOnly = true;
-            this.confirmButton.Visible = false;
+            this.orderNumberBox.ReadOnly = true;
+            this.memoButton.Visible = false;
             Database.SetStatus(StringTable.Get(-350181226) + Convert.ToString(this.recordId).PadLeft(4, '0'));
             switch (this.mode)
             {
                 case 2:
                     this.LoadRecord();
-                    this.ddp(this.activeTab);
-                    Database.SetCaption(this.refreshButton, this.activeTab);
-                    this.tf();
-                    this.addButton.Enabled = true;
-                    this.deleteButton.Enabled = true;
-                    this.removeLineButton.Enabled = false;
+                    this.ShowLocation(this.stockLocation);
+                    Database.SetCaption(this.refreshButton, this.stockLocation);
+                    this.ShowRefreshButton();
+                    this.printButton.Enabled = true;
+                    this.previewButton.Enabled = true;
+                    this.saveButton.Enabled = false;
                     this.modeLabel.Text = StringTable.Get(-350181209);
                     this.overlayPanel.Visible = false;
                     break;
 
                 case 5:
                     this.LoadOrder();
-                    this.ddp(this.activeTab);
-                    Database.SetCaption(this.refreshButton, this.ownerEditor.Text);
-                    this.tf();
-                    this.addButton.Enabled = true;
-                    this.deleteButton.Enabled = true;
-                    this.removeLineButton.Enabled = false;
-                    this.confirmButton.Visible = true;
+                    this.ShowLocation(this.stockLocation);
+                    Database.SetCaption(this.refreshButton, this.customerChooser.Text);
+                    this.ShowRefreshButton();
+                    this.printButton.Enabled = true;
+                    this.previewButton.Enabled = true;
+                    this.saveButton.Enabled = false;
+                    this.memoButton.Visible = true;
                     this.modeLabel.Text = StringTable.Get(-350181304);
                     this.overlayPanel.Visible = false;
-                    this.detailPanel.Top = this.toolbarPanel.Top;
-                    this.detailPanel.Height = 40;
-                    this.filterPanel.Visible = false;
-                    this.bottomPanel.Visible = false;
-                    this.autoNumberMenu.Checked = true;
-                    this.autoNumberMenu.Visible = false;
-                    this.entryGrid.Columns[11].Visible = false;
+                    this.deliveryPanel.Top = this.headerPanel.Top;
+                    this.deliveryPanel.Height = 40;
+                    this.oneDatePanel.Visible = false;
+                    this.orderNumberPanel.Visible = false;
+                    this.oneDateMenuItem.Checked = true;
+                    this.oneDateMenuItem.Visible = false;
+                    this.lineGrid.Columns[11].Visible = false;
                     if (!this.AllowDelete)
                     {
                         break;
                     }
-                    this.anchorPanel.Visible = false;
+                    this.buttonPanel.Visible = false;
                     if (MessageBox.Show(StringTable.Get(-350181296), string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        this.ddt();
-                        this.ReleaseReservations();
+                        this.DeleteDelivery();
+                        this.RefreshItems();
                         if (this.Parent.Name == StringTable.Get(-350180431))
                         {
-                            ((EntryHost)this.Parent).DeliveryDeleted(this.existingId);
+                            ((EntryHost)this.Parent).DeliveryDeleted(this.deliveryId);
                         }
                     }
                     Database.SetStatus(this.initialStatus);
@@ -507,12 +506,12 @@ public sealed partial class EntryPanel : UserControl
 
                 case 4:
                     this.LoadOrder();
-                    this.ddp(this.activeTab);
-                    Database.SetCaption(this.refreshButton, this.ownerEditor.Text);
-                    this.tf();
-                    this.addButton.Enabled = false;
-                    this.deleteButton.Enabled = false;
-                    this.confirmButton.Visible = true;
+                    this.ShowLocation(this.stockLocation);
+                    Database.SetCaption(this.refreshButton, this.customerChooser.Text);
+                    this.ShowRefreshButton();
+                    this.printButton.Enabled = false;
+                    this.previewButton.Enabled = false;
+                    this.memoButton.Visible = true;
                     this.modeLabel.Text = StringTable.Get(-350180518);
                     TextBox box = new TextBox();
                     this.overlayPanel.Controls.Add(box);
@@ -525,21 +524,21 @@ public sealed partial class EntryPanel : UserControl
                     box.BackColor = Color.White;
                     this.overlayPanel.BringToFront();
                     this.comboLabel.BringToFront();
-                    this.ui(null, null);
-                    this.printRowButton.BringToFront();
-                    this.detailPanel.Top = this.toolbarPanel.Top;
-                    this.filterPanel.Visible = false;
-                    this.bottomPanel.Visible = false;
-                    this.autoNumberMenu.Checked = true;
-                    this.autoNumberMenu.Visible = false;
-                    this.entryGrid.Columns[11].Visible = false;
+                    this.ShrinkOverlay(null, null);
+                    this.reloadButton.BringToFront();
+                    this.deliveryPanel.Top = this.headerPanel.Top;
+                    this.oneDatePanel.Visible = false;
+                    this.orderNumberPanel.Visible = false;
+                    this.oneDateMenuItem.Checked = true;
+                    this.oneDateMenuItem.Visible = false;
+                    this.lineGrid.Columns[11].Visible = false;
                     break;
             }
         }
         else
         {
             this.LoadCustomerItems();
-            this.ddp(this.activeTab);
+            this.ShowLocation(this.stockLocation);
             this.customerCombo.Text = StringTable.Get(-350180506);
             this.overlayPanel.BringToFront();
             this.overlayPanel.Visible = true;
@@ -547,13 +546,13 @@ public sealed partial class EntryPanel : UserControl
             this.customerCombo.BringToFront();
             object defaultOwner = Database.DefaultOwner;
             this.documentDatePicker.Value = DateTime.Today;
-            this.notesBox.Visible = true;
-            this.detailPanel.Visible = false;
-            this.detailPanel2.Visible = false;
-            this.printRowButton.Enabled = false;
-            this.addButton.Enabled = false;
-            this.deleteButton.Enabled = false;
-            this.removeLineButton.Enabled = false;
+            this.blankDateBox.Visible = true;
+            this.deliveryPanel.Visible = false;
+            this.invoicePanel.Visible = false;
+            this.reloadButton.Enabled = false;
+            this.printButton.Enabled = false;
+            this.previewButton.Enabled = false;
+            this.saveButton.Enabled = false;
             this.modeLabel.Text = StringTable.Get(-350180600);
             this.logoBox.Visible = true;
             if (this.customerCombo.Items.Count > 1)
@@ -563,21 +562,21 @@ public sealed partial class EntryPanel : UserControl
             else
             {
                 MessageBox.Show(StringTable.Get(-350180591), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.sr(true);
+                this.ShowCustomerChooser(true);
             }
             this.customerCombo.DroppedDown = true;
-            this.autoNumberMenu.Checked = true;
-            this.filterPanel.Visible = true;
-            this.bottomPanel.Left = this.filterPanel.Right + 5;
-            this.entryGrid.Columns[11].Visible = false;
+            this.oneDateMenuItem.Checked = true;
+            this.oneDatePanel.Visible = true;
+            this.orderNumberPanel.Left = this.oneDatePanel.Right + 5;
+            this.lineGrid.Columns[11].Visible = false;
         }
         this.RecalculateTotals();
         this.LoadCategoryItems();
         Database.SetBusy(false);
-        this.detailPanel2.Top = 0;
-        this.detailPanel2.Left = 0;
-        this.detailPanel2.BringToFront();
-        this.detailPanel.Height = this.detailPanel2.Height;
+        this.invoicePanel.Top = 0;
+        this.invoicePanel.Left = 0;
+        this.invoicePanel.BringToFront();
+        this.deliveryPanel.Height = this.invoicePanel.Height;
         this.ApplyPermissions();
     }
 
@@ -588,15 +587,15 @@ public sealed partial class EntryPanel : UserControl
         {
             this.customerBox.ReadOnly = true;
             this.documentDatePicker.Enabled = false;
-            this.notesBox.ReadOnly = true;
+            this.blankDateBox.ReadOnly = true;
             this.effectiveDateBox.Enabled = false;
-            this.documentNumberBox.ReadOnly = true;
+            this.orderNumberBox.ReadOnly = true;
             if (this.GetMode() == 2)
             {
-                this.entryGrid.ReadOnly = true;
+                this.lineGrid.ReadOnly = true;
             }
             this.memoBox.ReadOnly = true;
-            foreach (Control control in this.headerPanel.Controls)
+            foreach (Control control in this.totalsPanel.Controls)
             {
                 if (control is TextBox)
                 {
@@ -606,17 +605,17 @@ public sealed partial class EntryPanel : UserControl
         }
         if (Database.Rights.SubEntryLevel < 2)
         {
-            this.discountMenuItem.Text = StringTable.Get(-350180626);
-            this.copyMenuItem.Enabled = false;
-            this.moveUpButton.Top += 50;
-            this.lineSaveButton.Top += 50;
-            this.itemGrid.ReadOnly = true;
+            this.openEntryMenuItem.Text = StringTable.Get(-350180626);
+            this.entryActionMenuItem.Enabled = false;
+            this.addEntryButton.Top += 50;
+            this.saveEntriesButton.Top += 50;
+            this.entryGrid.ReadOnly = true;
         }
         if ((this.GetMode() == 5) && (Database.Rights.DeliveryLevel < 2))
         {
-            this.startDatePicker.Enabled = false;
-            this.endDatePicker.Enabled = false;
-            this.entryGrid.ReadOnly = true;
+            this.deliveryDatePicker.Enabled = false;
+            this.invoiceDatePicker.Enabled = false;
+            this.lineGrid.ReadOnly = true;
         }
     }
 
@@ -650,25 +649,25 @@ public sealed partial class EntryPanel : UserControl
         {
             if (Convert.ToString(this.searchResultsGrid[e.ColumnIndex, resultRow].Value) == StringTable.Get(-350182514))
             {
-                this.entryGrid.Rows.Add();
-                row = this.entryGrid.RowCount - 1;
-                this.entryGrid[3, row].Value = this.searchResultsGrid[0, resultRow].Value;
-                this.entryGrid[1, row].Value = 0;
-                this.entryGrid[2, row].Value = this.searchResultsGrid[2, resultRow].Value;
-                this.entryGrid[4, row] = new DataGridViewButtonCell();
-                this.entryGrid[4, row].Value = StringTable.Get(-350182514);
+                this.lineGrid.Rows.Add();
+                row = this.lineGrid.RowCount - 1;
+                this.lineGrid[3, row].Value = this.searchResultsGrid[0, resultRow].Value;
+                this.lineGrid[1, row].Value = 0;
+                this.lineGrid[2, row].Value = this.searchResultsGrid[2, resultRow].Value;
+                this.lineGrid[4, row] = new DataGridViewButtonCell();
+                this.lineGrid[4, row].Value = StringTable.Get(-350182514);
                 code = Convert.ToString(this.searchResultsGrid[3, resultRow].Value);
                 if (Convert.ToString(this.searchResultsGrid[4, resultRow].Value) != string.Empty)
                 {
                     code = code + StringTable.Get(-350180772) + this.searchResultsGrid[4, resultRow].Value + StringTable.Get(-350189288);
                 }
-                this.entryGrid[5, row].Value = code;
-                this.entryGrid[6, row].Value = this.searchResultsGrid[5, resultRow].Value;
-                this.entryGrid[7, row].Value = this.searchResultsGrid[7, resultRow].Value;
-                this.entryGrid[7, row].Style.BackColor = Color.Khaki;
-                this.entryGrid[8, row].Value = StringTable.Get(-350180753);
-                this.entryGrid[8, row].Style.BackColor = Color.Khaki;
-                this.entryGrid.CurrentCell = this.entryGrid[5, row];
+                this.lineGrid[5, row].Value = code;
+                this.lineGrid[6, row].Value = this.searchResultsGrid[5, resultRow].Value;
+                this.lineGrid[7, row].Value = this.searchResultsGrid[7, resultRow].Value;
+                this.lineGrid[7, row].Style.BackColor = Color.Khaki;
+                this.lineGrid[8, row].Value = StringTable.Get(-350180753);
+                this.lineGrid[8, row].Style.BackColor = Color.Khaki;
+                this.lineGrid.CurrentCell = this.lineGrid[5, row];
                 this.RenumberRows();
                 this.OnFieldChanged(null, null);
             }
@@ -684,11 +683,11 @@ public sealed partial class EntryPanel : UserControl
         {
             if ((columnIndex == 8) || (columnIndex == 7) || (columnIndex == 10))
             {
-                double quantity = Database.ParseNumber(Convert.ToString(this.entryGrid[8, rowIndex].Value));
-                double price = Database.ParseNumber(Convert.ToString(this.entryGrid[7, rowIndex].Value));
-                double toDeliver = Database.ParseNumber(Convert.ToString(this.entryGrid[10, rowIndex].Value));
+                double quantity = Database.ParseNumber(Convert.ToString(this.lineGrid[8, rowIndex].Value));
+                double price = Database.ParseNumber(Convert.ToString(this.lineGrid[7, rowIndex].Value));
+                double toDeliver = Database.ParseNumber(Convert.ToString(this.lineGrid[10, rowIndex].Value));
                 double amount = 0;
-                this.entryGrid[7, rowIndex].Value = Database.FormatValue(price, Database.PriceFormat);
+                this.lineGrid[7, rowIndex].Value = Database.FormatValue(price, Database.PriceFormat);
                 if ((this.mode == 1) || (this.mode == 2))
                 {
                     amount = quantity * price;
@@ -697,7 +696,7 @@ public sealed partial class EntryPanel : UserControl
                 {
                     amount = toDeliver * price;
                 }
-                this.entryGrid[12, rowIndex].Value = Database.FormatValue(amount, Database.PriceFormat);
+                this.lineGrid[12, rowIndex].Value = Database.FormatValue(amount, Database.PriceFormat);
                 this.RecalculateTotals();
             }
             else if (columnIndex == 11)
@@ -708,54 +707,54 @@ public sealed partial class EntryPanel : UserControl
     }
 
 
-    private void OnGridCellClick(object sender, DataGridViewCellEventArgs e)
+    private void OnLineCellClick(object sender, DataGridViewCellEventArgs e)
     {
         int rowIndex = e.RowIndex;
         int columnIndex = e.ColumnIndex;
         if ((rowIndex >= 0) && (columnIndex >= 0))
         {
-            if (Convert.ToString(this.entryGrid[columnIndex, rowIndex].Value) == StringTable.Get(-350182514))
+            if (Convert.ToString(this.lineGrid[columnIndex, rowIndex].Value) == StringTable.Get(-350182514))
             {
-                this.entryGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                this.entryGrid.Rows[rowIndex].Selected = true;
-                if (Convert.ToString(this.entryGrid[13, rowIndex].Value) == StringTable.Get(-350180761))
+                this.lineGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                this.lineGrid.Rows[rowIndex].Selected = true;
+                if (Convert.ToString(this.lineGrid[13, rowIndex].Value) == StringTable.Get(-350180761))
                 {
-                    this.deleteMenuItem.Visible = true;
+                    this.showEntriesMenuItem.Visible = true;
                 }
                 else
                 {
-                    this.deleteMenuItem.Visible = false;
+                    this.showEntriesMenuItem.Visible = false;
                 }
-                this.gridContextMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
+                this.lineMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
                 this.contextMenuPoint = this.PointToClient(Control.MousePosition);
                 if (Database.Rights.OrderLevel < 2)
                 {
-                    this.editMenuItem.Enabled = false;
+                    this.deleteLineMenuItem.Enabled = false;
                 }
                 if (Database.Rights.SubEntryLevel < 1)
                 {
-                    this.deleteMenuItem.Enabled = false;
+                    this.showEntriesMenuItem.Enabled = false;
                 }
             }
             else if ((columnIndex == 8) || ((columnIndex == 7) && (Database.Rights.OrderLevel > 1)))
             {
-                this.entryGrid.SelectionMode = DataGridViewSelectionMode.CellSelect;
-                this.entryGrid.BeginEdit(true);
+                this.lineGrid.SelectionMode = DataGridViewSelectionMode.CellSelect;
+                this.lineGrid.BeginEdit(true);
             }
             else if ((columnIndex == 11) && (Database.Rights.OrderLevel > 1))
             {
-                this.cellDatePicker.Location = this.PointToClient(Control.MousePosition);
-                this.cellDatePicker.BringToFront();
-                this.cellDatePicker.Show();
+                this.lineDatePicker.Location = this.PointToClient(Control.MousePosition);
+                this.lineDatePicker.BringToFront();
+                this.lineDatePicker.Show();
                 try
                 {
-                    this.cellDatePicker.Value = Convert.ToDateTime(Convert.ToString(this.entryGrid[11, rowIndex].Value));
+                    this.lineDatePicker.Value = Convert.ToDateTime(Convert.ToString(this.lineGrid[11, rowIndex].Value));
                 }
                 catch
                 {
-                    this.cellDatePicker.Value = DateTime.Today;
+                    this.lineDatePicker.Value = DateTime.Today;
                 }
-                this.cellDatePicker.Focus();
+                this.lineDatePicker.Focus();
             }
         }
     }

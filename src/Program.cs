@@ -22,7 +22,7 @@ public static class Program
         host.BringToFront();
         EntryPanel panel = new EntryPanel(Argument(args, 0));
         panel.SetRecordId(Argument(args, 1));
-        panel.SetOwnerId(Argument(args, 2));
+        panel.SetDeliveryId(Argument(args, 2));
         panel.AllowDelete = args.Length > 3 && args[3] == "delete";
         panel.Dock = DockStyle.Fill;
         host.Controls.Add(panel);

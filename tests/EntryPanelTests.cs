@@ -26,10 +26,10 @@ internal static class Panels
         Call(panel, "ConfigureGridColumns");
         foreach (double[] row in rows)
         {
-            int index = panel.entryGrid.Rows.Add();
-            panel.entryGrid[1, index].Value = row[0];
-            panel.entryGrid[8, index].Value = row[1];
-            panel.entryGrid[9, index].Value = row[2];
+            int index = panel.lineGrid.Rows.Add();
+            panel.lineGrid[1, index].Value = row[0];
+            panel.lineGrid[8, index].Value = row[1];
+            panel.lineGrid[9, index].Value = row[2];
         }
         Call(panel, "RenumberRows");
         return panel;
@@ -87,13 +87,13 @@ public class EntryPanelTests
         ((System.Collections.Generic.List<int>)Panels.Field("customerIds").GetValue(panel)).AddRange(new[] { -1, 11, 12 });
         panel.customerCombo.SelectedIndex = 0;
 
-        Panels.Call(panel, "OnOrderSelected", null, EventArgs.Empty);
-        Assert.True(panel.backPanel.Visible);
-        Assert.Equal(-1, panel.ownerEditor.SelectedId);
+        Panels.Call(panel, "OnCustomerSelected", null, EventArgs.Empty);
+        Assert.True(panel.customerChooserPanel.Visible);
+        Assert.Equal(-1, panel.customerChooser.SelectedId);
 
-        panel.ownerEditor.SelectedId = 12;
-        Assert.Throws<MySqlException>(() => Panels.Call(panel, "OnBackClick", null, EventArgs.Empty));
-        Assert.False(panel.backPanel.Visible);
+        panel.customerChooser.SelectedId = 12;
+        Assert.Throws<MySqlException>(() => Panels.Call(panel, "OnCustomerChosen", null, EventArgs.Empty));
+        Assert.False(panel.customerChooserPanel.Visible);
         Assert.Equal(2, panel.customerCombo.SelectedIndex);
         Assert.Equal(12, Panels.Field("customerId").GetValue(panel));
         panel.FindForm().Dispose();
@@ -103,57 +103,57 @@ public class EntryPanelTests
     public void CellValueChanged_AmountIsQuantityTimesPrice_OrToDeliverTimesPriceInDeliveries()
     {
         EntryPanel order = Panels.WithRows("1", new double[] { 0, 0, 0 });
-        order.entryGrid[7, 0].Value = "2.5";
-        order.entryGrid[8, 0].Value = "3";
-        Assert.Equal("7.50", order.entryGrid[12, 0].Value);
+        order.lineGrid[7, 0].Value = "2.5";
+        order.lineGrid[8, 0].Value = "3";
+        Assert.Equal("7.50", order.lineGrid[12, 0].Value);
 
         EntryPanel delivery = Panels.WithRows("4", new double[] { 5, 10, 0 });
-        delivery.entryGrid[10, 0].Value = "4";
-        delivery.entryGrid[7, 0].Value = "2";
-        Assert.Equal("8.00", delivery.entryGrid[12, 0].Value);
+        delivery.lineGrid[10, 0].Value = "4";
+        delivery.lineGrid[7, 0].Value = "2";
+        Assert.Equal("8.00", delivery.lineGrid[12, 0].Value);
     }
 
     [Fact]
     public void Numbers_BlankOrBadTextCountsAsZero()
     {
         EntryPanel order = Panels.WithRows("2", new double[] { 0, 0, 0 });
-        order.entryGrid[7, 0].Value = "abc";
-        order.entryGrid[8, 0].Value = string.Empty;
-        Assert.Equal("0.00", order.entryGrid[7, 0].Value);
-        Assert.Equal("0.00", order.entryGrid[12, 0].Value);
+        order.lineGrid[7, 0].Value = "abc";
+        order.lineGrid[8, 0].Value = string.Empty;
+        Assert.Equal("0.00", order.lineGrid[7, 0].Value);
+        Assert.Equal("0.00", order.lineGrid[12, 0].Value);
     }
 
     [Fact]
-    public void DeleteRow_RemovesUnsavedRow_HidesSavedRow_RenumbersVisibleRows()
+    public void DeleteLine_RemovesUnsavedRow_HidesSavedRow_RenumbersVisibleRows()
     {
         EntryPanel panel = Panels.WithRows("2", new double[] { 5, 1, 0 }, new double[] { 0, 1, 0 }, new double[] { 7, 1, 0 });
         Panels.Call(panel, "SetEditMode", false);
 
-        panel.entryGrid.CurrentCell = panel.entryGrid[5, 1];
-        Panels.Call(panel, "OnDeleteRowClick", null, EventArgs.Empty);
-        Assert.Equal(2, panel.entryGrid.RowCount);
-        Assert.Equal(2, panel.entryGrid[0, 1].Value);
+        panel.lineGrid.CurrentCell = panel.lineGrid[5, 1];
+        Panels.Call(panel, "OnDeleteLineClick", null, EventArgs.Empty);
+        Assert.Equal(2, panel.lineGrid.RowCount);
+        Assert.Equal(2, panel.lineGrid[0, 1].Value);
 
-        panel.entryGrid.CurrentCell = panel.entryGrid[5, 0];
-        Panels.Call(panel, "OnDeleteRowClick", null, EventArgs.Empty);
-        Assert.False(panel.entryGrid.Rows[0].Visible);
-        Assert.Equal(1, panel.entryGrid[0, 0].Value);
-        Assert.Equal(1, panel.entryGrid[0, 1].Value);
-        Assert.True(panel.removeLineButton.Enabled);
+        panel.lineGrid.CurrentCell = panel.lineGrid[5, 0];
+        Panels.Call(panel, "OnDeleteLineClick", null, EventArgs.Empty);
+        Assert.False(panel.lineGrid.Rows[0].Visible);
+        Assert.Equal(1, panel.lineGrid[0, 0].Value);
+        Assert.Equal(1, panel.lineGrid[0, 1].Value);
+        Assert.True(panel.saveButton.Enabled);
     }
 
     [Fact]
-    public void SaveInvoice_RefusesNoCustomer_RefillsLowNumber_NamesOverDeliveredRow()
+    public void SaveOrder_RefusesNoCustomer_RefillsLowNumber_NamesOverDeliveredRow()
     {
         EntryPanel panel = Panels.WithRows("2", new double[] { 1, 4, 4 }, new double[] { 2, 2, 3 });
-        Assert.Equal(StringTable.Get(-350177670), Panels.Call(panel, "SaveInvoice"));
+        Assert.Equal(StringTable.Get(-350177670), Panels.Call(panel, "SaveOrder"));
 
         Panels.Field("customerId").SetValue(panel, 3);
-        panel.documentNumberBox.Text = "0";
-        Assert.Equal(StringTable.Get(-350177755) + "0" + StringTable.Get(-350176823) + StringTable.Get(-350176811), Panels.Call(panel, "SaveInvoice"));
-        Assert.Equal("0001", panel.documentNumberBox.Text);
+        panel.orderNumberBox.Text = "0";
+        Assert.Equal(StringTable.Get(-350177755) + "0" + StringTable.Get(-350176823) + StringTable.Get(-350176811), Panels.Call(panel, "SaveOrder"));
+        Assert.Equal("0001", panel.orderNumberBox.Text);
 
-        Assert.Equal(StringTable.Get(-350176911) + "2" + StringTable.Get(-350176973), Panels.Call(panel, "SaveInvoice"));
+        Assert.Equal(StringTable.Get(-350176911) + "2" + StringTable.Get(-350176973), Panels.Call(panel, "SaveOrder"));
     }
 
     [Fact]
@@ -163,7 +163,7 @@ public class EntryPanelTests
         EntryPanel editor = Panels.Open("2", "42");
         Panels.Call(editor, "ApplyPermissions");
         Assert.False(editor.customerBox.ReadOnly);
-        Assert.False(editor.entryGrid.ReadOnly);
+        Assert.False(editor.lineGrid.ReadOnly);
 
         try
         {
@@ -172,17 +172,17 @@ public class EntryPanelTests
             EntryPanel viewer = Panels.Open("2", "42");
             Panels.Call(viewer, "ApplyPermissions");
             Assert.True(viewer.customerBox.ReadOnly);
+            Assert.True(viewer.lineGrid.ReadOnly);
             Assert.True(viewer.entryGrid.ReadOnly);
-            Assert.True(viewer.itemGrid.ReadOnly);
-            Assert.False(viewer.copyMenuItem.Enabled);
+            Assert.False(viewer.entryActionMenuItem.Enabled);
 
             Database.Rights.OrderLevel = 2;
             Database.Rights.DeliveryLevel = 1;
             EntryPanel delivery = Panels.Open("5", "42", "7");
             Panels.Call(delivery, "ApplyPermissions");
             Assert.False(delivery.customerBox.ReadOnly);
-            Assert.False(delivery.startDatePicker.Enabled);
-            Assert.True(delivery.entryGrid.ReadOnly);
+            Assert.False(delivery.deliveryDatePicker.Enabled);
+            Assert.True(delivery.lineGrid.ReadOnly);
         }
         finally
         {
@@ -196,28 +196,28 @@ public class EntryPanelTests
         EntryPanel panel = Panels.Open("2", "42");
         Panels.Call(panel, "SetEditMode", true);
         Assert.True((bool)Panels.Call(panel, "IsEditing"));
-        Assert.True(panel.exportMenuItem.Enabled);
-        Assert.False(panel.addButton.Enabled);
+        Assert.True(panel.saveMenuItem.Enabled);
+        Assert.False(panel.printButton.Enabled);
 
         Panels.Call(panel, "SetEditMode", false);
         Assert.False((bool)Panels.Call(panel, "IsEditing"));
-        Assert.False(panel.exportMenuItem.Enabled);
-        Assert.True(panel.addButton.Enabled);
+        Assert.False(panel.saveMenuItem.Enabled);
+        Assert.True(panel.printButton.Enabled);
     }
 
     [Fact]
     public void LayoutFields_SwapsTheRowsWithTheFlag()
     {
         EntryPanel panel = Panels.Open("2", "42");
-        panel.flagCheck.Checked = true;
+        panel.rateOnChargeCheck.Checked = true;
         Panels.Call(panel, "LayoutFields");
-        Assert.Equal(2, panel.altBox.Top);
-        Assert.Equal(Database.ScalePixels(28), panel.descriptionBox.Top);
+        Assert.Equal(2, panel.extraChargeCaptionBox.Top);
+        Assert.Equal(Database.ScalePixels(28), panel.rateBox.Top);
 
-        panel.flagCheck.Checked = false;
+        panel.rateOnChargeCheck.Checked = false;
         Panels.Call(panel, "LayoutFields");
-        Assert.Equal(2, panel.descriptionBox.Top);
-        Assert.Equal(Database.ScalePixels(28), panel.altBox.Top);
+        Assert.Equal(2, panel.rateBox.Top);
+        Assert.Equal(Database.ScalePixels(28), panel.extraChargeCaptionBox.Top);
         Assert.Equal(7, panel.balanceLabel.Top);
     }
 
@@ -231,8 +231,8 @@ public class EntryPanelTests
 
         panel.printDocument.Print();
         Assert.True(preview.GetPreviewPageInfo().Length > 1);
-        Assert.Equal(0, Panels.Field("lastClickX").GetValue(panel));
-        Assert.Equal(0, Panels.Field("lastClickY").GetValue(panel));
+        Assert.Equal(0, Panels.Field("printPage").GetValue(panel));
+        Assert.Equal(0, Panels.Field("printRow").GetValue(panel));
     }
 
     [Fact]
@@ -243,7 +243,7 @@ public class EntryPanelTests
         Control host = panel.Parent;
         Database.SetStatus("busy");
 
-        Panels.Call(panel, "ts", null, EventArgs.Empty);
+        Panels.Call(panel, "ClosePanel", null, EventArgs.Empty);
         Assert.Equal(string.Empty, Database.GetStatus());
         Assert.Empty(host.Controls);
         Assert.Equal(0, window.DocumentCount);
@@ -259,11 +259,11 @@ public class EntryPanelTests
             DbCommand command = Database.NewCommand(connection);
             command.CommandText = "DELETE FROM deliveries";
             command.ExecuteNonQuery();
-            Assert.Equal(1, Panels.Call(panel, "sq", connection));
+            Assert.Equal(1, Panels.Call(panel, "GetNextDeliveryNumber", connection));
 
             command.CommandText = "INSERT INTO deliveries (number) VALUES (7)";
             command.ExecuteNonQuery();
-            Assert.Equal(8, Panels.Call(panel, "sq", connection));
+            Assert.Equal(8, Panels.Call(panel, "GetNextDeliveryNumber", connection));
             command.CommandText = "DELETE FROM deliveries";
             command.ExecuteNonQuery();
         }
