@@ -555,10 +555,9 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         int itemId = (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value));
         string documentName = string.Concat(this.lineGrid[5, row].Value);
         row = this.entryGrid.CurrentRow.Index;
-        int targetItem = itemId;
         int entryId = (int)Database.ParseNumber(string.Concat(this.entryGrid[0, row].Value));
         int quantity = (int)Database.ParseNumber(string.Concat(this.entryGrid[4, row].Value));
-        Database.Window.OpenEntry(entryId, targetItem, quantity, documentName);
+        Database.Window.OpenEntry(entryId, itemId, quantity, documentName);
         this.OnCloseEntriesClick(null, null);
     }
 
@@ -808,7 +807,7 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
 
     private void OnEntryDatePicked(object sender, EventArgs e)
     {
-        var picked = System.DateTime.Now;
+        DateTime picked;
         // Picks outside years 2001 to 2048 are discarded and the cell keeps its old date.
         if (DateTime.TryParse(string.Concat(this.entryDatePicker.Value), out picked) && picked.Year > 2000 && picked.Year < 2049)
         {
@@ -828,8 +827,6 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         int entryId = 0;
         // The item id comes from the line being edited, the grid's current row.
         int itemId = (int)Database.ParseNumber(string.Concat(this.lineGrid[2, row].Value));
-        Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
-        Database.ParseNumber(string.Concat(this.lineGrid[1, row].Value));
         DbConnection connection = Database.NewConnection();
         DbCommand command = Database.NewCommand(connection);
         connection.Open();
@@ -915,7 +912,6 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
         }
 
         int targetId = (int)Database.ParseNumber(this.deliveryNumberBox.Text.Substring(0, dash));
-        Database.ParseNumber(this.deliveryNumberBox.Text.Substring(dash + 1));
         int lineId = 0;
         double quantity = 0.0;
         int itemId = 0;

@@ -311,7 +311,7 @@ public sealed partial class EntryPanel : UserControl
         DbDataReader reader = command.ExecuteReader();
         while (reader.Read())
         {
-            text = text + string.Empty + reader[StringTable.Get(-350180181)];
+            text = text + reader[StringTable.Get(-350180181)];
         }
 
         connection.Close();
@@ -371,7 +371,7 @@ public sealed partial class EntryPanel : UserControl
         if (number < 1)
         {
             number = GetNextInvoiceNumber();
-            invoiceNumberBox.Text = string.Empty + number.ToString().PadLeft(4, '0');
+            invoiceNumberBox.Text = number.ToString().PadLeft(4, '0');
         }
 
         DbConnection connection = Database.NewConnection();
