@@ -1,4 +1,4 @@
--- Tables and columns named by the program's own parameterized SQL (Database.cs, EntryPanel.5.cs).
+-- Tables and columns named by the program's own parameterized SQL (Database.cs, EntryPanel.Handlers.cs).
 CREATE TABLE IF NOT EXISTS items (
   id INT NOT NULL PRIMARY KEY,
   reserved DOUBLE NOT NULL DEFAULT 0
