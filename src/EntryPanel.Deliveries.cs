@@ -131,7 +131,7 @@ public sealed partial class EntryPanel : UserControl
 
                 // For an existing document outside detail mode, lines are posted first, on this
                 // transaction, so a later failure rolls them back with everything else.
-                if (!detailMode && !PostTransferLines(deliveryId, deliveryNumberBox.Text, command))
+                if (!detailMode && !ReturnLinesToOrder(deliveryId, deliveryNumberBox.Text, command))
                 {
                     command.Transaction.Rollback();
                     connection.Close();

@@ -35,7 +35,7 @@ public sealed partial class EntryPanel : UserControl
     /// <summary>Deletes delivery deliveryId: its lines are reversed and deleted, then its header.</summary>
     private void DeleteDelivery()
     {
-        if (!this.PostTransferLines(this.deliveryId, this.deliveryNumberBox.Text))
+        if (!this.ReturnLinesToOrder(this.deliveryId, this.deliveryNumberBox.Text))
         {
             return;
         }

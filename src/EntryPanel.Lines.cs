@@ -899,11 +899,11 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
     }
 
     /// <summary>
-    /// Moves the lines of sourceId onto the voucher whose id is the part of the full number before
-    /// the dash. Returns false with no dash, or a dash first, and on any error. With a caller's
-    /// command the writes join its transaction, which the caller commits or rolls back.
+    /// Moves the lines of sourceId back onto the order whose id is the part of the full number
+    /// before the dash. Returns false with no dash, or a dash first, and on any error. With a
+    /// caller's command the writes join its transaction, which the caller commits or rolls back.
     /// </summary>
-    private bool PostTransferLines(int sourceId, string reference, DbCommand callerCommand = null)
+    private bool ReturnLinesToOrder(int sourceId, string reference, DbCommand callerCommand = null)
     {
         int dash = this.deliveryNumberBox.Text.IndexOf('-');
         if (dash < 1)
@@ -942,7 +942,8 @@ public sealed partial class EntryPanel : System.Windows.Forms.UserControl
                 quantity = Database.ParseNumber(string.Concat(reader[StringTable.Get(-350178312)]));
                 // For each non-zero quantity the line is changed first. The target's record is
                 // then updated, or inserted if no row was affected. The balance is read before the
-                // stock and history updates, so the history row holds the pre-transfer balance.
+                // stock and history updates, so the history row holds the balance before the
+                // return.
                 if (quantity != 0.0)
                 {
                     command.CommandText = StringTable.Get(-350173393) + Database.SqlNumber(quantity) + StringTable.Get(-350176159) + lineId;
