@@ -298,9 +298,9 @@ public sealed partial class EntryPanel : UserControl
                 if (sequence == 0 && (OrderNumber == string.Empty))
                 { MessageBox.Show(StringTable.Get(-350178889)); connection.Close(); ClosePanel(null, null); return; }
 
-                // The order number joins the record id, padded to 4 digits, and the delivery sequence,
-                // padded to 3. Example: record 42 with sequence 7 gives "0042" + separator +
-                // "007".
+                // The order number joins the record id, padded to 4 digits, and the delivery
+                // sequence, padded to 3. Example: record 42 with sequence 7 gives "0042" +
+                // separator + "007".
                 OrderNumber = string.Concat(recordId).PadLeft(4, '0') + StringTable.Get(-350179067) + (string.Concat(sequence).PadLeft(3, '0'));
                 if (mode == 5) { separateNumberBox.Text = string.Concat(reader[StringTable.Get(-350179043)]).PadLeft(5, '0'); }
                 deliveryNumberBox.Text = OrderNumber;
